@@ -1,0 +1,5 @@
+namespace Com.Taltetix.Weekview
+{
+    public partial class WeekView
+    { }
+}

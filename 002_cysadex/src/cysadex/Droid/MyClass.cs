@@ -1,0 +1,290 @@
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Com.Taltetix.Weekview;
+using Android.Util;
+using Java.Util;
+using Cysadex.Droid;
+using Android.Graphics;
+using Android.Support.V7.App;
+using Android.Support.V7.Widget;
+using Xamarin.Forms;
+using Java.Text;
+
+namespace cysadex.Droid
+{
+    /// <summary>
+    /// Drives the Taltetix WeekView: seven visible days from hour 7 to 20, events served from the
+    /// static evnts list, and a DetailPage opened when an event is tapped.
+    /// </summary>
+    public class MyClass : AppCompatActivity, WeekView.IEventClickListener, Com.Taltetix.Weekview.MonthLoader.IMonthChangeListener
+        ,WeekView.IEventLongPressListener, IWeekViewLoader
+    {
+
+        private static int TYPE_DAY_VIEW = 1;
+        private static int TYPE_THREE_DAY_VIEW = 2;
+        private static int TYPE_WEEK_VIEW = 3;
+        private int mWeekViewType = TYPE_WEEK_VIEW;
+        private Android.Support.V7.Widget.Toolbar mToolbar;
+        private static WeekView mWeekView;
+        /// <summary>
+        /// Static, so update() can swap in CalendarEventsHelper.wevents without an instance; the
+        /// constructor resets it to an empty list.
+        /// </summary>
+        public static IList<WeekViewEvent> evnts;
+
+        public MyClass(WeekView weekview)
+        {
+            Console.WriteLine("MyClass month view " + weekview);
+            mWeekView = weekview;
+            mWeekView.NumberOfVisibleDays = 7;
+
+            mWeekView.ZoomFocusPointEnabled = false;
+            evnts = new List<WeekViewEvent>();
+            mWeekView.SetOnEventClickListener(this);
+            mWeekView.MonthChangeListener = this;
+            mWeekView.EventLongPress += new EventHandler<WeekView.EventLongPressEventArgs>((object sender, Com.Taltetix.Weekview.WeekView.EventLongPressEventArgs e) => { });
+
+            setupDateTimeInterpreter(false);
+
+            mWeekView.SetMinTime(7);
+            mWeekView.SetMaxTime(20);
+            mWeekView.EventTextSize = ConvertToPixels(8);
+            mWeekView.TextSize = ConvertToPixels(12);
+            mWeekView.ShowFirstDayOfWeekFirst = true;
+
+        }
+
+
+
+
+        /// <summary>
+        /// Converts dp to pixels, rounding to nearest; for example, 8 dp at density 2 gives 16.
+        /// </summary>
+        public static int ConvertToPixels(int dpi)
+        {
+            Console.WriteLine("ConvertToPixels month view");
+            float scale = Android.App.Application.Context.Resources.DisplayMetrics.Density;
+            return (int)(dpi * scale + 0.5f);
+        }
+
+        /// <summary>
+        /// Takes effect the next time WeekView asks OnMonthChange for events, which returns this
+        /// same list for every month.
+        /// </summary>
+        public static void update()
+        {
+            Console.WriteLine("update month view");
+            evnts = CalendarEventsHelper.wevents;
+        }
+
+        private void setupDateTimeInterpreter(Boolean shortDate)
+        {
+            Console.WriteLine("setupDateTimeInterpreter month view");
+            MyDateTimeInterpreter mywInter = new MyDateTimeInterpreter(shortDate);
+            mWeekView.DateTimeInterpreter = mywInter;
+        }
+
+
+        private String getEventTitle(Calendar time)
+        {
+            Console.WriteLine("getEventTitle month view");
+            return String.Format("Event of {0}:{1} {2}/{3}", time.Get(CalendarField.HourOfDay), time.Get(CalendarField.Minute),
+                    time.Get(CalendarField.Month) + 1, time.Get(CalendarField.DayOfMonth));
+
+        }
+
+
+
+        /// <summary>
+        /// Events that are not MyWeekViewEvent are wrapped in one with id 1 and empty lesson
+        /// fields, so the rest of the method treats both kinds alike.
+        /// </summary>
+        public void OnEventClick(WeekViewEvent e, RectF p1)
+        {
+            Console.WriteLine("OnEventClick month view");
+            MyWeekViewEvent test;
+            String values = "";
+            try{
+                test = (MyWeekViewEvent)e;
+                // The alpha byte is masked off so ColorTypeConverter receives "#RRGGBB".
+                values = String.Format("#{0:X6}", ((int)test.Color) & 0xFFFFFF);
+            }
+            catch(Exception ex)
+            {
+                values = String.Format("#{0:X6}", ((int)e.Color) & 0xFFFFFF);
+                test = new MyWeekViewEvent(1, e.Name, e.StartTime,e.EndTime,new Android.Graphics.Color(e.Color),new Android.Graphics.Color(e.Color),e.AllDay,"","","","","","",
+                    "","","",0,false,"","");
+            }
+
+            var converter = new ColorTypeConverter();
+            Xamarin.Forms.Color value = (Xamarin.Forms.Color)converter.ConvertFromInvariantString(values);
+
+
+            int beginYear = test.StartTime.Get(CalendarField.Year);
+            int beginMonth = test.StartTime.Get(CalendarField.Month);
+            int beginDay = test.StartTime.Get(CalendarField.Date);
+            int beginHour = test.StartTime.Get(CalendarField.HourOfDay);
+            int beginMinute = test.StartTime.Get(CalendarField.Minute);
+            int beginSecond = test.StartTime.Get(CalendarField.Second);
+
+            // Java months run 0 to 11, while DateTime needs 1 to 12.
+            DateTime begin = new DateTime(beginYear, beginMonth+1, beginDay, beginHour, beginMinute, beginSecond);
+
+            int endYear = test.EndTime.Get(CalendarField.Year);
+            int endMonth= test.EndTime.Get(CalendarField.Month);
+            int endDay = test.EndTime.Get(CalendarField.Date);
+            int endHour = test.EndTime.Get(CalendarField.HourOfDay);
+            int endMinute = test.EndTime.Get(CalendarField.Minute);
+            int endSecond = test.EndTime.Get(CalendarField.Second);
+
+            DateTime end = new DateTime(endYear, endMonth+1, endDay, endHour, endMinute, endSecond);
+
+            String title = "";
+
+            // iCal events show Title; lesson events show MainTitle.
+            if (test.isIcal)
+            {
+                title = test.Title;
+            }
+            else
+            {
+                title = test.MainTitle;
+            }
+
+
+            // The one converted colour serves as both colours of the Appointment.
+            Appointment appointment = new Appointment(begin, end, title, value, value, false, test.Salle, test.Professeur, test.LeModule, test.Groupe_de_classe, test.LeType, test.Remarque, test.Live, "", "", 0, false, test.event_id, test.notification_id);
+            Application.Current.MainPage.Navigation.PushModalAsync(new DetailPage(appointment,null));
+        }
+
+
+        public void OnEventLongPress(WeekViewEvent e, RectF p1)
+        {
+            Console.WriteLine("OnEventLongPress");
+            MyWeekViewEvent events = (MyWeekViewEvent)e;
+        }
+
+        /// <summary>
+        /// Treats newMonth as 1 to 12, so Java Calendar gets newMonth - 1. The "identifiant" key
+        /// must exist in the app properties, or the lookup throws.
+        /// </summary>
+        public IList<WeekViewEvent> OnMonthChange(int newYear, int newMonth)
+        {
+            App app = Application.Current as App;
+            Console.WriteLine("OnMonthChange");
+            Calendar cal = Calendar.Instance;
+            cal.Set(CalendarField.Month, newMonth - 1);
+			cal.Set(CalendarField.Year, newYear);
+            string login = app.Properties["identifiant"].ToString();
+
+            IList<WeekViewEvent> events = evnts;
+
+            int month = newMonth;
+            string monthString = ((month >= 10) ? "" + month : "0" + month);
+            var format1 = new SimpleDateFormat("MMM yyyy");
+            string date = format1.Format(cal.Time);
+
+
+			// Subscribers to "IUpdateLabel" receive the visible month formatted as "MMM yyyy" for
+			// the header.
+			Xamarin.Forms.MessagingCenter.Send((Xamarin.Forms.Application)Xamarin.Forms.Application.Current, "IUpdateLabel", ((string)date));
+
+			return events;
+
+        }
+
+        public IList<WeekViewEvent> OnLoad(int p0)
+        {
+            return null;
+        }
+
+        public double ToWeekViewPeriodIndex(Calendar p0)
+        {
+            Console.WriteLine("i am here : " + p0);
+            return 0;
+        }
+
+        private class MyDateTimeInterpreter : Java.Lang.Object, IDateTimeInterpreter
+        {
+
+            private bool mShortDate;
+
+            public MyDateTimeInterpreter(Boolean shortDate)
+            {
+                Console.WriteLine("MyDateTimeInterpreter month view");
+                mShortDate = shortDate;
+            }
+
+
+            /// <summary>
+            /// In the long form, the "EEE" abbreviation is mapped to a French one and followed by
+            /// the two-digit day, for example "LUN07". Only English abbreviations match, so any
+            /// other result leaves weekdayf empty. The short form returns the Iranian date instead.
+            /// </summary>
+            public string InterpretDate(Calendar date)
+            {
+                Console.WriteLine("InterpretDate month view");
+                int year = date.Get(CalendarField.Year);
+                int month = date.Get(CalendarField.Month);
+                int day = date.Get(CalendarField.DayOfMonth);
+
+                SimpleDateFormat format1 = new SimpleDateFormat("EEE");
+                String weekday = format1.Format(date.Time);
+                String weekdayf = "";
+                switch (weekday.ToLower())
+                {
+                    case "sat":
+                        weekdayf = "Sam";
+                        break;
+                    case "sun":
+                        weekdayf = "Dim";
+                        break;
+                    case "mon":
+                        weekdayf = "Lun";
+                        break;
+                    case "tue":
+                        weekdayf = "Mar";
+                        break;
+                    case "wed":
+                        weekdayf = "Mer";
+                        break;
+                    case "thu":
+                        weekdayf = "Jeu";
+                        break;
+                    case "fri":
+                        weekdayf = "Ven";
+                        break;
+
+                }
+
+                SimpleDateFormat format = new SimpleDateFormat("dd");
+
+                PersianCalendar pd = new PersianCalendar(year, month, day);
+                if (mShortDate)
+                {
+                    weekday = Convert.ToString(weekday[0]);
+                    return pd.getIranianDate();
+
+                }
+                else
+                {
+                    return weekdayf.ToUpper() + format.Format(date.Time);
+                }
+            }
+
+
+            /// <summary>
+            /// Hour labels show the bare hour, for example "14", and ignore minutes.
+            /// </summary>
+            public string InterpretTime(int hour, int minute)
+            {
+                return hour.ToString();
+            }
+        }
+
+
+
+
+    }
+}
