@@ -16,7 +16,7 @@ namespace cysadex
 
 
             // Written on every start, so any saved value for these keys is replaced.
-            Properties["endPoint"] = "https://mydata-api.example/";
+            Properties["endPoint"] = Environment.GetEnvironmentVariable("CYSADEX_ENDPOINT") ?? "https://mydata-api.example/";
 
 
             Properties["endPoint_user"] = "YOUR_API_USER";

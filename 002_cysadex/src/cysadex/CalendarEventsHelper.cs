@@ -9,16 +9,12 @@ using System.Threading.Tasks;
 using Android.Graphics;
 using Com.Taltetix.Weekview;
 using Com.Telerik.Widget.Calendar.Events;
-using cysadex.Views;
 using Ical.Net;
 using Ical.Net.Evaluation;
-using Ical.Net.Interfaces;
-using Ical.Net.Interfaces.Components;
 using Java.Util;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Plugin.Connectivity;
-using Plugin.LocalNotifications;
 using Xamarin.Forms;
 using Calendar = Java.Util.Calendar;
 using Color = Android.Graphics.Color;
@@ -162,10 +158,10 @@ namespace cysadex
                 }
                 else
                 {
-                    iCalCalendar = Ical.Net.Calendar.LoadFromStream(new StringReader(app.Properties["icalresult"].ToString())) as CalendarCollection;
+                    iCalCalendar = CalendarCollection.Load(new StringReader(app.Properties["icalresult"].ToString()));
                 }
 
-                ICalendar calendarToRender = iCalCalendar.First();
+                Ical.Net.Calendar calendarToRender = iCalCalendar.First();
 
                 if (calendarToRender.Events.Count() > 0)
                 {
@@ -271,7 +267,7 @@ namespace cysadex
                     string result = httpResponseMessage.Content.ReadAsStringAsync().Result;
                     var app = Xamarin.Forms.Application.Current as App;
                     app.Properties["icalresult"] = result;
-                    return Ical.Net.Calendar.LoadFromStream(new StringReader(result)) as CalendarCollection;
+                    return CalendarCollection.Load(new StringReader(result));
                 }
             }
         }

@@ -1,5 +1,3 @@
-using cysadex.View;
-using cysadexCore.Entity;
 using System;
 using System.Windows.Input;
 using Xamarin.Forms;

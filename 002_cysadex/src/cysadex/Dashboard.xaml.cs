@@ -16,7 +16,6 @@ using System.Timers;
 using Acr.UserDialogs;
 using I18NPortable;
 using Xamarin.Essentials;
-using cysadex.Resources;
 namespace cysadex
 {
     public partial class Dashboard : ContentView
@@ -54,7 +53,7 @@ namespace cysadex
                             Console.WriteLine("Updatedashboard");
                             var loadingConfig = Acr.UserDialogs.UserDialogs.Instance;
                             loadingConfig.ShowLoading("Chargement");
-                            MessagingCenter.Send(this, "UpdateData", true);
+                            MessagingCenter.Send(Xamarin.Forms.Application.Current, "UpdateData", true);
                             // Every get* method only appends labels to its stack. The four stacks
                             // must be cleared before updateDashboard runs again, or each refresh
                             // would stack a second copy of every list under the first.
@@ -229,7 +228,7 @@ namespace cysadex
                     App app = (Xamarin.Forms.Application.Current as App);
                     // The endpoint is rewritten on every call, so whatever this key held before is
                     // always replaced here.
-                    app.Properties["endPointcgu"]= "https://config-api.example/clients/student";
+                    app.Properties["endPointcgu"]= Environment.GetEnvironmentVariable("CYSADEX_CONFIG_ENDPOINT") ?? "https://config-api.example/clients/student";
                     Console.WriteLine("Befor apicgu ");
                 var responsecgu = APINCGU(app.Properties["endPointcgu"].ToString());
                 Console.WriteLine("after apicgu ");
@@ -294,7 +293,7 @@ namespace cysadex
 
             // The resource is the same absolute URL as the client's base, so the request goes to
             // that URL.
-            var cguRequest = new RestRequest("https://config-api.example/clients/student");
+            var cguRequest = new RestRequest(url);
             cguRequest.Method = Method.GET;
 
             Console.WriteLine("apicgu third step");

@@ -6,10 +6,8 @@ using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Acr.UserDialogs;
-using ZXing.Net.Mobile.Forms;
 using Xamarin.Essentials;
 using Newtonsoft.Json;
-using Splat;
 using System.Globalization;
 using Newtonsoft.Json.Linq;
 

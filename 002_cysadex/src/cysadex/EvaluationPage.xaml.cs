@@ -5,12 +5,10 @@ using Xamarin.Forms;
 using Xamarin.Essentials;
 using Xamarin.Forms.Xaml;
 using System.Globalization;
-using static cysadex.RestApi;
+using I18NPortable;
 using Acr.UserDialogs;
 using Newtonsoft.Json;
 using System.Collections.ObjectModel;
-using Telerik.XamarinForms.DataControlsPrimitives;
-using static cysadex.Constants;
 
 namespace cysadex
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Input;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using static cysadex.Constants;
 namespace cysadex
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]

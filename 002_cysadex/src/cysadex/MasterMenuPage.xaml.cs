@@ -4,6 +4,7 @@ using System.IO;
 using System.Threading.Tasks;
 using talvavio;
 using talvavio.Data;
+using I18NPortable;
 using PCLStorage;
 using Plugin.Connectivity;
 using SQLite;
@@ -170,9 +171,13 @@ namespace cysadex
                     if (conn.Table<User>().Count() == 1)
                     {
                         // Properties are cleared before the user's mail is stored, so identifiant
-                        // is the only property left after logout.
+                        // and the endpoint settings are the only properties left after logout.
+                        object endPoint = app.Properties["endPoint"], endPoint_user = app.Properties["endPoint_user"], endPoint_pwd = app.Properties["endPoint_pwd"];
                         App.Current.Properties.Clear();
                         app.Properties["identifiant"] = calendareventssfi.FirstOrDefault().mail;
+                        app.Properties["endPoint"] = endPoint;
+                        app.Properties["endPoint_user"] = endPoint_user;
+                        app.Properties["endPoint_pwd"] = endPoint_pwd;
                         Console.WriteLine(" LOGED  --> " + app.Properties.ContainsKey("logged"));
                         conn.DeleteAll<User>();
                         var deletedTask = conn.Delete<User>(1);
@@ -203,7 +208,7 @@ namespace cysadex
 
                     }
                    // Without the confirmation, nothing is cleared and the user stays on this page.
-                   await Navigation.PushAsync(new AuthentificationPage(), true);
+                   Application.Current.MainPage = new NavigationPage(new AuthentificationPage());
                     }
                     else
                     {

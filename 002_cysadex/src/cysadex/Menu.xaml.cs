@@ -5,8 +5,6 @@ using RestSharp;
 using ImageCircle.Forms;
 using Newtonsoft.Json;
 using I18NPortable;
-using cysadex.Services;
-using cysadex.Models;
 
 using Acr.UserDialogs;
 using cysadex.Droid;
@@ -14,6 +12,7 @@ using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 using Xamarin.Forms.Xaml;
 using Xamarin.Forms;
 using PCLStorage;
+using Application = Xamarin.Forms.Application;
 
 namespace cysadex
 {

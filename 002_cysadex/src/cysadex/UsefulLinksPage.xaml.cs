@@ -5,8 +5,6 @@ namespace cysadex
     using System.Net.Http;
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;
-    using cysadex.Services;
-    using cysadex.ViewModels;
     using System.Collections.ObjectModel;
     using Newtonsoft.Json;
     using Xamarin.Essentials;

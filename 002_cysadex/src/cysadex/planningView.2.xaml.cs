@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using CarouselView.FormsPlugin.Abstractions;
@@ -113,20 +114,20 @@ namespace cysadex
             semainenumber.SetValue(Label.FontSizeProperty, new FontSizeConverter().ConvertFromInvariantString("8"));
             semainenumber.SetValue(Label.HorizontalTextAlignmentProperty, new TextAlignmentConverter().ConvertFromInvariantString("Center"));
             semainenumber.SetValue(View.MarginProperty, new Thickness(0, 5, 0, 0));
-            weekInfoLayout.Children.Add(semainenumber);
+            ((ICollection<View>)weekInfoLayout.Children).Add(semainenumber);
 
             dateSla.SetValue(Label.TextColorProperty, Color.Black);
             dateSla.SetValue(Label.FontSizeProperty, new FontSizeConverter().ConvertFromInvariantString("8"));
             dateSla.SetValue(Label.HorizontalTextAlignmentProperty, new TextAlignmentConverter().ConvertFromInvariantString("Center"));
             dateSla.SetValue(View.MarginProperty, new Thickness(0, 5, 0, 0));
             dateSla.SetValue(RelativeLayout.YConstraintProperty, Constraint.RelativeToView(semainenumber, (parent, view) => view.Height * 1 + 5));
-            weekInfoLayout.Children.Add(dateSla);
+            ((ICollection<View>)weekInfoLayout.Children).Add(dateSla);
 
             dateEla.SetValue(Label.TextColorProperty, Color.Black);
             dateEla.SetValue(Label.FontSizeProperty, new FontSizeConverter().ConvertFromInvariantString("8"));
             dateEla.SetValue(Label.HorizontalTextAlignmentProperty, new TextAlignmentConverter().ConvertFromInvariantString("Center"));
             dateEla.SetValue(RelativeLayout.YConstraintProperty, Constraint.RelativeToView(dateSla, (parent, view) => view.Height * 1 + 25));
-            weekInfoLayout.Children.Add(dateEla);
+            ((ICollection<View>)weekInfoLayout.Children).Add(dateEla);
 
             var mondayLabel = new Label();
             mondayLabel.SetValue(Grid.RowProperty, 0);
@@ -302,8 +303,8 @@ namespace cysadex
             myGrid2.Children.Add(four);
             myGrid2.Children.Add(five);
             myGrid2.Children.Add(six);
-            this.Children.Add(myGrid2);
-            this.Children.Add(myCarouselView);
+            ((ICollection<View>)this.Children).Add(myGrid2);
+            ((ICollection<View>)this.Children).Add(myCarouselView);
         }
     }
 }

@@ -1,19 +1,10 @@
 using System.Collections.ObjectModel;
 using CarouselView.FormsPlugin.Abstractions;
-using Telerik.XamarinForms.Common.Commands;
-using Telerik.XamarinForms.Common.Data;
-using Telerik.XamarinForms.Primitives;
 using Telerik.XamarinForms.Common;
-using Telerik.XamarinForms.DataControls.Scheduler.WeekView;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Telerik.XamarinForms.Common;
 
-using WeekGridTemplate = cysadex.Views.Employee.WeekGridTemplate;
-using cysadex.Models;
-using cysadex.Interfaces;
-using cysadex.Api;
-using Telerik.XamarinForms.Input.Calendar;
 
 namespace cysadex
 {
@@ -44,7 +35,7 @@ namespace cysadex
 
 
 
-   private View CreateViewTemplate()
+   private Xamarin.Forms.View CreateViewTemplate()
     {
       // Each call builds a fresh test page, running InitializeComponent again, and makes it the
       // binding context of the new WeekGridTemplate.

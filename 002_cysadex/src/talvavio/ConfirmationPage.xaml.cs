@@ -11,11 +11,6 @@ using SignaturePad.Forms;
 using Xamarin.Forms;
 using Msg = System.Xml;
 using Newtonsoft.Json.Linq;
-using XLabs;
-using XLabs.Ioc;
-using XLabs.Platform.Device;
-using XLabs.Platform.Services;
-using XLabs.Platform.Services.Geolocation; 
 namespace talvavio
 {
 	public partial class ConfirmationPage : ContentPage

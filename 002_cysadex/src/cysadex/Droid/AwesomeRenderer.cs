@@ -5,7 +5,6 @@ using JavaNet = Java.Net;
 using AndroidNet = Android.Net;
 using Android.App;
 using cysadex.Droid;
-using cysadex.CustomRenderer;
 
 
 

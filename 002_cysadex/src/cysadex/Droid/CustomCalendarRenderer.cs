@@ -1,4 +1,3 @@
-using cysadex.CustomRenderer;
 
 using Java.Util;
 using Com.Telerik.Widget.Calendar;

@@ -3,7 +3,6 @@ using Android.Content.Res;
 using Android.Graphics.Drawables;
 using Android.Graphics;
 using Xamarin.Forms;
-using cysadex.CustomRenderer;
 using Xamarin.Forms.Platform.Android;
 using cysadex.Droid;
 

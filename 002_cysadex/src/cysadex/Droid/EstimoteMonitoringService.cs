@@ -12,7 +12,6 @@ using Android.Net;
 using EstimoteSdk;
 using Xamarin.Essentials;
 
-using AndroidHUD;
 
 namespace cysadex.Droid
 {

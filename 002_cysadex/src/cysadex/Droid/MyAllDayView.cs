@@ -1,7 +1,6 @@
 using Android.Content;
 using Com.Telerik.Widget.Calendar.Dayview;
 using Com.Telerik.Widget.Calendar.Events;
-using Cysadex.Droid;
 
 namespace cysadex.Droid
 {

@@ -4,7 +4,6 @@ using Android.Content;
 using Com.Taltetix.Weekview;
 using Android.Util;
 using Java.Util;
-using Cysadex.Droid;
 using Android.Graphics;
 using Android.Support.V7.App;
 using Android.Support.V7.Widget;

@@ -2,7 +2,6 @@ using System;
 using Android.Content;
 using Android.Views;
 using Com.Telerik.Widget.Calendar.Dayview;
-using Cysadex.Droid;
 using Android.Widget;
 
 namespace cysadex.Droid

@@ -13,7 +13,6 @@ using Android.Net;
 
 using Firebase.Messaging;
 using Firebase.Iid;
-using AndroidHUD;
 
 using Acr.UserDialogs;
 

@@ -4,7 +4,6 @@ using Android.Views;
 using Android.Widget;
 using Com.Telerik.Widget.Calendar.EventsManager;
 using Com.Telerik.Widget.Calendar.Events;
-using Cysadex.Droid;
 
 namespace cysadex.Droid
 {

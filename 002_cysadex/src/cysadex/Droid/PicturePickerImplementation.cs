@@ -2,6 +2,8 @@ using System.IO;
 using System.Threading.Tasks;
 using Android.Content;
 
+[assembly: Xamarin.Forms.Dependency(typeof(cysadex.Droid.PicturePickerImplementation))]
+
 
 
 namespace cysadex.Droid
