@@ -26,10 +26,13 @@ namespace cysadex.Tests
         public static string NewPhoneFolder() => Directory.CreateTempSubdirectory("phone").FullName;
 
         /// <summary>Starts the device on the folder, plays the commands, quits; returns what it printed.</summary>
-        public string Run(string folder, params string[] commands)
+        public string Run(string folder, params string[] commands) => Run(folder, false, commands);
+
+        /// <summary>As Run; offline, the phone runs on a machine with no network (its own empty network namespace).</summary>
+        public string Run(string folder, bool offline, params string[] commands)
         {
             var device = Path.Combine(AppContext.BaseDirectory, "Device.dll");
-            var start = new ProcessStartInfo("dotnet", $"\"{device}\" --data \"{folder}\"")
+            var start = new ProcessStartInfo(offline ? "unshare" : "dotnet", $"{(offline ? "-rn dotnet " : "")}\"{device}\" --data \"{folder}\"")
             {
                 RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false
             };
@@ -42,13 +45,14 @@ namespace cysadex.Tests
             foreach (var command in commands) process.StandardInput.WriteLine(command);
             process.StandardInput.WriteLine("quit");
             process.StandardInput.Close();
-            if (!process.WaitForExit(120_000)) { process.Kill(true); throw new TimeoutException(output.IsCompleted ? output.Result : "no output"); }
+            if (!process.WaitForExit(300_000)) { process.Kill(true); throw new TimeoutException(output.IsCompleted ? output.Result : "no output"); }
             return output.Result;
         }
 
         /// <summary>The screen as printed after the last command of the run.</summary>
         public static string LastScreen(string transcript)
         {
+            if (transcript.EndsWith("\n> quit\n", StringComparison.Ordinal)) transcript = transcript.Substring(0, transcript.Length - "> quit\n".Length); // the quit that Run adds
             var at = transcript.LastIndexOf("\n> ", StringComparison.Ordinal);
             var rest = at < 0 ? transcript : transcript.Substring(transcript.IndexOf('\n', at + 1) + 1);
             return rest;

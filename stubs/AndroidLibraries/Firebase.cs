@@ -14,6 +14,13 @@ namespace Firebase.Iid
     public abstract class FirebaseInstanceIdService : Android.App.Service
     {
         public virtual void OnTokenRefresh() { }
+
+        // Firebase starts the service (com.google.firebase.INSTANCE_ID_EVENT) when it issues the token.
+        public override Android.App.StartCommandResult OnStartCommand(Android.Content.Intent intent, Android.App.StartCommandFlags flags, int startId)
+        {
+            OnTokenRefresh();
+            return base.OnStartCommand(intent, flags, startId);
+        }
     }
 }
 

@@ -24,7 +24,7 @@ namespace TextPhone
                 yield return new Spot { Line = indent + "[Calendar: " + date.ToString("yyyy-MM-dd") + "]", Kind = "calendar",
                     Pick = arg => calendar.PickDate(new DateTimeOffset(DateTime.Parse(arg).Date).ToUnixTimeMilliseconds()) };
                 foreach (var e in calendar.EventAdapter.GetEventsForDate(calendar.DisplayDate))
-                    yield return new Spot { Line = indent + "  " + Local(e.StartDate).ToString("HH:mm") + "-" + Local(e.EndDate).ToString("HH:mm") + " " + e.Title, Text = e.Title };
+                    yield return new Spot { Line = indent + "  " + Local(e.StartDate).ToString("HH:mm") + "-" + Local(e.EndDate).ToString("HH:mm") + " " + e.Title + Colour(e.EventColor), Text = e.Title };
                 var inline = calendar.EventsManager();
                 for (int i = 0; inline.Adapter != null && i < inline.Adapter.Count; i++)
                 {
@@ -44,7 +44,7 @@ namespace TextPhone
                     foreach (var e in week.Events.Where(e => e.Start.Date == day))
                     {
                         var shown = e;
-                        yield return new Spot { Line = indent + "  " + (e.AllDay ? "all day" : e.Start.ToString("HH:mm") + "-" + e.End.ToString("HH:mm")) + " " + e.Name,
+                        yield return new Spot { Line = indent + "  " + (e.AllDay ? "all day" : e.Start.ToString("HH:mm") + "-" + e.End.ToString("HH:mm")) + " " + e.Name + Colour(e.Color),
                             Text = e.Name, Kind = "event", Tap = () => week.Click(shown) };
                     }
                 }
@@ -53,6 +53,9 @@ namespace TextPhone
                 foreach (var text in Texts(view))
                     yield return new Spot { Line = indent + text, Text = text, Kind = "label" };
         }
+
+        // An event's colour as the user picked it, e.g. " (#ff1313)".
+        static string Colour(int argb) => " (#" + (argb & 0xFFFFFF).ToString("x6") + ")";
 
         static DateTime Local(long millis) => DateTimeOffset.FromUnixTimeMilliseconds(millis).LocalDateTime;
 

@@ -7,6 +7,7 @@ using System.Reflection;
 using AndroidHost;
 using EstimoteSdk;
 using Firebase.Messaging;
+using WindowsAzure.Messaging;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Platform.Android;
@@ -24,6 +25,7 @@ namespace TextPhone
         List<Page> drawn = new List<Page>();
         int urisSeen;
         List<Host.Posted> notified = new List<Host.Posted>();
+        List<Registration> registered = new List<Registration>();
 
         public Phone(string dataDir, TextWriter output)
         {
@@ -42,6 +44,10 @@ namespace TextPhone
             var launcher = typeof(cysadex.App).Assembly.GetTypes()
                 .First(t => t.GetCustomAttribute<Android.App.ActivityAttribute>()?.MainLauncher == true);
             Host.Launch(launcher);
+            Settle(Quiet);
+            // Firebase issues the device's token once the app is up, and starts the service that hears of it.
+            try { Host.StartServiceFor("com.google.firebase.INSTANCE_ID_EVENT"); }
+            catch (Exception e) { Crash(e); }
             Settle(Quiet);
         }
 
@@ -170,6 +176,8 @@ namespace TextPhone
             urisSeen = AndroidPlatformServices.OpenedUris.Count;
             foreach (var posted in Host.Notifications.Where(p => !notified.Contains(p))) Say("[Notification: " + posted.Title + " / " + posted.Text + "]\n");
             notified = Host.Notifications.ToList();
+            foreach (var r in NotificationHub.Registrations.Where(r => !registered.Contains(r))) Say("[Push registration: " + string.Join(", ", r.Tags) + "]\n");
+            registered = NotificationHub.Registrations.ToList();
         }
 
         // What a renderer does when the pages on screen change; false when nothing changed.

@@ -10,6 +10,7 @@ using Telerik.XamarinForms.Input;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Platform.Android;
+using DataGrid = Xamarin.Forms.DataGrid.DataGrid;
 
 namespace TextPhone
 {
@@ -102,6 +103,10 @@ namespace TextPhone
                 case Page page when page is ContentPage content:
                     Walk(content.Content);
                     return;
+                case Image image when image.Source is StreamImageSource picture:
+                    // Only pictures from a stream (a picked or saved photo) are printed, by size.
+                    Line("[Image " + image.StyleId + ": " + picture.Stream(System.Threading.CancellationToken.None).Result?.Length + " bytes]", e, null, "image");
+                    return;
                 case Label label:
                     var text = label.FormattedText?.ToString() ?? label.Text;
                     if (!string.IsNullOrEmpty(text) && !IsGlyph(text)) Line(text, e, text, "label");
@@ -136,6 +141,10 @@ namespace TextPhone
                 case NativeViewWrapper native:
                     Spots.AddRange(NativeViews.Spots(native.NativeView, indent));
                     return;
+                case SignaturePad.Forms.SignaturePadView pad:
+                    // Not printed; `type NAME TEXT` draws one stroke through the text's letters.
+                    Line(null, e, null, "signature", type: t => pad.AddStroke(t.Select((c, i) => new Point(4 * i, c % 32))));
+                    return;
                 case RadCalendar calendar:
                     var day = calendar.SelectedDate ?? DateTime.Today;
                     Line("[Calendar " + calendar.StyleId + ": " + day.ToString("yyyy-MM-dd") + "]", e, null, "calendar", pick: arg => calendar.SelectedDate = DateTime.Parse(arg).Date);
@@ -145,6 +154,12 @@ namespace TextPhone
                     var names = (segments.ItemsSource ?? new object[0]).Cast<object>().Select(o => o?.ToString()).ToList();
                     Line("[Segments " + segments.StyleId + ": " + string.Join(" / ", names.Select((n, i) => i == segments.SelectedIndex ? "*" + n + "*" : n)) + "]", e, null, "segment",
                         pick: arg => segments.SelectedIndex = IndexOf(names, arg));
+                    return;
+                case Microcharts.Forms.ChartView chart:
+                    if (chart.Chart != null) Line("[Chart: " + string.Join(" / ", chart.Chart.Entries.Select(x => x.Label + " " + x.ValueLabel)) + "]", e, null, "chart");
+                    return;
+                case DataGrid table:
+                    Table(table);
                     return;
                 case Grid grid:
                     foreach (var child in grid.Children.OrderBy(Grid.GetRow).ThenBy(Grid.GetColumn)) Walk(child);
@@ -209,7 +224,7 @@ namespace TextPhone
             return text;
         }
 
-        // Lists other than ListView (Telerik, DataGrid, carousels, CollectionView): each item through the item template.
+        // Other lists (Telerik, carousels, CollectionView): each item through the item template.
         void Items(Element view, IEnumerable items, DataTemplate template)
         {
             var list = items.Cast<object>().ToList();
@@ -233,6 +248,21 @@ namespace TextPhone
                 Spots.Add(new Spot { Line = indent + "- " + text, Text = text, Kind = "row", Tap = () => Select(view, selected) });
             }
             Line(null, view, null, "list", pick: arg => { int i = IndexOf(texts, arg); if (i >= 0 && i < list.Count) Select(view, list[i]); });
+        }
+
+        // A data grid: its column titles, then one row per item through the columns' properties.
+        void Table(DataGrid table)
+        {
+            var titles = table.Columns.Select(c => c.Title).Where(t => !string.IsNullOrEmpty(t)).ToList();
+            if (titles.Count > 0) Line(string.Join(" | ", titles), table, null, "grid");
+            var items = (table.ItemsSource ?? new object[0]).Cast<object>().ToList();
+            var texts = items.Select(item => string.Join(" | ", table.Columns.Select(c => item?.GetType().GetProperty(c.PropertyName)?.GetValue(item)?.ToString()))).ToList();
+            for (int i = 0; i < items.Count; i++)
+            {
+                var item = items[i];
+                Spots.Add(new Spot { Line = indent + "- " + texts[i], Text = texts[i], Kind = "row", Tap = () => table.SelectedItem = item });
+            }
+            Line(null, table, null, "grid", pick: arg => { int i = IndexOf(texts, arg); if (i >= 0 && i < items.Count) table.SelectedItem = items[i]; });
         }
 
         static IEnumerable ItemsOf(Element e) => Property(e, "ItemsSource")?.GetValue(e) as IEnumerable;

@@ -5,6 +5,8 @@
 //       -> {"data":{"result":"y"}}, or "n" when the student has no such notification of that type; it stays read.
 //   GET isa_student/is_notification/{year}?login_ldap_key_name=..&login_ldap_key_value=..&type=MARKS|ABSENCES|EVENTS|OTHERS
 //       -> {"data":{"count":"2"}}: the student's unread notifications of that type.
+// And, for the settings' iCal sync (any iCal address works; this one is served from a file):
+//   GET ical/ecole.ics   -> the calendar file ecole.ics beside the data file (text/calendar).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -30,6 +32,9 @@ public static class SchoolApi
         var data = JsonNode.Parse(File.ReadAllText(builder.Configuration["data"] ?? Path.Combine(AppContext.BaseDirectory, "data.json"))).AsObject();
         var signatures = new List<(string user, string evt)>();
         var app = builder.Build();
+
+        var calendar = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(builder.Configuration["data"] ?? Path.Combine(AppContext.BaseDirectory, "data.json"))), "ecole.ics");
+        app.MapGet("/ical/ecole.ics", () => Results.Text(File.ReadAllText(calendar), "text/calendar"));
 
         app.MapGet("/clients/student", () => Answer(data, () => data["clients"].DeepClone()));
 
@@ -113,6 +118,7 @@ public static class SchoolApi
                 var key = ((string)s?["user_id"], (string)l?["event_id"]);
                 bool ok = l != null && (string)l["emargement"] == "ouvert" && !signatures.Contains(key) && !string.IsNullOrEmpty(f["signature"]);
                 if (ok) signatures.Add(key);
+                Console.WriteLine($"emargement {(ok ? "recorded" : "refused")}: user {f["id_user"]} event {f["event"]} signature {f["signature"].ToString().Length} chars complement {f["complement"]}");
                 return new JsonObject { ["result"] = ok ? "y" : "n" };
             });
         });

@@ -55,8 +55,6 @@ namespace cysadex
                 DropDownPicker.OnTapFrom += OnTapFrom;
             }
 
-            absencestack.Children.Add(_Drop1);
-
             // Three equal star columns, so the picker placed in column 0 takes one third of the
             // width.
             Grid newDropLayout = new Grid();
@@ -73,7 +71,7 @@ namespace cysadex
             // DataLoaded.
             MessagingCenter.Subscribe<AbsencePageModel, bool>(this, "DataLoaded", IDataLoaded);
             MessagingCenter.Subscribe<Xamarin.Forms.Application, bool>(this, "UpdateData", IUpdateData);
-            BindingContext = this;
+            BindingContext = new AbsencePageModel();
 
             // Affichage des items
             tableabs.Columns[0].Title = Strings.Translate("matter");
@@ -110,7 +108,6 @@ namespace cysadex
                 // The stack is cleared and rebuilt the same way the constructor builds it, so the
                 // picker and its grid appear only once after each reload.
                 absencestack.Children.Clear();
-                absencestack.Children.Add(_Drop1);
 
                 Grid newDropLayout = new Grid();
                 newDropLayout.HorizontalOptions = LayoutOptions.FillAndExpand;

@@ -52,6 +52,7 @@ namespace cysadex
                                                               type_absence_id = (String)current["type_absence_id"],
                                                               type_absence_libelle = (String)current["type_absence_libelle"],
                                                               type_d_enseignement = (String)current["type_d_enseignement"],
+                                                              notification_id = (String)current["notification_id"],
                                                               coursename = (String)module["module_nom"] });
                     }
                     double heures = lesabsences.Sum(x => double.Parse(x.duree, CultureInfo.InvariantCulture));

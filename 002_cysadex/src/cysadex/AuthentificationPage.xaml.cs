@@ -38,16 +38,14 @@ namespace cysadex
             App app = Application.Current as App;
             connexion.IsEnabled = false;
             loginactivity.IsVisible = true;
-            // The student is looked up by this LDAP key; mail is written only by a login the
-            // server accepts.
+            // The student is looked up by this LDAP key.
             app.Properties["ETUD__LOGIN"] = "ETUD__LOGIN";
-            app.Properties.Remove("mail");
             string login = identifiant.Text.Trim();
             int result = await Task.Run(() => CalendarEventsHelper.ConextionwebserviceAsync(login, password.Text));
             loginactivity.IsVisible = false;
             connexion.IsEnabled = true;
 
-            if (result == 0 || !app.Properties.ContainsKey("mail"))
+            if (result == 0)
             {
                 await DisplayAlert("authtitle".Translate(), "authfailed".Translate(), "ok".Translate());
                 return;

@@ -66,9 +66,8 @@ namespace cysadex
                     else
                     {
                         app.Properties["Autre"] = "#6ef164";
+                        color = Color.ParseColor(app.Properties["Autre"].ToString());
                     }
-
-                    color = Color.ParseColor(app.Properties["Autre"].ToString());
 
                     string notifin = "";
 
@@ -299,6 +298,7 @@ namespace cysadex
                     }
 
                     var theyear = responsevalue;
+                    app.Properties["theyear"] = theyear;
                     app.Properties["facebook"] = (string)o["data"]["LIST_FAVORIS"]["FaceBook"];
                     app.Properties["twitter"] = (string)o["data"]["LIST_FAVORIS"]["Twitter"];
                     app.Properties["linkedin"] = (string)o["data"]["LIST_FAVORIS"]["LinkedIn"];
@@ -325,10 +325,13 @@ namespace cysadex
                         if (responsevalue != "[]")
                             app.Properties["data"] = responsevalue;
                     }
+                    else
+                        return 0;
                 }                        
             }
             catch (Exception)
             {
+                return 0;
             }
 
             return 1;
@@ -357,6 +360,7 @@ namespace cysadex
         {
             this.Color = leadColor;
             this.IsEventAllDay = isEventAllDay;
+            this.AllDay = isEventAllDay;
             this.ItemBackgroundColor = itemColor;
             this.LeadBorderColor = leadColor;
             this.EventColor = (int)leadColor;

@@ -142,11 +142,11 @@ namespace cysadex
             DateTime previous = DateTime.Today;
             var converter = new ColorTypeConverter();
             int j = 0;
-            // This sets the culture for the current thread before the "D" and "d" formats below,
-            // so date headings come out in French. Other formatting on this thread afterwards is
-            // affected too.
-            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("fr-FR");
             Device.BeginInvokeOnMainThread(() => {
+                // This sets the culture for the main thread before the "D" and "d" formats below,
+                // so date headings come out in French. Other formatting on this thread afterwards is
+                // affected too.
+                System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("fr-FR");
                 if (eicourses.Count > 0)
                 {
                     for (int i = 0; i < eicourses.Count; i++)

@@ -64,9 +64,9 @@ namespace cysadex
                     string inList = "";
                     if (notifs.Count > 0)
                     {
-                        // Only the first entry whose leading part contains absence_id is taken.
+                        // Only the first entry whose leading part is absence_id is taken.
                         // For example, "42|x" matches id "42".
-                        inList = notifs.FirstOrDefault(stringToCheck => stringToCheck.Split('|')[0].Contains(sa.absence_id));
+                        inList = notifs.FirstOrDefault(stringToCheck => stringToCheck.Split('|')[0] == sa.absence_id);
                         if (inList != null && inList != "")
                         {
                             // Exactly one matching entry is removed. The shortened list is written

@@ -59,7 +59,7 @@ namespace cysadex
             App curApp = Application.Current as App;
 
             // The date must be exactly day/month/four-digit year; on failure datenote keeps its
-            // XAML text until it is overwritten below.
+            // XAML text.
             if (DateTime.TryParseExact(nm.evaluation_effective_date, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out formattedDate))
             {
                 datenote.Text = formattedDate.ToString("dd/MM/yyyy");
@@ -72,14 +72,9 @@ namespace cysadex
             if (nm != null)
             {
                 module.Text = nm.module_nom;
-                // Overwrites the text set above with the short date pattern of the current
-                // culture. If parsing failed, formattedDate is DateTime.MinValue, so that date is
-                // shown.
-                datenote.Text = formattedDate.ToString("d");
                 type.Text = nm.evaluation_type_de_note_libelle;
                 note.Text = nm.mark_note;
-                // The moyenne label shows the class size (effectif), not an average.
-                moyenne.Text = nm.effectif;
+                moyenne.Text = nm.mark_avg;
                 coefss.Text = nm.coef;
             }
 
@@ -100,10 +95,9 @@ namespace cysadex
                     string notifMark = "";
                     if (ListNotifMarks.Count > 0)
                     {
-                        // Entries are "id|..." strings; the match uses Contains on the part before
-                        // the first '|', so an id that is a substring of another id also matches.
-                        // Only the first match is handled.
-                        notifMark = ListNotifMarks.FirstOrDefault((string stringToCheck) => stringToCheck.Split('|')[0].Contains(nm.id));
+                        // Entries are "id|..." strings; the part before the first '|' must equal
+                        // the id. Only the first match is handled.
+                        notifMark = ListNotifMarks.FirstOrDefault((string stringToCheck) => stringToCheck.Split('|')[0] == nm.id);
 
                         if (notifMark != "" && notifMark != null)
                         {

@@ -478,6 +478,9 @@ namespace cysadex
                                         {
 
                                             var Range = new cysadex.Droid.EstimoteMonitoringService();
+                                            // A beacon found for an earlier scan must not count
+                                            // for this one.
+                                            mApp.Properties.Remove("beaconuud");
                                             Range.ScanForBeacon(uuidsalle);
                                             await Task.Delay(2000);
                                             // Detection depends only on the "beaconuud" key being

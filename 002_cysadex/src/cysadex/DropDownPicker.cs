@@ -15,7 +15,7 @@ namespace cysadex
         private readonly ListView list;
         private List<string> source;
         private string title;
-        private string selectedText;
+        private string selectedText = "";
 
         public static event EventHandler<DropDownTapArgs> OnTapFrom;
         public event EventHandler<string> OnSelected;

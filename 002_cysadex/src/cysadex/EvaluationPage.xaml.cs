@@ -72,6 +72,7 @@ namespace cysadex
             
             MessagingCenter.Subscribe<EvaluationsPageModel,bool>(this, "FiltersLoaded", IFiltersLoaded);
             MessagingCenter.Subscribe<Application, bool>(this, "UpdateData", IUpdateData);
+            BindingContext = new EvaluationsPageModel();
 
             // Columns 0 and 3 are retitled with translated text; the grid must have at least four
             // columns.

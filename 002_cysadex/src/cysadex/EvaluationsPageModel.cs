@@ -60,7 +60,8 @@ namespace cysadex
                         mark_max1 = (float)current["mark_max"],
                         mark_min1 = (float)current["mark_min"],
                         effectif = (String)current["effectif"],
-                        coef = (String)current["evaluation_coef"]
+                        coef = (String)current["evaluation_coef"],
+                        notification_id = (String)current["notification_id"]
                     });
                 }
             }

@@ -121,7 +121,7 @@ namespace cysadex
                 {
                     app.Properties["MarksUpdateFlag"] = "0";
 
-                    evaluation.Clear();
+                    Device.BeginInvokeOnMainThread(() => evaluation.Clear());
                    
                         getnotification(value, value, value, value);
 
@@ -146,7 +146,7 @@ namespace cysadex
 
                     app.Properties["AbsencesUpdateFlag"] = "0";
 
-                    absence.Clear();
+                    Device.BeginInvokeOnMainThread(() => absence.Clear());
                       
 						getnotification(value, value, value, value); 
 
@@ -171,7 +171,7 @@ namespace cysadex
                     {
 
                         app.Properties["EventsUpdateFlag"] = "0";
-                        agenda.Clear();
+                        Device.BeginInvokeOnMainThread(() => agenda.Clear());
                       
 						getnotification(value, value, value, value);                        
                         
@@ -196,7 +196,7 @@ namespace cysadex
 
                     app.Properties["OthersUpdateFlag"] = "0";
 
-                    evenement.Clear();
+                    Device.BeginInvokeOnMainThread(() => evenement.Clear());
                         
 						getnotification(value, value, value, value);
 
@@ -214,7 +214,7 @@ namespace cysadex
         /// <summary>
         /// Fetches the current school year and then the student's notifications, caching the raw
         /// JSON under "notifData". Offline, it reads the cache instead. Nothing happens unless
-        /// "logged" is "true". The four type arguments are not read here.
+        /// "logged" is "true". Only the categories named in the four type arguments are refilled.
         /// </summary>
         public async void getnotification(String notificationType, String notificationType1, String notificationType2, String notificationType3)
         {
@@ -327,8 +327,70 @@ namespace cysadex
                         }
                 }
 
-
-              
+                // Each category named in the arguments is filled again from the answer, on the
+                // main thread. Its unread notifications are kept as "id|notification_id|color"
+                // under getNotifBy*, where the detail pages find the one they mark read.
+                if (root != null)
+                {
+                    List<String> types = new List<String> { notificationType, notificationType1, notificationType2, notificationType3 };
+                    JToken data = root["data"];
+                    JsonSerializer dates = JsonSerializer.Create(new JsonSerializerSettings { DateFormatString = "yyyyMMddTHHmmss" });
+                    Device.BeginInvokeOnMainThread(() =>
+                    {
+                        if (types.Contains("EVENTS"))
+                        {
+                            agenda.Clear();
+                            List<String> unread = new List<String>();
+                            foreach (JToken n in data["EVENTS"])
+                            {
+                                SingleAgendaNotif notif = n.ToObject<SingleAgendaNotif>(dates);
+                                agenda.Add(notif);
+                                if (notif.unseen == "1") unread.Add(notif.event_id + "|" + notif.notification_id + "|" + notif.naturecolor);
+                            }
+                            app.Properties["getNotifByAgen"] = JsonConvert.SerializeObject(unread.ToArray());
+                        }
+                        if (types.Contains("MARKS"))
+                        {
+                            evaluation.Clear();
+                            List<String> unread = new List<String>();
+                            foreach (JToken n in data["MARKS"])
+                            {
+                                SingleEvaluationNotif notif = n.ToObject<SingleEvaluationNotif>();
+                                float note;
+                                float.TryParse(notif.mark_note, NumberStyles.Float, CultureInfo.InvariantCulture, out note);
+                                notif.mark_note1 = note;
+                                notif.mark_avg1 = (float)n["mark_avg"];
+                                notif.mark_max1 = (float)n["mark_max"];
+                                notif.mark_min1 = (float)n["mark_min"];
+                                evaluation.Add(notif);
+                                if (notif.unseen == "1") unread.Add(notif.id + "|" + notif.notification_id + "|" + notif.naturecolor);
+                            }
+                            app.Properties["getNotifByMark"] = JsonConvert.SerializeObject(unread.ToArray());
+                        }
+                        if (types.Contains("ABSENCES"))
+                        {
+                            absence.Clear();
+                            List<String> unread = new List<String>();
+                            foreach (JToken n in data["ABSENCES"])
+                            {
+                                SingleAbsenceNotif notif = n.ToObject<SingleAbsenceNotif>();
+                                absence.Add(notif);
+                                if (notif.unseen == "1") unread.Add(notif.absence_id + "|" + notif.notification_id + "|" + notif.naturecolor);
+                            }
+                            app.Properties["getNotifByAbs"] = JsonConvert.SerializeObject(unread.ToArray());
+                        }
+                        if (types.Contains("OTHERS"))
+                        {
+                            evenement.Clear();
+                            foreach (JToken n in data["OTHERS"])
+                            {
+                                SingleEvenementNotif notif = n.ToObject<SingleEvenementNotif>();
+                                notif.eventdate = DateTime.ParseExact((string)n["creation_date"], "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
+                                evenement.Add(notif);
+                            }
+                        }
+                    });
+                }
             }
         }
 

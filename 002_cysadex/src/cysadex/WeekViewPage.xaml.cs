@@ -101,8 +101,8 @@ namespace cysadex
                 calendarView.Visibility = Android.Views.ViewStates.Invisible;
                 weekview.Visibility = Android.Views.ViewStates.Visible;
                 // Constructing the helper has side effects on calendarView for this mode; the
-                // instance itself is only kept for the one-time update below.
-                DayViewClassHelper dvch = new DayViewClassHelper(calendarView, e.NewValue);
+                // instance is kept in cvch for the reload handlers.
+                cvch = new DayViewClassHelper(calendarView, e.NewValue);
                 weekview.GoToDate(DayViewClassHelper.selectedDate);
                 weekview.ShowFirstDayOfWeekFirst = true;
                 // In landscape the segment strip is taller, so the week label moves up into
@@ -126,7 +126,7 @@ namespace cysadex
                 // updated guards the first data load so switching views repeatedly does not reload
                 // on every tap.
                 if (updated == 0)
-                { dvch.update(false);
+                { cvch.update(false);
                     updated = 1;
                 }
             }
@@ -137,13 +137,13 @@ namespace cysadex
                 calendarView.SetOnCellClickListener(new CellClickListener());
                  // Recreated on every switch so the Telerik calendar is reconfigured for day or
                  // month mode.
-                 DayViewClassHelper dvch = new DayViewClassHelper(calendarView, e.NewValue);
+                 cvch = new DayViewClassHelper(calendarView, e.NewValue);
                 // Keeps day and month in step with the date last selected in any mode; DisplayDate
                 // takes epoch milliseconds.
                 calendarView.DisplayDate = DayViewClassHelper.selectedDate.TimeInMillis;
                 if (updated == 0)
                 {
-                    dvch.update(false);
+                    cvch.update(false);
                     updated = 1;
                 }
                 // Day and month both show a "MMM yyyy" heading, e.g. a selected date of 14 June
@@ -224,8 +224,8 @@ namespace cysadex
             {
                 weekview.Visibility = Android.Views.ViewStates.Invisible;
                 calendarView.Visibility = Android.Views.ViewStates.Visible;
-                // cvch is only created here for day and month; other handlers call cvch.update, so
-                // they depend on it being set by then.
+                // For week mode, cvch is created by Handle_SelectionChanged when the index is set
+                // above; other handlers call cvch.update.
                 cvch = new DayViewClassHelper(calendarView, viemode);
             }
             i++;

@@ -66,11 +66,7 @@ namespace Xamarin.Forms.Platform.Android
 
         public IIsolatedStorageFile GetUserStoreForApplication() => new AppStorage();
 
-        public void OpenUriAction(Uri uri)
-        {
-            OpenedUris.Add(uri);
-            Console.WriteLine("opened: " + uri);
-        }
+        public void OpenUriAction(Uri uri) => OpenedUris.Add(uri);
 
         public void StartTimer(TimeSpan interval, Func<bool> callback)
         {

@@ -222,6 +222,9 @@ namespace cysadex.Droid
                     Device.BeginInvokeOnMainThread(() =>
                     {
                         calendarView.EventAdapter.Events = test;
+                        // GenerateEvents sends "INotifyChanges" before MyClass.update takes the new
+                        // week events, so the week view is redrawn once more here.
+                        WeekViewPage.weekview.NotifyDatasetChanged();
 
                     });
 

@@ -52,10 +52,11 @@ namespace cysadex.Droid
 
         /// <summary>
         /// Sticky asks Android to recreate the service after it is killed. The intent may then be
-        /// null, and it is not read here.
+        /// null, and it is not read here. The base hands the intent on to OnHandleIntent.
         /// </summary>
         public override StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId)
         {
+            base.OnStartCommand(intent, flags, startId);
 
             ScanForBeacon("fda50694-a4e3-4fb1-afcf-c6ac07647824");
 

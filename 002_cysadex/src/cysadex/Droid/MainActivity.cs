@@ -83,8 +83,9 @@ namespace cysadex.Droid
             //Andoids 6+ nécessite des permissions spécifiques 
             if ((int)Build.VERSION.SdkInt < 23)
             {
-                // Below API 23, location is granted at install, so the service starts at once.
-                // From API 23 on, GetPermission handles the runtime request instead.
+                // Below API 23, location is granted at install, so the status is granted and the
+                // service starts at once. From API 23 on, GetPermission handles the runtime request instead.
+                var mBeaconDefinition = new BeaconUuid("StatutGranted");
                 StartService(new Intent(this, typeof(EstimoteMonitoringService)));
             }
             else
@@ -101,7 +102,7 @@ namespace cysadex.Droid
 
         /// <summary>
         /// If fine location is already granted, this records the granted status, turns on Wi-Fi and
-        /// Bluetooth, and returns. Otherwise it shows a rationale or asks for both location
+        /// Bluetooth, starts the beacon service and returns. Otherwise it shows a rationale or asks for both location
         /// permissions under RequestLocationId.
         /// </summary>
         private void GetPermission()
@@ -120,6 +121,7 @@ namespace cysadex.Droid
                 Console.WriteLine("Wifi STATUS +" + (wifi.IsWifiEnabled).ToString());
                 BluetoothAdapter blueTest = BluetoothAdapter.DefaultAdapter;
                 blueTest.Enable();
+                StartService(new Intent(this, typeof(EstimoteMonitoringService)));
                 return;
             }
 
@@ -167,10 +169,9 @@ namespace cysadex.Droid
             if (requestCode == RequestLocationId)
             {
 
-                // Only the first entry is checked, which is coarse location because of the order
-                // in permissionsLocation. An interrupted request returns an empty array and is
-                // treated as a denial.
-                if (grantResults.Length > 0 && grantResults[0] == Permission.Granted)
+                // Fine location is the second entry of permissionsLocation. An interrupted request
+                // returns an empty array and is treated as a denial.
+                if (grantResults.Length > 1 && grantResults[1] == Permission.Granted)
                 {
                     Console.WriteLine("Location permission is available");
                     var status = "StatutGranted";
@@ -181,6 +182,7 @@ namespace cysadex.Droid
                     Console.WriteLine("Wifi STATUS +" + (wifi.IsWifiEnabled).ToString());
                     BluetoothAdapter blueTest = BluetoothAdapter.DefaultAdapter;
                     blueTest.Enable();
+                    StartService(new Intent(this, typeof(EstimoteMonitoringService)));
                 }
                 else
                 {

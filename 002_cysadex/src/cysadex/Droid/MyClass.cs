@@ -259,7 +259,7 @@ namespace cysadex.Droid
 
                 SimpleDateFormat format = new SimpleDateFormat("dd");
 
-                PersianCalendar pd = new PersianCalendar(year, month, day);
+                PersianCalendar pd = new PersianCalendar(year, month + 1, day);
                 if (mShortDate)
                 {
                     weekday = Convert.ToString(weekday[0]);
