@@ -35,7 +35,7 @@ namespace cysadex.Tests
             var run = school.Run(School.NewPhoneFolder(), SignIn.Concat(new[] { "menu", "tap Agenda", "pick calendar 2026-12-15", "show",
                 "tap " + (string)lessons[0]["title"], "show" }).ToArray());
             var agenda = run.Substring(run.LastIndexOf("== Agenda ==", StringComparison.Ordinal));
-            Assert.Contains("[Calendar calendar: 2026-12-15]\n" + string.Concat(lessons.Select(l => "  " + Time(l, "date_start") + "-" + Time(l, "date_end") + " " + (string)l["title"] + "\n"))
+            Assert.Contains("[Calendar calendar: 2026-12-15, Month]\n" + string.Concat(lessons.Select(l => "  " + Time(l, "date_start") + "-" + Time(l, "date_end") + " " + (string)l["title"] + "\n"))
                 + string.Concat(lessons.Select(l => "- " + (string)l["title"] + " | " + (string)l["module"] + " | Classe : | " + (string)l["salle"] + " | " + Time(l, "date_start") + " | " + Time(l, "date_end") + "\n")), agenda);
             Assert.StartsWith("== DetailPage ==\n" + (string)lessons[0]["title"] + "\n" + (string)lessons[0]["module"], School.LastScreen(run));
         }

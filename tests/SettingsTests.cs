@@ -40,7 +40,7 @@ namespace cysadex.Tests
         }
 
         // Week as default view, TD in red, a bad then a good iCal address; after a restart the agenda opens
-        // in week view with the TD lessons in red, the others not, and the iCal events among the lessons.
+        // (and the menu's agenda) in week view with the TD lessons in red, the others not, and the iCal events among the lessons.
         [Fact]
         public void SettingsShapeTheAgenda()
         {
@@ -69,6 +69,7 @@ namespace cysadex.Tests
                 var line = lines.First(s => s.Contains(start.ToString("HH:mm") + "-" + end.ToString("HH:mm")) && s.Contains((string)l["title"]) && s.Contains((string)l["salle"]));
                 Assert.Equal((string)l["type"] == "TD", line.EndsWith("(#ff1313)"));
             }
+            Assert.Contains(", Week]", School.LastScreen(school.Run(folder, "menu", "tap Agenda", "show")));
             var ics = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "ecole.ics"));
             foreach (Match summary in Regex.Matches(ics, @"^SUMMARY:(.*?)\r?$", RegexOptions.Multiline))
                 Assert.Contains(lines, s => s.Contains(" " + summary.Groups[1].Value + " (#"));

@@ -147,7 +147,7 @@ namespace TextPhone
                     return;
                 case RadCalendar calendar:
                     var day = calendar.SelectedDate ?? DateTime.Today;
-                    Line("[Calendar " + calendar.StyleId + ": " + day.ToString("yyyy-MM-dd") + "]", e, null, "calendar", pick: arg => calendar.SelectedDate = DateTime.Parse(arg).Date);
+                    Line("[Calendar " + calendar.StyleId + ": " + day.ToString("yyyy-MM-dd") + ", " + calendar.ViewMode + "]", e, null, "calendar", pick: arg => calendar.SelectedDate = DateTime.Parse(arg).Date);
                     foreach (var a in calendar.GetAppointmentsForDate(day)) Line("  " + a.StartDate.ToString("HH:mm") + "-" + a.EndDate.ToString("HH:mm") + " " + a.Title, null, a.Title, "appointment");
                     return;
                 case RadSegmentedControl segments:
