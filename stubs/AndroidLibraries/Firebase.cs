@@ -44,12 +44,6 @@ namespace Firebase.Messaging
 
         public class Notification : Java.Lang.Object
         {
-            public Notification(string title, string body)
-            {
-                Title = title;
-                Body = body;
-            }
-
             public string Title { get; }
             public string Body { get; }
         }

@@ -5,7 +5,7 @@ using Xamarin.Forms;
 
 namespace Microcharts
 {
-    public enum Orientation { Horizontal, Vertical }
+    public enum Orientation { Vertical }
 
     public class Entry
     {

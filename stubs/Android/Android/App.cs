@@ -20,7 +20,7 @@ namespace Android
 
 namespace Android.App
 {
-    public enum Result { Canceled = 0, Ok = -1 }
+    public enum Result { Ok = -1 }
 
     public class Activity : ContextWrapper
     {

@@ -10,7 +10,7 @@ using Android.Runtime;
 
 namespace Android.Views
 {
-    public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
+    public enum ViewStates { Visible = 0, Invisible = 4 }
 
     public class View : Java.Lang.Object
     {
@@ -44,7 +44,6 @@ namespace Android.Views
     public abstract class ViewGroup : View
     {
         protected ViewGroup(Context context) : base(context) { }
-        protected ViewGroup(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
     internal sealed class Layout : ViewGroup
@@ -126,7 +125,7 @@ namespace Android.Widget
 {
     using Android.Views;
 
-    public enum Orientation { Horizontal = 0, Vertical = 1 }
+    public enum Orientation { Horizontal = 0 }
 
     public class TextView : View
     {
