@@ -14,7 +14,7 @@ namespace cysadex.Tests
         readonly School school;
         public AbsencesMarksTests(School school) => this.school = school;
 
-        static readonly string[] SignIn = { "type identifiant mmartin", "type password lune27", "tap Se connecter", "wait 2" };
+        static readonly string[] SignIn = School.SignIn("mmartin", "lune27");
 
         int Unread(string type) =>
             (int)JObject.Parse(new HttpClient().GetStringAsync(school.Url + "isa_student/is_notification/2026?login_ldap_key_name=ETUD__LOGIN&login_ldap_key_value=mmartin&type=" + type).Result)["data"]["count"];

@@ -15,7 +15,7 @@ namespace cysadex.Tests
         readonly School school;
         public AgendaTests(School school) => this.school = school;
 
-        static readonly string[] SignIn = { "type identifiant jdupont", "type password soleil26", "tap Se connecter", "wait 2" };
+        static readonly string[] SignIn = School.SignIn("jdupont", "soleil26");
 
         // jdupont's lessons starting on the day (yyyyMMdd), earliest first.
         static List<JsonNode> Lessons(string day)

@@ -13,11 +13,8 @@ namespace cysadex.Tests
         readonly School school;
         public AttendanceTests(School school) => this.school = school;
 
-        static string[] SignIn(string login, string password, params string[] then) => new[]
-        {
-            "type identifiant " + login, "type password " + password, "tap Se connecter", "wait 2",
-            "menu", "tap Agenda", "pick calendar 2026-12-14", "pick list A101", "wait 1"
-        }.Concat(then).ToArray();
+        static string[] SignIn(string login, string password, params string[] then) => School.SignIn(login, password)
+            .Concat(new[] { "menu", "tap Agenda", "pick calendar 2026-12-14", "pick list A101", "wait 1" }).Concat(then).ToArray();
 
         // What the last `show` printed (the run ends with the device's own "> quit").
         static string Shown(string transcript) => transcript.Substring(transcript.LastIndexOf("> show", System.StringComparison.Ordinal));

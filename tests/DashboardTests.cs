@@ -17,7 +17,7 @@ namespace cysadex.Tests
         readonly School school;
         public DashboardTests(School school) => this.school = school;
 
-        static readonly string[] SignIn = { "type identifiant jdupont", "type password soleil26", "tap Se connecter", "wait 2" };
+        static readonly string[] SignIn = School.SignIn("jdupont", "soleil26");
 
         static readonly string Tiles = string.Join("\n",
             "Anglais professionnel - TD - 10:00 à 12:00 du 10/12/2026",

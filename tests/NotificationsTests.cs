@@ -13,7 +13,7 @@ namespace cysadex.Tests
         readonly School school;
         public NotificationsTests(School school) => this.school = school;
 
-        static readonly string[] SignIn = { "type identifiant jdupont", "type password soleil26", "tap Se connecter", "wait 2" };
+        static readonly string[] SignIn = School.SignIn("jdupont", "soleil26");
         static readonly JObject Data = JObject.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data.json")));
 
         static JToken[] Unread(string type) =>

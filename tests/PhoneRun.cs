@@ -25,6 +25,10 @@ namespace cysadex.Tests
         /// <summary>A fresh data folder for the phone (no saved session).</summary>
         public static string NewPhoneFolder() => Directory.CreateTempSubdirectory("phone").FullName;
 
+        /// <summary>The commands that sign the student in on the sign-in page, then let the dashboard load.</summary>
+        public static string[] SignIn(string login, string password, int wait = 2) =>
+            new[] { "type identifiant " + login, "type password " + password, "tap Se connecter", "wait " + wait };
+
         /// <summary>Starts the device on the folder, plays the commands, quits; returns what it printed.</summary>
         public string Run(string folder, params string[] commands) => Run(folder, false, commands);
 

@@ -16,7 +16,7 @@ namespace cysadex.Tests
         public SettingsTests(School school) => this.school = school;
 
         static readonly JsonNode Data = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data.json")));
-        static readonly string[] SignIn = { "type identifiant jdupont", "type password soleil26", "tap Se connecter", "wait 3" };
+        static readonly string[] SignIn = School.SignIn("jdupont", "soleil26", 3);
         static string[] Then(params string[] commands) => SignIn.Concat(commands).ToArray();
 
         [Fact]
