@@ -30,14 +30,15 @@ namespace cysadex.Tests
             "Fermeture de l'école du 25/12 au 03/01 - 13/12/2026 09:30",
             "Forum des entreprises le 20/01 en Amphi 1 - 09/12/2026 14:00") + "\n";
 
-        // The first upcoming lesson as the dashboard writes it: its French date heading, then its line.
+        // The first upcoming lesson as the dashboard writes it: its French date heading, then its line; "Aucun élément" when none is left.
         static string NextLesson()
         {
             var data = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data.json")));
             var groups = data["students"].AsArray().First(s => (string)s["login"] == "jdupont")["groupes"].AsArray().Select(g => (string)g).ToList();
             DateTime At(JsonNode l, string key) => DateTime.ParseExact((string)l[key], "yyyyMMddTHHmmss", CultureInfo.InvariantCulture);
             var next = data["lessons"].AsArray().Where(l => groups.Contains((string)l["groupe_de_classe"]) && At(l, "date_end") >= DateTime.Now)
-                .OrderBy(l => At(l, "date_start")).First();
+                .OrderBy(l => At(l, "date_start")).FirstOrDefault();
+            if (next == null) return "== Accueil ==\nAucun élément\n";
             DateTime start = At(next, "date_start"), end = At(next, "date_end");
             return "== Accueil ==\n" + start.ToString("D", new CultureInfo("fr-FR")) + "\n" + start.ToString("HH'H'mm") + " - " + end.ToString("HH'H'mm")
                 + " : " + next["title"] + " - " + next["type"] + " - " + next["salle"] + "\n";

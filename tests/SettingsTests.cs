@@ -34,28 +34,37 @@ namespace cysadex.Tests
         {
             var client = Data["clients"].AsArray().First(c => (string)c["client_id"] == "CYSADEX");
             var text = Regex.Replace(Regex.Replace((string)client["cgu"], "<[^>]*>", " "), @"\s+", " ").Trim();
-            var screen = School.LastScreen(school.Run(School.NewPhoneFolder(), Then("menu", "tap CGU", "show")));
-            Assert.Contains("== CGU ==", screen);
+            var run = school.Run(School.NewPhoneFolder(), Then("menu", "tap CGU", "show", "tap arrow", "show"));
+            var screen = run.Substring(run.IndexOf("== CGU ==", StringComparison.Ordinal));
             Assert.Contains(text, screen);
+            Assert.StartsWith("== CGU ==\n[<-]\n", screen);
+            // The arrow pops back to the menu's page, the root of the stack, which has no arrow.
+            Assert.StartsWith("== Accueil ==\n", School.LastScreen(run));
+            Assert.DoesNotContain("[<-]", School.LastScreen(run));
         }
 
-        // Week as default view, TD in red, a bad then a good iCal address; after a restart the agenda opens
-        // (and the menu's agenda) in week view with the TD lessons in red, the others not, and the iCal events among the lessons.
+        // Week as default view, TD in red, a bad then a good iCal address; back through the arrows, the menu's agenda
+        // opens in week view. After a restart the agenda opens in week view, and the week of 2026-12-15 has the TD lessons
+        // in red, the others not, and the iCal events among the lessons.
         [Fact]
         public void SettingsShapeTheAgenda()
         {
             var folder = School.NewPhoneFolder();
             var settings = school.Run(folder, Then("menu", "tap settings", "tap Semaine", "tap TD", "pick listviewcolors #ff1313", "wait 1",
                 "tap Synchroniser un autre calendrier", "type link " + school.Url + "ical/absent.ics", "tap OK", "wait 4", "show", "answer OK",
-                "type link " + school.Url.Replace("http://", "webcal://") + "ical/ecole.ics", "tap OK", "wait 4", "show"));
-            var sync = School.LastScreen(settings);
-            Assert.Contains("Synchro ne marche pas !", settings.Substring(0, settings.Length - sync.Length));
+                "type link " + school.Url.Replace("http://", "webcal://") + "ical/ecole.ics", "tap OK", "wait 4", "show",
+                "tap arrow", "tap arrow", "menu", "tap Agenda", "show"));
+            var synced = settings.Substring(0, settings.IndexOf("\n> tap arrow", StringComparison.Ordinal) + 1);
+            var sync = School.LastScreen(synced);
+            Assert.Contains("Synchro ne marche pas !", synced.Substring(0, synced.Length - sync.Length));
             Assert.Contains("Synchro ok!", sync);
             Assert.Contains("[Button: Désactiver]", sync);
+            Assert.Contains(", Week]", School.LastScreen(settings));
 
-            var transcript = school.Run(folder, "push AGENDA Nouveau", "notification", "wait 6", "show");
+            var transcript = school.Run(folder, "push AGENDA Nouveau", "notification", "wait 6", "show",
+                "pick segmentControl 2", "pick calendar 2026-12-15", "pick segmentControl 1", "show");
             var screen = School.LastScreen(transcript);
-            Assert.Contains("[Segments segmentControl: Jour / *Sem.* / Mois]", screen);
+            Assert.Contains("[Segments segmentControl: Jour / *Sem.* / Mois]", School.LastScreen(transcript.Substring(0, transcript.IndexOf("\n> pick", StringComparison.Ordinal) + 1)));
             var lines = screen.Split('\n');
             var first = DateTime.ParseExact(Regex.Match(screen, @"\((\d{4}-\d\d-\d\d)\)").Groups[1].Value, "yyyy-MM-dd", CultureInfo.InvariantCulture);
             var groups = Data["students"].AsArray().First(s => (string)s["login"] == "jdupont")["groupes"].AsArray().Select(g => (string)g).ToList();
@@ -69,7 +78,6 @@ namespace cysadex.Tests
                 var line = lines.First(s => s.Contains(start.ToString("HH:mm") + "-" + end.ToString("HH:mm")) && s.Contains((string)l["title"]) && s.Contains((string)l["salle"]));
                 Assert.Equal((string)l["type"] == "TD", line.EndsWith("(#ff1313)"));
             }
-            Assert.Contains(", Week]", School.LastScreen(school.Run(folder, "menu", "tap Agenda", "show")));
             var ics = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "ecole.ics"));
             foreach (Match summary in Regex.Matches(ics, @"^SUMMARY:(.*?)\r?$", RegexOptions.Multiline))
                 Assert.Contains(lines, s => s.Contains(" " + summary.Groups[1].Value + " (#"));

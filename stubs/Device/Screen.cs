@@ -66,6 +66,9 @@ namespace TextPhone
             var screen = new Screen("");
             var page = Current(app);
             screen.Spots.Add(new Spot { Line = "== " + (string.IsNullOrEmpty(page.Title) ? page.GetType().Name : page.Title) + " ==" });
+            // A pushed page's bar shows the back arrow; tapping it pops the page, as the navigation page renderer does.
+            if (page.Parent is NavigationPage nav && nav.RootPage != page && NavigationPage.GetHasNavigationBar(page) && NavigationPage.GetHasBackButton(page))
+                screen.Spots.Add(new Spot { Line = "[<-]", Name = "arrow", Text = "arrow", Kind = "arrow", Tap = () => nav.PopAsync() });
             foreach (var item in ToolbarItems(page))
             {
                 var menuItem = item;
