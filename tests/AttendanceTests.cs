@@ -16,9 +16,6 @@ namespace cysadex.Tests
         static string[] SignIn(string login, string password, params string[] then) => School.SignIn(login, password)
             .Concat(new[] { "menu", "tap Agenda", "pick calendar 2026-12-14", "pick list A101", "wait 1" }).Concat(then).ToArray();
 
-        // What the last `show` printed (the run ends with the device's own "> quit").
-        static string Shown(string transcript) => transcript.Substring(transcript.LastIndexOf("> show", System.StringComparison.Ordinal));
-
         string Open(string eventId, string userId) =>
             new HttpClient().GetStringAsync(school.Url + "isa_skedule/is_event_open_for_emargement/2026?event=" + eventId + "&id_user=" + userId).Result;
 
@@ -26,7 +23,7 @@ namespace cysadex.Tests
         public void SigningWithTheLessonBeaconInRangeIsRecorded()
         {
             Assert.Contains(BeaconA101, Open("EV109", "1001"));
-            var screen = Shown(school.Run(School.NewPhoneFolder(), SignIn("jdupont", "soleil26",
+            var screen = School.LastScreen(school.Run(School.NewPhoneFolder(), SignIn("jdupont", "soleil26",
                 "beacon " + BeaconA101, "tap Emarger", "wait 7", "type MainSignaturePad Jean Dupont", "tap Valider", "wait 4", "show")));
             Assert.Contains("[Alert: Validation / Votre signature a été envoye / OK]", screen);
             Assert.Equal("{\"data\":{}}", Open("EV109", "1001"));
@@ -42,7 +39,7 @@ namespace cysadex.Tests
                 "tap close", "pick calendar 2026-12-15", "pick list Labo", "wait 1", "tap Emarger", "wait 7", "show"));
             var signedAgain = transcript.Substring(0, transcript.LastIndexOf("> answer OK"));
             Assert.Contains("[Alert: Emargement / Emargement validé / OK]", signedAgain);
-            var nextLesson = Shown(transcript);
+            var nextLesson = School.LastScreen(transcript);
             Assert.Contains("Classe : Labo C12", nextLesson);
             Assert.Contains("[Alert: Alerte / Aucun signal détecté / OK]", nextLesson);
         }
