@@ -41,6 +41,15 @@ namespace cysadex.Tests
         }
 
         [Fact]
+        public void AStudentWhoseLessonsAreAllInOneWeekGetsHisAgenda()
+        {
+            // lbernard (group M1-DATA) has two lessons, on 16 and 17/12/2026.
+            var screen = School.LastScreen(school.Run(School.NewPhoneFolder(), School.SignIn("lbernard", "riviere29")
+                .Concat(new[] { "menu", "tap Agenda", "pick calendar 2026-12-16", "show" }).ToArray()));
+            Assert.StartsWith("== Agenda ==\n[Calendar calendar: 2026-12-16, Month]\n  09:00-11:00 Statistiques\n", screen);
+        }
+
+        [Fact]
         public void WeekViewShowsTheWeeksLessonsAndReloadsAfterAColourChange()
         {
             var folder = School.NewPhoneFolder();

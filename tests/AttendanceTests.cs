@@ -36,12 +36,17 @@ namespace cysadex.Tests
                 "beacon " + BeaconA101, "tap Emarger", "wait 7", "type MainSignaturePad Awa Kone", "tap Valider", "wait 4", "answer OK",
                 "tap Emarger", "wait 6", "show", "answer OK",
                 // The next lesson: its room's beacons are not in range; the one found for EV109 must not count.
-                "tap close", "pick calendar 2026-12-15", "pick list Labo", "wait 1", "tap Emarger", "wait 7", "show"));
-            var signedAgain = transcript.Substring(0, transcript.LastIndexOf("> answer OK"));
+                "tap close", "pick calendar 2026-12-15", "pick list Labo", "wait 1", "tap Emarger", "wait 7", "show", "answer OK",
+                // Again, with EV109's beacon coming back in range during the scan: it must not count either.
+                "tap Emarger", "wait 5", "beacon " + BeaconA101, "wait 3", "show"));
+            var signedAgain = transcript.Substring(0, transcript.IndexOf("> tap close"));
             Assert.Contains("[Alert: Emargement / Emargement validé / OK]", signedAgain);
-            var nextLesson = School.LastScreen(transcript);
-            Assert.Contains("Classe : Labo C12", nextLesson);
-            Assert.Contains("[Alert: Alerte / Aucun signal détecté / OK]", nextLesson);
+            var retry = transcript.LastIndexOf("> answer OK");
+            foreach (var nextLesson in new[] { School.LastScreen(transcript.Substring(0, retry)), School.LastScreen(transcript) })
+            {
+                Assert.Contains("Classe : Labo C12", nextLesson);
+                Assert.Contains("[Alert: Alerte / Aucun signal détecté / OK]", nextLesson);
+            }
         }
     }
 }

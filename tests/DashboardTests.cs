@@ -45,6 +45,14 @@ namespace cysadex.Tests
         }
 
         [Fact]
+        public void ACorrectedAverageMarkIsListedWithTheOthers()
+        {
+            // lbernard's only mark, on EVAL6, is the corrected-average text.
+            var screen = School.LastScreen(school.Run(School.NewPhoneFolder(), School.SignIn("lbernard", "riviere29").Concat(new[] { "show" }).ToArray()));
+            Assert.Contains("Statistiques : SYNTHESE _/20 - 12/12/2026\n", screen);
+        }
+
+        [Fact]
         public void EachMenuEntryShowsItsSection()
         {
             var run = school.Run(School.NewPhoneFolder(), SignIn.Concat(new[] { "menu", "tap Agenda", "show", "menu", "tap Absences", "show",

@@ -22,7 +22,7 @@ namespace cysadex.Tests
         static string Tab(string name, int count) => "[Button: " + name + "]\n" + (count > 0 ? count + "\n" : "");
 
         [Fact]
-        public void TabsShowUnreadCountsAndOpeningAMarkLowersItsCount()
+        public void TabsShowUnreadCountsAndOpeningAMarkOrALessonLowersItsCount()
         {
             // Reads are kept by the server: a server of its own, so that other tests' reads leave the counts as the data file has them.
             using var own = new School();
@@ -30,7 +30,9 @@ namespace cysadex.Tests
             var m = Data["marks"].First(x => (string)x["mark_id"] == (string)mark["ref"]);
             var ev = Data["evaluations"].First(x => (string)x["evaluation_id"] == (string)m["evaluation_id"]);
             var run = own.Run(School.NewPhoneFolder(), SignIn.Concat(new[] { "menu", "tap Evénements", "wait 2", "show",
-                "tap Evaluations", "tap " + ev["module_nom"] + " | " + ev["evaluation_effective_date"], "wait 1", "show", "tap closeLayout", "wait 1", "show" }).ToArray());
+                "tap Evaluations", "tap " + ev["module_nom"] + " | " + ev["evaluation_effective_date"], "wait 1", "show", "tap closeLayout", "wait 1",
+                // The lesson of the unread agenda notification, opened from the agenda rather than from the notification.
+                "menu", "tap Agenda", "pick calendar 2026-12-15", "pick list Labo", "wait 2", "tap close", "wait 1", "menu", "tap Evénements", "wait 2", "show" }).ToArray());
 
             var tabs = run.Substring(run.IndexOf("== Evénements =="));
             foreach (var (name, type) in new[] { ("Agenda", "EVENTS"), ("Absences", "ABSENCES"), ("Evaluations", "MARKS"), ("Evénements", "OTHERS") })
@@ -39,6 +41,18 @@ namespace cysadex.Tests
             var screen = School.LastScreen(run);
             Assert.Contains(Tab("Evaluations", Unread("MARKS").Length - 1), screen);
             Assert.Contains(Tab("Evénements", Unread("OTHERS").Length), screen);
+            Assert.Contains(Tab("Agenda", Unread("EVENTS").Length - 1) + "[Button: Absences]", screen);
+        }
+
+        [Fact]
+        public void ARefreshWhoseServerIsGoneLeavesTheAppOnItsSavedData()
+        {
+            // Signed in on a server that is then stopped: the saved session keeps that server's address.
+            var folder = School.NewPhoneFolder();
+            using (var gone = new School())
+                gone.Run(folder, SignIn);
+            var screen = School.LastScreen(school.Run(folder, "wait 3", "show"));
+            Assert.StartsWith("== Accueil ==\nlundi 14 décembre 2026\n", screen);
         }
 
         [Fact]

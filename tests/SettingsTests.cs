@@ -24,9 +24,11 @@ namespace cysadex.Tests
         {
             var links = Data["LIST_FAVORIS"].AsObject().ToList();
             var last = links.Last();
-            var transcript = school.Run(School.NewPhoneFolder(), Then("menu", "tap Liens utiles", "wait 2", "show", "tap " + last.Key));
+            // Intranet's address is not absolute: tapping it opens nothing.
+            var transcript = school.Run(School.NewPhoneFolder(), Then("menu", "tap Liens utiles", "wait 2", "show", "tap Intranet", "tap " + last.Key));
             foreach (var link in links) Assert.Contains("- " + link.Key + "\n", transcript);
             Assert.Contains("opened: " + (string)last.Value, School.LastScreen(transcript));
+            Assert.DoesNotContain("opened: intranet", transcript);
         }
 
         [Fact]
@@ -43,16 +45,18 @@ namespace cysadex.Tests
             Assert.DoesNotContain("[<-]", School.LastScreen(run));
         }
 
-        // Week as default view, TD in red, a bad then a good iCal address; back through the arrows, the menu's agenda
+        // Week as default view, TD in red, other events in yellow, a bad then a good iCal address; back through the arrows, the menu's agenda
         // opens in week view. After a restart the agenda opens in week view, and the week of 2026-12-15 has the TD lessons
-        // in red, the others not, and the iCal events among the lessons.
+        // in red, the others not, and the iCal events in yellow among the lessons, from the copy kept at sync once their server is gone.
         [Fact]
         public void SettingsShapeTheAgenda()
         {
             var folder = School.NewPhoneFolder();
-            var settings = school.Run(folder, Then("menu", "tap settings", "tap Semaine", "tap TD", "pick listviewcolors #ff1313", "wait 1",
+            string settings;
+            using (var ical = new School())
+                settings = school.Run(folder, Then("menu", "tap settings", "tap Semaine", "tap TD", "pick listviewcolors #ff1313", "wait 1", "tap Autre", "pick listviewcolors #eee613", "wait 1",
                 "tap Synchroniser un autre calendrier", "type link " + school.Url + "ical/absent.ics", "tap OK", "wait 4", "show", "answer OK",
-                "type link " + school.Url.Replace("http://", "webcal://") + "ical/ecole.ics", "tap OK", "wait 4", "show",
+                "type link " + ical.Url.Replace("http://", "webcal://") + "ical/ecole.ics", "tap OK", "wait 4", "show",
                 "tap arrow", "tap arrow", "menu", "tap Agenda", "show"));
             var synced = settings.Substring(0, settings.IndexOf("\n> tap arrow", StringComparison.Ordinal) + 1);
             var sync = School.LastScreen(synced);
@@ -80,7 +84,7 @@ namespace cysadex.Tests
             }
             var ics = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "ecole.ics"));
             foreach (Match summary in Regex.Matches(ics, @"^SUMMARY:(.*?)\r?$", RegexOptions.Multiline))
-                Assert.Contains(lines, s => s.Contains(" " + summary.Groups[1].Value + " (#"));
+                Assert.Contains(lines, s => s.Contains(" " + summary.Groups[1].Value + " (#eee613)"));
         }
 
         [Fact]

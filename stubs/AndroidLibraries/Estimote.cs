@@ -49,6 +49,12 @@ namespace EstimoteSdk
                 monitored.RemoveAll(m => m.manager == this && m.region == region);
         }
 
+        public void Disconnect()
+        {
+            lock (monitored)
+                monitored.RemoveAll(m => m.manager == this);
+        }
+
         // The device: a beacon with this UUID comes in range.
         public static void BeaconInRange(string proximityUUID)
         {

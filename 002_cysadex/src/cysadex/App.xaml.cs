@@ -38,7 +38,7 @@ namespace cysadex
             SettingItems setting = new SettingItems { SettingItem = "TD", DefaultCircleColor = "#64f1df" };
             setting = new SettingItems { SettingItem = "CM", DefaultCircleColor = "#5078ec" };
             setting = new SettingItems { SettingItem = "TP", DefaultCircleColor = "#f87a35" };
-            setting = new SettingItems { SettingItem = "Exam", DefaultCircleColor = "#ff1313" };
+            setting = new SettingItems { SettingItem = "EXAM", DefaultCircleColor = "#ff1313" };
             setting = new SettingItems { SettingItem = "Autre", DefaultCircleColor = "#6ef164" };
 
 

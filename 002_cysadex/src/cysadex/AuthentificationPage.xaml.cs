@@ -62,7 +62,6 @@ namespace cysadex
             conn.Insert(new User
             {
                 mail = login,
-                mdp = password.Text,
                 loged = "true",
                 endpoint = property("endPoint"),
                 endPoint_user = property("endPoint_user"),
@@ -74,6 +73,7 @@ namespace cysadex
                 userid = property("user_id"),
                 theyear = property("theyear"),
             });
+            conn.Close();
 
             app.Properties["identifiant"] = login;
             app.Properties["logged"] = "true";

@@ -65,7 +65,8 @@ namespace cysadex
                     }
                     else
                     {
-                        app.Properties["Autre"] = "#6ef164";
+                        if (!app.Properties.ContainsKey("Autre"))
+                            app.Properties["Autre"] = "#6ef164";
                         color = Color.ParseColor(app.Properties["Autre"].ToString());
                     }
 
@@ -73,7 +74,7 @@ namespace cysadex
 
                     if (notifications.Count() > 0)
                     {
-                        notifin = notifications.FirstOrDefault(stringToCheck => stringToCheck.Split('|')[0].Contains(value[i]["event_id"].ToString()));
+                        notifin = notifications.FirstOrDefault(stringToCheck => stringToCheck.Split('|')[0] == value[i]["event_id"].ToString());
                     }
 
                     string notifoew = "#00FFFFFF";
@@ -153,7 +154,14 @@ namespace cysadex
 
                 if (CalendarEventsHelper.DoIHaveInternet())
                 {
-                    iCalCalendar = CalendarEventsHelper.LoadFromUri(new System.Uri(app.Properties["link"].ToString()));
+                    try
+                    {
+                        iCalCalendar = CalendarEventsHelper.LoadFromUri(new System.Uri(app.Properties["link"].ToString()));
+                    }
+                    catch (Exception)
+                    {
+                        iCalCalendar = CalendarCollection.Load(new StringReader(app.Properties["icalresult"].ToString()));
+                    }
                 }
                 else
                 {

@@ -172,11 +172,11 @@ namespace cysadex
 			// The count goes up before the await, so a tap arriving during the push sees 2.
 			_tapCount++;
 
-			// A tap made while an earlier push is pending is dropped here and resets the count to
-			// 0. A third tap in that same window counts as 1 again and goes on to navigate.
+			// A tap made while an earlier push is pending is dropped here and the count stays at
+			// 1, so every later tap in that same window is dropped too.
 			if (_tapCount > 1)
 			{
-				_tapCount = 0;
+				_tapCount = 1;
 				return;
 			}
             // Any parameter other than an Appointment, including null for an empty slot, opens

@@ -93,14 +93,14 @@ namespace cysadex
 
 
             App app = Application.Current as App;
-            // Only the "TD" key is checked, yet all five keys are read; each of "CM", "TP", "Exam"
+            // Only the "TD" key is checked, yet all five keys are read; each of "CM", "TP", "EXAM"
             // and "Autre" must exist whenever "TD" does, or the indexer throws.
             if (app.Properties.ContainsKey("TD"))
             {
                 cm.BackgroundColor = (Color)converter.ConvertFromInvariantString(app.Properties["CM"].ToString());
                 tp.BackgroundColor = (Color)converter.ConvertFromInvariantString(app.Properties["TP"].ToString());
                 td.BackgroundColor = (Color)converter.ConvertFromInvariantString(app.Properties["TD"].ToString());
-                exam.BackgroundColor = (Color)converter.ConvertFromInvariantString(app.Properties["Exam"].ToString());
+                exam.BackgroundColor = (Color)converter.ConvertFromInvariantString(app.Properties["EXAM"].ToString());
                 other.BackgroundColor = (Color)converter.ConvertFromInvariantString(app.Properties["Autre"].ToString());
                 // The preview row stays hidden until saved colours exist.
                 chosenColors.IsVisible = true;

@@ -33,7 +33,9 @@ namespace cysadex
         public Dashboard()
         {
             InitializeComponent();
-            updateDashboard();
+            // The fetches block, so they run off the UI thread; every get* method posts its
+            // drawing back to it.
+            Task.Run(() => updateDashboard());
 
             App app = (Xamarin.Forms.Application.Current as App);
             // Runs every 7 minutes. Returning false stops this timer for good, and nothing in this
@@ -61,8 +63,9 @@ namespace cysadex
                             eventsStack.Children.Clear();
                             evaluationStack.Children.Clear();
                             absenceStack.Children.Clear();
-                            updateDashboard();
-                            loadingConfig.HideLoading();
+                            // The fetches run off the UI thread so the loading dialog is drawn;
+                            // it is hidden after the drawing they post, even if they fail.
+                            Task.Run(() => updateDashboard()).ContinueWith(t => Device.BeginInvokeOnMainThread(() => loadingConfig.HideLoading()));
                         });
                     }
                     // This is reached only while signed in, whether or not the refresh ran.
@@ -376,7 +379,7 @@ namespace cysadex
                     VerticalOptions = LayoutOptions.CenterAndExpand,
                     FontSize = 12
                 };
-                this.eventsStack.Children.Add(addressLabel);
+                Device.BeginInvokeOnMainThread(() => this.eventsStack.Children.Add(addressLabel));
             }
             // res can also be non-null after the online try failed past the parse step. In that
             // case the response is still drawn and its parse errors end up as the placeholder.
@@ -556,7 +559,7 @@ namespace cysadex
                         VerticalOptions = LayoutOptions.CenterAndExpand,
                         FontSize = 12
                     };
-                    this.absenceStack.Children.Add(addressLabel);
+                    Device.BeginInvokeOnMainThread(() => this.absenceStack.Children.Add(addressLabel));
                 }
             }
             if (res != null)
@@ -867,7 +870,7 @@ namespace cysadex
                         VerticalOptions = LayoutOptions.CenterAndExpand,
                         FontSize = 12
                     };
-                    this.evaluationStack.Children.Add(mark);
+                    Device.BeginInvokeOnMainThread(() => this.evaluationStack.Children.Add(mark));
                 }
             }
             if (res != null)
@@ -913,11 +916,12 @@ namespace cysadex
                                             else {
                                                 mark_note_upd = ((String)current["mark_note"]);
                                             }
-                                            // The three status words are stored as 0 in the
-                                            // numeric field. Any other non-numeric mark_note makes
-                                            // the float cast below throw, and the whole list falls
-                                            // back to the placeholder.
-                                            if (((String)current["mark_note"]) == "INEXCUSEE" || ((String)current["mark_note"]) == "numeric" || ((String)current["mark_note"]) == "EXCUSEE")
+                                            // The three status words and the corrected average
+                                            // are stored as 0 in the numeric field. Any other
+                                            // non-numeric mark_note makes the float cast below
+                                            // throw, and the whole list falls back to the
+                                            // placeholder.
+                                            if (((String)current["mark_note"]) == "INEXCUSEE" || ((String)current["mark_note"]) == "numeric" || ((String)current["mark_note"]) == "EXCUSEE" || ((String)current["mark_note"]) == "MOYENNE UV CORRIGEE")
                                             {
                                                 mark_temp = 0;
                                             }

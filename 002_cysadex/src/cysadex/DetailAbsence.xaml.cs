@@ -149,9 +149,9 @@ namespace cysadex
 
             globalam = am;
 
-            // This is the same collection object as am.lesabsences, not a copy. It is only ever
-            // read, never reordered.
-            originalAbsList = globalam.lesabsences;
+            // This is the same collection object as am.lesabsences, not a copy, and null when am
+            // is null. It is only ever read, never reordered.
+            originalAbsList = globalam?.lesabsences;
 
             // Columns 1 to 3 are retitled here, so the grid must define at least four columns.
             tabledetailabs.Columns[1].Title = "hour".Translate();
@@ -174,6 +174,7 @@ namespace cysadex
 
         private void close_clicked()
         {
+            DropDownPicker.OnTapFrom -= OnTapFrom;
             this.Navigation.PopModalAsync();
         }
 

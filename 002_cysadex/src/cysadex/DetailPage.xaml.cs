@@ -68,6 +68,8 @@ namespace cysadex
         public string AndroidUuid { get; set; }
 
         Appointment localAp;
+        bool closed;
+        bool locating;
 
         public DetailPage(Appointment ap, SingleAgendaNotif san = null)
         {
@@ -77,18 +79,18 @@ namespace cysadex
             MacAdress();
             
             App mApp = Application.Current as App;
-            // This repeats every second because the callback returns true. It reruns Location and
-            // MacAdress only while GPS is "Probleme", "NotGranted" or still null.
-            // "LocationNotSupportedOnDevice" is never retried.
+            // This repeats every second until the page is closed. It reruns Location and
+            // MacAdress only while GPS is "Probleme", "NotGranted" or still null, and no earlier
+            // Location call is still running. "LocationNotSupportedOnDevice" is never retried.
             Device.StartTimer(TimeSpan.FromSeconds(1), () =>
             {
 
-                if (GPS == "Probleme" || GPS == "NotGranted" || GPS == null)
+                if (!locating && (GPS == "Probleme" || GPS == "NotGranted" || GPS == null))
                 {
                     Location();
                     MacAdress();
                 }
-                return true;
+                return !closed;
             });
             localAp = ap;
             System.Console.WriteLine("ITEM DETAIO PAGE "+ap.event_id);
@@ -118,7 +120,7 @@ namespace cysadex
             Application.Current.Properties["live"] = ap.Live;
 
             // Any non-empty live link shows the live button.
-            if (ap.Live!="")
+            if (!string.IsNullOrEmpty(ap.Live))
             {
                 LiveStatut.IsVisible = true;
             }
@@ -165,8 +167,7 @@ namespace cysadex
             List<string> listeNotifEmargement = new List<string>(); 
             Console.WriteLine("GetNotifByagen Detailpage : " + mApp.Properties.ContainsKey("getNotifByAgen").ToString());
             // This property holds a JSON array of strings. An entry matches when its part before
-            // the first '|' contains the event id. Because this is Contains, "112|..." also
-            // matches id "12".
+            // the first '|' is the event id.
             if (mApp.Properties.ContainsKey("getNotifByAgen") && mApp.Properties["getNotifByAgen"] != null)
             {
                 System.Console.WriteLine("GetNotifByagen Detailpage : " + mApp.Properties["getNotifByAgen"].ToString());
@@ -184,8 +185,8 @@ namespace cysadex
 
                    if (listeNotifEmargement.Count > 0)
                    {
-                       //find the string inside the list whose first part contains the event id
-                          strNotif = listeNotifEmargement.FirstOrDefault(stringToCheck => (stringToCheck.Split('|')[0]).Contains(ap.event_id));
+                       //find the string inside the list whose first part is the event id
+                          strNotif = listeNotifEmargement.FirstOrDefault(stringToCheck => (stringToCheck.Split('|')[0]) == ap.event_id);
                        if (strNotif != null && strNotif!="")
                        {
                         
@@ -196,13 +197,15 @@ namespace cysadex
                            mApp.Properties["getNotifByAgen"] = JsonConvert.SerializeObject(listeNotifEmargement.ToArray());
                            //set the EventsUpdateFlag to 1
                            mApp.Properties["EventsUpdateFlag"] = "1";
-                           // This is not awaited, so the constructor continues at once. The colour
-                           // changes only if the server update reports success.
+                           // This is not awaited, so the constructor continues at once. The
+                           // notification id comes from the matched entry; the colour of the
+                           // notification opened changes only if the server update reports success.
+                           string notificationId = strNotif.Split('|')[1];
                            Task.Run(async () =>
                            {
-                               System.Console.WriteLine(" Detailpage Task jri a zbi : " + san.notification_id);
-                               bool ret = await globalsclass.UpdateNotifAsync(san.notification_id, "EVENTS");
-                               if (ret == true)
+                               System.Console.WriteLine(" Detailpage Task jri a zbi : " + notificationId);
+                               bool ret = await globalsclass.UpdateNotifAsync(notificationId, "EVENTS");
+                               if (ret == true && san != null)
                                {
                                    san.Naturecolor = "#a4a4a4";
                                }
@@ -305,6 +308,7 @@ namespace cysadex
         {
             try
             {
+                locating = true;
                 System.Console.WriteLine(" Location");
                 var request = new GeolocationRequest(GeolocationAccuracy.Best);
                 System.Console.WriteLine(" Location" + request);
@@ -316,9 +320,12 @@ namespace cysadex
                 }
                 else
                 {
-                    await DisplayAlert("Localisation", "Veuillez activer la localisation et relancer le cours", "OK");
-                    System.Console.WriteLine("IMPOSSIBLE DE DETECTED LA LOCALISATION");
+                    // The alert is shown once; the timer's later retries stay silent.
+                    bool alerted = GPS == "Probleme";
                     GPS = "Probleme";
+                    if (!alerted)
+                        await DisplayAlert("Localisation", "Veuillez activer la localisation et relancer le cours", "OK");
+                    System.Console.WriteLine("IMPOSSIBLE DE DETECTED LA LOCALISATION");
                 }
             }
             catch (PermissionException pEx)
@@ -348,11 +355,16 @@ namespace cysadex
                 System.Console.WriteLine(" Unable to get location " + ex);
                 // Unable to get location
             }
+            finally
+            {
+                locating = false;
+            }
         }
 
         private void close_clicked()
         {
             // The page is expected to be shown modally, so closing pops the modal stack.
+            closed = true;
             Navigation.PopModalAsync();
         }
 
@@ -371,7 +383,7 @@ namespace cysadex
             }
             catch (Exception err)
             {
-                System.Console.WriteLine("Live Btn Exceprion ", err);
+                System.Console.WriteLine("Live Btn Exceprion " + err);
             }
             
         }
@@ -420,9 +432,8 @@ namespace cysadex
                         }
 
 
-                        // RestClient.Execute is synchronous, so the calling thread waits for the
-                        // server.
-                        IRestResponse response = APIStudent(Application.Current.Properties["user_id"].ToString());
+                        // RestClient.Execute is synchronous, so it runs off the UI thread.
+                        IRestResponse response = await Task.Run(() => APIStudent(Application.Current.Properties["user_id"].ToString()));
                         System.Console.WriteLine("response after caal "+ response.Content);
                         var ob2 = JsonConvert.DeserializeObject<dynamic>(response.Content);
                         string output = JsonConvert.SerializeObject(ob2);
@@ -483,10 +494,9 @@ namespace cysadex
                                             mApp.Properties.Remove("beaconuud");
                                             Range.ScanForBeacon(uuidsalle);
                                             await Task.Delay(2000);
-                                            // Detection depends only on the "beaconuud" key being
-                                            // present and non-null after the 2-second wait. Its
-                                            // value is not compared with uuidsalle.
-                                            if (mApp.Properties.ContainsKey("beaconuud") && mApp.Properties["beaconuud"] != null)
+                                            // Detection needs the "beaconuud" key to hold
+                                            // uuidsalle after the 2-second wait.
+                                            if (mApp.Properties.ContainsKey("beaconuud") && string.Equals(mApp.Properties["beaconuud"]?.ToString(), uuidsalle, StringComparison.OrdinalIgnoreCase))
                                             {
                                                 System.Console.WriteLine("beacondetected " + (mApp.Properties["beaconuud"])?.ToString());
                                                 IsPresent = "beacondetected";

@@ -234,7 +234,8 @@ namespace cysadex
 
                 if (DoIHaveInternet())
                 {
-
+                    try
+                    {
 
                     var credCache = new CredentialCache();
                     // Digest credentials apply only to this endpoint URI. The same handler is then
@@ -244,11 +245,10 @@ namespace cysadex
                     var httpClientHandler = new HttpClientHandler();
                     httpClientHandler.Credentials = credCache;
 
-                    var httpClient = new HttpClient(httpClientHandler);
+                    using var httpClient = new HttpClient(httpClientHandler);
 
-                    // Blocks on .Result inside an async method. A failing status makes
-                    // EnsureSuccessStatusCode throw, and since this method is async void, the
-                    // exception is not returned to the caller.
+                    // Blocks on .Result inside an async method. A failed request or status ends
+                    // the refresh below with the cached data left unchanged.
                     var response = httpClient.GetAsync(new Uri((app.Properties["endPoint"].ToString()) + "isa_student/list_parameters/param")).Result;
                     response.EnsureSuccessStatusCode();
 
@@ -270,9 +270,8 @@ namespace cysadex
                     }
 
                     // The school year goes into the path. The login key name and value come from
-                    // "ETUD__LOGIN" and "identifiant" and are appended to the query without
-                    // URL-encoding.
-                    response = httpClient.GetAsync(new Uri((app.Properties["endPoint"].ToString()) + "isa_student/list_notifications/" + dataYears + "/?login_ldap_key_name=" + app.Properties["ETUD__LOGIN"].ToString() + "&login_ldap_key_value=" + app.Properties["identifiant"].ToString())).Result;
+                    // "ETUD__LOGIN" and "identifiant"; the value is URL-encoded.
+                    response = httpClient.GetAsync(new Uri((app.Properties["endPoint"].ToString()) + "isa_student/list_notifications/" + dataYears + "/?login_ldap_key_name=" + app.Properties["ETUD__LOGIN"].ToString() + "&login_ldap_key_value=" + Uri.EscapeDataString(app.Properties["identifiant"].ToString()))).Result;
                     response.EnsureSuccessStatusCode();
 
                     var contentAsString = await response.Content.ReadAsStringAsync();
@@ -309,7 +308,11 @@ namespace cysadex
                         return;
                     }
 
-
+                    }
+                    catch (Exception)
+                    {
+                        return;
+                    }
                 }
 
                     else

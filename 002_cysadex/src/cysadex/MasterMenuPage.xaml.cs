@@ -184,6 +184,7 @@ namespace cysadex
                         Console.WriteLine(" AFTER CLEARING  --> " + conn.Table<User>().Count());
 
                     }
+                    conn.Close();
                      
                      // A failure while removing the profile picture is only logged, so logout
                      // still reaches the authentication page.

@@ -111,7 +111,7 @@ namespace cysadex
                         NavigationActionTypes = "modal"
                     },
                    new SettingItems(null){
-                        SettingItem = "Exam",
+                        SettingItem = "EXAM",
                         DefaultCircleColor = "Red",
                         IconRight = "arrow_right",
                         IsImage = false,

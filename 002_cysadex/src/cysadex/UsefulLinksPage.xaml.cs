@@ -31,9 +31,10 @@ namespace cysadex
         }
         void Handle_ItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
-            // Url must be an absolute URI, or the Uri constructor throws here.
+            // A Url that is not an absolute URI opens nothing.
             UsefulLink item = ((UsefulLink)e.SelectedItem);
-            Device.OpenUri(new Uri(item.Url));
+            if (Uri.TryCreate(item.Url, UriKind.Absolute, out Uri uri))
+                Device.OpenUri(uri);
         }
 
         async void get_usefulLinks()
@@ -52,10 +53,10 @@ namespace cysadex
                 HttpClientHandler handler =
                new HttpClientHandler();
                 handler.Credentials = mycache;
-                HttpClient newClient = new
+                using HttpClient newClient = new
                HttpClient(handler);
                 // The path is appended straight to endPoint, so endPoint needs a trailing slash.
-                HttpResponseMessage response = newClient.GetAsync(new Uri(app.Properties["endPoint"].ToString() + "isa_student/list_parameters/param")).Result;
+                using HttpResponseMessage response = await newClient.GetAsync(new Uri(app.Properties["endPoint"].ToString() + "isa_student/list_parameters/param"));
                 // A non-success status throws and ends in the catch, which shows the notice.
                 response.EnsureSuccessStatusCode();
 

@@ -43,7 +43,7 @@ namespace cysadex
         /// </summary>
         void TodayButtonClicked(WeekViewPage source, string value)
         {
-            string finalangle = DateTime.Today.ToString("yyyy") + "-" + GetIso8601WeekOfYear(DateTime.Today).ToString("D2");
+            string finalangle = ISOWeek.GetYear(DateTime.Today) + "-" + GetIso8601WeekOfYear(DateTime.Today).ToString("D2");
             if (dictionary.ContainsKey(finalangle))
             {
                 myCarouselView.Position = dictionary[finalangle];

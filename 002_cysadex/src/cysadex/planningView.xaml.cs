@@ -1032,7 +1032,10 @@ namespace cysadex{
                         headerlisdi.sixthday = (newDate.AddDays(5).Day).ToString("D2");
                         headerlisdi.seventhday = (newDate.AddDays(6).Day).ToString("D2");
                         headerlisdi.weekname = arr[i]["semaine"].ToString();
-                        dictionary.Add(arr[i]["semaine"].ToString(), calandcounter);
+                        // With no change of week met, this is still the first week, which has its
+                        // entry, index 0, from the i == 0 block.
+                        if (!firsttime)
+                            dictionary.Add(arr[i]["semaine"].ToString(), calandcounter);
                         MyDataSource.Add(listratrapage);
                         weekviewheaderList.Add(headerlisdi);
                     } 
@@ -1045,11 +1048,11 @@ namespace cysadex{
                     string dateText = app.Properties["selectedday"].ToString();
                     string weekname = CultureInfo.CurrentCulture.TwoLetterISOLanguageName;
                     DateTime check = (DateTime)app.Properties["selectedday"];
-                    // The key joins the calendar year with the ISO week number. To find a page, it
-                    // must be built the same way as the "semaine" values. For example, a date in
-                    // ISO week 01 that still falls in late December gives "<that year>-01".
+                    // The key joins the ISO year with the ISO week number. To find a page, it must
+                    // be built the same way as the "semaine" values. For example, a date in ISO
+                    // week 01 that still falls in late December gives "<the next year>-01".
                     string weekNum = GetIso8601WeekOfYear(check).ToString("D2");
-                    string finalangle = check.ToString("yyyy") + "-" + weekNum;
+                    string finalangle = ISOWeek.GetYear(check) + "-" + weekNum;
                     // If the week has no page, the carousel keeps its default position and the
                     // week label is left unchanged.
                     if (dictionary.ContainsKey(finalangle))
@@ -1061,7 +1064,7 @@ namespace cysadex{
                 } else
                 {
                     string weekNum = GetIso8601WeekOfYear(DateTime.Today).ToString("D2");
-                    string finalangle = DateTime.Today.ToString("yyyy") + "-" + weekNum;
+                    string finalangle = ISOWeek.GetYear(DateTime.Today) + "-" + weekNum;
                     if (dictionary.ContainsKey(finalangle))
                     {
                         int position = dictionary[finalangle];

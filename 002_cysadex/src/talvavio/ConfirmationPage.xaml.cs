@@ -79,7 +79,7 @@ namespace talvavio
 					// Shape is ip|gps|length, for example "4G|48.8,2.3|5120" when the base64
 					// signature is 5120 characters long.
 					var complement = app.Properties["userip"].ToString() + "|" + app.Properties["gpsinfo"].ToString() + "|" + signaturebase64.Length.ToString();
-					var response = APIEmargement(app.Properties["user_id"].ToString(), signaturebase64, complement);
+					var response = await Task.Run(() => APIEmargement(app.Properties["user_id"].ToString(), signaturebase64, complement));
 					Console.WriteLine("response after caal " + response.Content);
 
 					dynamic result = JsonConvert.DeserializeObject(response.Content);

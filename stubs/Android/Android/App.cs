@@ -84,7 +84,10 @@ namespace Android.App
         internal ActionBar() { }
         int selected;
         public void SetSelectedNavigationItem(int position) => selected = position;
+        public ActionBarNavigationMode NavigationMode { get; set; }
     }
+
+    public enum ActionBarNavigationMode { Standard = 0, List = 1, Tabs = 2 }
 
     public class AlertDialog : Java.Lang.Object
     {

@@ -19,6 +19,11 @@ namespace Xamarin.Forms.Platform.Android
             Control = Control ?? new TextView(Forms.Context);
             Control.Text = e.NewElement.Text;
         }
+
+        protected virtual void OnElementPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == Label.TextProperty.PropertyName) Control.Text = ((Label)sender).Text;
+        }
     }
 
     public class FrameRenderer : global::Android.Views.ViewGroup

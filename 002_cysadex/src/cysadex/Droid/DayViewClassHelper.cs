@@ -205,11 +205,11 @@ namespace cysadex.Droid
         /// <summary>
         /// Events are built on a worker thread and handed to the adapter on the main thread,
         /// because the view must be touched only from there. refresh is passed unchanged to
-        /// GenerateEvents.
+        /// GenerateEvents. The loading dialog stays until the events reach the adapter.
         /// </summary>
         public void update(bool refresh)
         {
-            using (UserDialogs.Instance.Loading("Chargement"))
+            IDisposable loading = UserDialogs.Instance.Loading("Chargement");
             {
                 new System.Threading.Thread(new System.Threading.ThreadStart(() =>
                 {
@@ -221,6 +221,7 @@ namespace cysadex.Droid
 
                     Device.BeginInvokeOnMainThread(() =>
                     {
+                        loading.Dispose();
                         calendarView.EventAdapter.Events = test;
                         // GenerateEvents sends "INotifyChanges" before MyClass.update takes the new
                         // week events, so the week view is redrawn once more here.

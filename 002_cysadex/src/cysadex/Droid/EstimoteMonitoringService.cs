@@ -40,6 +40,7 @@ namespace cysadex.Droid
         public override void OnDestroy()
         {
             base.OnDestroy();
+            _beaconManager?.Disconnect();
           
 
         }
@@ -65,7 +66,7 @@ namespace cysadex.Droid
 
         /// <summary>
         /// The stop UUID ends monitoring of the current region. Any other UUID gets a new region
-        /// and BeaconManager.
+        /// and BeaconManager, in place of the previous one.
         /// </summary>
         public void ScanForBeacon(string uuidsalle)
         {
@@ -76,6 +77,8 @@ namespace cysadex.Droid
             // The region is given an empty identifier and only a UUID.
             _region = new Region("",  uuidsalle );
 
+            // A manager from an earlier start is disconnected first, which ends its monitoring.
+            _beaconManager?.Disconnect();
             _beaconManager = new BeaconManager(Android.App.Application.Context);
             // While in the background, the scanner scans for 1000 ms, then waits 10000 ms.
             _beaconManager.SetBackgroundScanPeriod(Java.Util.Concurrent.TimeUnit.Seconds.ToMillis(1),Java.Util.Concurrent.TimeUnit.Seconds.ToMillis(10));

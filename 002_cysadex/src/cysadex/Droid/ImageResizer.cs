@@ -49,6 +49,9 @@ namespace cysadex.Droid
             {
                 // Conversion du Bitmap  stream et envois au ms
                 resizedImage.Compress(Bitmap.CompressFormat.Jpeg, 100, ms);
+                // Both bitmaps are released here rather than at the next garbage collection.
+                originalImage.Dispose();
+                resizedImage.Dispose();
                 return ms.ToArray();
             }
         }

@@ -173,6 +173,8 @@ namespace cysadex.Droid
             App app = Application.Current as App;
             Console.WriteLine("OnMonthChange");
             Calendar cal = Calendar.Instance;
+            // Day 1 first, so that today's 29, 30 or 31 cannot roll a shorter month into the next.
+            cal.Set(CalendarField.Date, 1);
             cal.Set(CalendarField.Month, newMonth - 1);
 			cal.Set(CalendarField.Year, newYear);
             string login = app.Properties["identifiant"].ToString();

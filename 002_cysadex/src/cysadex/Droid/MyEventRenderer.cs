@@ -52,7 +52,7 @@ namespace cysadex.Droid
                     String monthString = cell.Text;
                     paint.Color = Android.Graphics.Color.Black;
                     paint.TextSize = ConvertToPixels(6);
-                    canvas.DrawText(e.Title, 0, 3, stX + width + spacing, stY - spacing, paint);
+                    canvas.DrawText(e.Title, 0, Math.Min(3, e.Title.Length), stX + width + spacing, stY - spacing, paint);
                 }
 
                 // Stops once the next row would begin within 30 px of the cell bottom.

@@ -80,14 +80,19 @@ namespace cysadex.Droid
             // The channel name is the message title. Re-creating an existing channel only updates
             // its name, so the importance and vibration set here apply only when the channel is
             // first created.
-            NotificationChannel channelInfoUrgent = new NotificationChannel(URGENT_CHANNEL, title, importance);
+            // Channels exist only from Android 8.0 (API 26); older versions have no channel class.
+            NotificationChannel channelInfoUrgent = null;
+            if ((int)Build.VERSION.SdkInt >= 26)
+            {
+                channelInfoUrgent = new NotificationChannel(URGENT_CHANNEL, title, importance);
 
-            // Configure the notification channel.
-            channelInfoUrgent.EnableVibration(true);
+                // Configure the notification channel.
+                channelInfoUrgent.EnableVibration(true);
 
 
 
-            channelInfoUrgent.LockscreenVisibility = NotificationVisibility.Public; //(ANDROID O)
+                channelInfoUrgent.LockscreenVisibility = NotificationVisibility.Public; //(ANDROID O)
+            }
 
 
             var intent = new Intent(this, typeof(MainActivity));
@@ -125,7 +130,8 @@ namespace cysadex.Droid
                         
                
             //notification for android O and > 
-            notificationManager.CreateNotificationChannel(channelInfoUrgent);
+            if ((int)Build.VERSION.SdkInt >= 26)
+                notificationManager.CreateNotificationChannel(channelInfoUrgent);
 
             // With a fixed tag and id, each new push replaces the one already shown instead of
             // adding another.

@@ -80,17 +80,21 @@ namespace cysadex.Droid
             Android.Graphics.Color value = new Android.Graphics.Color(e.EventColor);
             holder.encoche.SetBackgroundColor(value);
 
-            // Only timed events fill in module and room.
+            // Only timed events fill in module and room; all-day rows clear them, since a recycled
+            // row still holds the texts of the event it showed before.
             if (!e.AllDay)
             {
                 // Timed events that are not Tests throw on the cast; the catch then blanks and
-                // hides the module and room fields.
+                // hides the module and room fields. Tests rows show them again, as a recycled row
+                // may have been hidden that way.
                 try
                 {
 
                     Tests test = (Tests)e;
                     holder.filiere.Text = test.LeModule+"  ";
 				    holder.theClass.Text = "Salle : "+test.Salle;
+                    holder.filiere.Visibility = ViewStates.Visible;
+                    holder.theClass.Visibility = ViewStates.Visible;
                 }
                 catch(Exception ex)
                 {
@@ -101,6 +105,11 @@ namespace cysadex.Droid
                 }
 
 
+            }
+            else
+            {
+                holder.filiere.Text = "";
+                holder.theClass.Text = "";
             }
             return view;
         }
@@ -126,9 +135,9 @@ namespace cysadex.Droid
             DateTime begin = new DateTime(beginTime.Get(Java.Util.CalendarField.Year), beginTime.Get(Java.Util.CalendarField.Month)+1, beginTime.Get(Java.Util.CalendarField.Date), beginTime.Get(Java.Util.CalendarField.HourOfDay), beginTime.Get(Java.Util.CalendarField.Minute), beginTime.Get(Java.Util.CalendarField.Second));
             DateTime end = new DateTime(endTime.Get(Java.Util.CalendarField.Year), endTime.Get(Java.Util.CalendarField.Month)+1, endTime.Get(Java.Util.CalendarField.Date), endTime.Get(Java.Util.CalendarField.HourOfDay), endTime.Get(Java.Util.CalendarField.Minute), endTime.Get(Java.Util.CalendarField.Second));
 
-            // All-day events are not cast to Tests; they get empty lesson fields, a white
-            // background and the all-day flag set to true.
-            if (!e.AllDay)
+            // All-day events, and timed events that are not Tests, are not cast to Tests; they get
+            // empty lesson fields, a white background and the iCal flag set to true.
+            if (!e.AllDay && e is Tests)
             {
                 Tests test = (Tests)e;
                 String values2 = String.Format("#{0:X6}", ((int)test.itemBackgroundColor) & 0xFFFFFF);

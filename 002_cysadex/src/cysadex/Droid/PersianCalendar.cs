@@ -341,8 +341,8 @@ namespace cysadex.Droid
         }
 
         /// <summary>
-        /// Repeats IranianCalendar for irYear1 and returns true when leap is 0 or 4. It overwrites
-        /// this instance's gYear, march and leap, so getGregorianYear then returns irYear1 + 621.
+        /// Repeats IranianCalendar for irYear1 and returns true when leap is 0. It works on locals,
+        /// so this instance's gYear, march and leap keep their values.
         /// </summary>
         public Boolean IsLeap(int irYear1)
         {
@@ -351,7 +351,7 @@ namespace cysadex.Droid
                           2060,2097,2192,2262,2324,2394,
                           2456,3178 };
 
-            this.gYear = irYear1 + 621;
+            int gYear = irYear1 + 621;
             int leapJ = -14;
             int jp = Breaks[0];
 
@@ -382,17 +382,17 @@ namespace cysadex.Droid
 
             int leapG = (gYear/4) - ((gYear / 100 + 1) * 3 / 4) - 150;
 
-            this.march = 20 + leapJ - leapG;
+            int march = 20 + leapJ - leapG;
 
             // Find how many years have passed since the last leap year
             if ((jump - n) < 6)
                 n = n - jump + ((jump + 4) / 33) * 33;
 
-            this.leap = (((n + 1) % 33) - 1) % 4;
+            int leap = (((n + 1) % 33) - 1) % 4;
 
-            if (this.leap == -1)
-                this.leap = 4;
-            if (leap == 4 || leap == 0)
+            if (leap == -1)
+                leap = 4;
+            if (leap == 0)
             {
                 return true;
             }

@@ -37,7 +37,10 @@ namespace cysadex.Droid
             // Falls back to tab 0 when no position was saved.
             var selectedTab = savedInstanceState.GetInt("selectedTabPosition", 0);
 
-            ActionBar.SetSelectedNavigationItem(selectedTab);
+            // Only an action bar in tab navigation has an item to select; the splash theme has no
+            // action bar at all.
+            if (ActionBar != null && ActionBar.NavigationMode == ActionBarNavigationMode.Tabs)
+                ActionBar.SetSelectedNavigationItem(selectedTab);
         }
     }
 }

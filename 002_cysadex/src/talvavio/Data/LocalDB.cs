@@ -59,6 +59,7 @@ namespace talvavio.Data
 
 				Application.Current.Properties["logged"] = "false";
 			}
+			conn.Close();
 		}
 	}
 }
