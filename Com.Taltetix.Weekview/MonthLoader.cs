@@ -30,9 +30,7 @@ namespace Com.Taltetix.Weekview {
 				global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
 			}
 
-#pragma warning disable 0649
 			public MonthChangeHandler Handler;
-#pragma warning restore 0649
 
 			public global::System.Collections.Generic.IList<global::Com.Taltetix.Weekview.WeekViewEvent> OnMonthChange (int p0, int p1)
 			{

@@ -542,7 +542,6 @@ namespace Com.Taltetix.Weekview
 				JNIEnv.DeleteLocalRef (local_ref);
 			}
 			static Delegate cb_onAddEventClicked_Ljava_util_Calendar_Ljava_util_Calendar_;
-#pragma warning disable 0169
 			static Delegate GetOnAddEventClicked_Ljava_util_Calendar_Ljava_util_Calendar_Handler ()
 			{
 				if (cb_onAddEventClicked_Ljava_util_Calendar_Ljava_util_Calendar_ == null)
@@ -561,7 +560,6 @@ namespace Com.Taltetix.Weekview
 				global::Java.Util.Calendar p1 = global::Java.Lang.Object.GetObject<global::Java.Util.Calendar> (native_p1, JniHandleOwnership.DoNotTransfer);
 				__this.OnAddEventClicked (p0, p1);
 			}
-#pragma warning restore 0169
 
 			IntPtr id_onAddEventClicked_Ljava_util_Calendar_Ljava_util_Calendar_;
 			public unsafe void OnAddEventClicked (global::Java.Util.Calendar p0, global::Java.Util.Calendar p1)
@@ -616,9 +614,6 @@ namespace Com.Taltetix.Weekview
 				this.sender = sender;
 			}
 
-			
-			#pragma warning disable 0169, 0649
-			
 			public void OnAddEventClicked (global::Java.Util.Calendar p0, global::Java.Util.Calendar p1)
 			{
 				// The delegate is copied to a local first, so a handler removed between the null
@@ -628,8 +623,6 @@ namespace Com.Taltetix.Weekview
 					__h (sender, new AddEventClickEventArgs (p0, p1));
 			}
 
-			#pragma warning restore 0169, 0649
-			
 			object sender;
 
 			public EventHandler<AddEventClickEventArgs> Handler;

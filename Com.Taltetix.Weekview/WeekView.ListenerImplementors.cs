@@ -50,9 +50,7 @@ namespace Com.Taltetix.Weekview
 				this.sender = sender;
 			}
 
-#pragma warning disable 0649
 			public EventHandler<EventClickEventArgs> Handler;
-#pragma warning restore 0649
 
 			public void OnEventClick (global::Com.Taltetix.Weekview.WeekViewEvent p0, global::Android.Graphics.RectF p1)
 			{
@@ -100,9 +98,7 @@ namespace Com.Taltetix.Weekview
 				this.sender = sender;
 			}
 
-#pragma warning disable 0649
 			public EventHandler<EventLongPressEventArgs> Handler;
-#pragma warning restore 0649
 
 			public void OnEventLongPress (global::Com.Taltetix.Weekview.WeekViewEvent p0, global::Android.Graphics.RectF p1)
 			{
@@ -144,9 +140,7 @@ namespace Com.Taltetix.Weekview
 				this.sender = sender;
 			}
 
-#pragma warning disable 0649
 			public EventHandler<EmptyViewClickEventArgs> Handler;
-#pragma warning restore 0649
 
 			public void OnEmptyViewClicked (global::Java.Util.Calendar p0)
 			{
@@ -188,9 +182,7 @@ namespace Com.Taltetix.Weekview
 				this.sender = sender;
 			}
 
-#pragma warning disable 0649
 			public EventHandler<EmptyViewLongPressEventArgs> Handler;
-#pragma warning restore 0649
 
 			public void OnEmptyViewLongPress (global::Java.Util.Calendar p0)
 			{

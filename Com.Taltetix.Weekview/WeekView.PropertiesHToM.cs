@@ -70,7 +70,6 @@ namespace Com.Taltetix.Weekview {
 			}
 		}
 
-#pragma warning disable 0169
 		/// <summary>
 		/// The runtime finds this method by the name given as the third Register argument. Renaming
 		/// one without the other stops Java calls from reaching managed overrides of the getter.
@@ -115,7 +114,6 @@ namespace Com.Taltetix.Weekview {
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			__this.HeaderColumnPadding = p0;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getHeaderColumnTextColor' and count(parameter)=0]"
 		[Register ("getHeaderColumnTextColor", "()I", "GetGetHeaderColumnTextColorHandler")]
@@ -144,7 +142,6 @@ namespace Com.Taltetix.Weekview {
 			}
 		}
 
-#pragma warning disable 0169
 		static Delegate GetGetHeaderColumnTextColorHandler ()
 		{
 			if (cb_getHeaderColumnTextColor == null)
@@ -170,7 +167,6 @@ namespace Com.Taltetix.Weekview {
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			__this.HeaderColumnTextColor = p0;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getHeaderRowBackgroundColor' and count(parameter)=0]"
 		[Register ("getHeaderRowBackgroundColor", "()I", "GetGetHeaderRowBackgroundColorHandler")]
@@ -199,7 +195,6 @@ namespace Com.Taltetix.Weekview {
 			}
 		}
 
-#pragma warning disable 0169
 		static Delegate GetGetHeaderRowBackgroundColorHandler ()
 		{
 			if (cb_getHeaderRowBackgroundColor == null)
@@ -225,7 +220,6 @@ namespace Com.Taltetix.Weekview {
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			__this.HeaderRowBackgroundColor = p0;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getHeaderRowPadding' and count(parameter)=0]"
 		[Register ("getHeaderRowPadding", "()I", "GetGetHeaderRowPaddingHandler")]
@@ -252,7 +246,6 @@ namespace Com.Taltetix.Weekview {
 			}
 		}
 
-#pragma warning disable 0169
 		static Delegate GetGetHeaderRowPaddingHandler ()
 		{
 			if (cb_getHeaderRowPadding == null)
@@ -278,7 +271,6 @@ namespace Com.Taltetix.Weekview {
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			__this.HeaderRowPadding = p0;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='isHorizontalFlingEnabled' and count(parameter)=0]"
 		[Register ("isHorizontalFlingEnabled", "()Z", "GetIsHorizontalFlingEnabledHandler")]
@@ -308,7 +300,6 @@ namespace Com.Taltetix.Weekview {
 			}
 		}
 
-#pragma warning disable 0169
 		static Delegate GetIsHorizontalFlingEnabledHandler ()
 		{
 			if (cb_isHorizontalFlingEnabled == null)
@@ -338,7 +329,6 @@ namespace Com.Taltetix.Weekview {
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			__this.HorizontalFlingEnabled = p0;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getHourHeight' and count(parameter)=0]"
 		[Register ("getHourHeight", "()I", "GetGetHourHeightHandler")]
@@ -366,7 +356,6 @@ namespace Com.Taltetix.Weekview {
 			}
 		}
 
-#pragma warning disable 0169
 		static Delegate GetGetHourHeightHandler ()
 		{
 			if (cb_getHourHeight == null)
@@ -392,7 +381,6 @@ namespace Com.Taltetix.Weekview {
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			__this.HourHeight = p0;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getHourSeparatorColor' and count(parameter)=0]"
 		[Register ("getHourSeparatorColor", "()I", "GetGetHourSeparatorColorHandler")]
@@ -421,7 +409,6 @@ namespace Com.Taltetix.Weekview {
 			}
 		}
 
-#pragma warning disable 0169
 		static Delegate GetGetHourSeparatorColorHandler ()
 		{
 			if (cb_getHourSeparatorColor == null)
@@ -447,7 +434,6 @@ namespace Com.Taltetix.Weekview {
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			__this.HourSeparatorColor = p0;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getHourSeparatorHeight' and count(parameter)=0]"
 		[Register ("getHourSeparatorHeight", "()I", "GetGetHourSeparatorHeightHandler")]
@@ -476,7 +462,6 @@ namespace Com.Taltetix.Weekview {
 			}
 		}
 
-#pragma warning disable 0169
 		static Delegate GetGetHourSeparatorHeightHandler ()
 		{
 			if (cb_getHourSeparatorHeight == null)
@@ -502,7 +487,6 @@ namespace Com.Taltetix.Weekview {
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			__this.HourSeparatorHeight = p0;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getLastVisibleDay' and count(parameter)=0]"
 		[Register ("getLastVisibleDay", "()Ljava/util/Calendar;", "GetGetLastVisibleDayHandler")]
@@ -524,7 +508,6 @@ namespace Com.Taltetix.Weekview {
 			}
 		}
 
-#pragma warning disable 0169
 		static Delegate GetGetLastVisibleDayHandler ()
 		{
 			if (cb_getLastVisibleDay == null)
@@ -539,7 +522,6 @@ namespace Com.Taltetix.Weekview {
 			// wrapper keeps its own reference.
 			return JNIEnv.ToLocalJniHandle (__this.LastVisibleDay);
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getMaxDate' and count(parameter)=0]"
 		[Register ("getMaxDate", "()Ljava/util/Calendar;", "GetGetMaxDateHandler")]
@@ -577,7 +559,6 @@ namespace Com.Taltetix.Weekview {
 			}
 		}
 
-#pragma warning disable 0169
 		static Delegate GetGetMaxDateHandler ()
 		{
 			if (cb_getMaxDate == null)
@@ -610,7 +591,6 @@ namespace Com.Taltetix.Weekview {
 			// set from Java.
 			__this.MaxDate = p0;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getMaxHourHeight' and count(parameter)=0]"
 		[Register ("getMaxHourHeight", "()I", "GetGetMaxHourHeightHandler")]
@@ -639,7 +619,6 @@ namespace Com.Taltetix.Weekview {
 			}
 		}
 
-#pragma warning disable 0169
 		static Delegate GetGetMaxHourHeightHandler ()
 		{
 			if (cb_getMaxHourHeight == null)
@@ -665,7 +644,6 @@ namespace Com.Taltetix.Weekview {
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			__this.MaxHourHeight = p0;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getMinDate' and count(parameter)=0]"
 		[Register ("getMinDate", "()Ljava/util/Calendar;", "GetGetMinDateHandler")]
@@ -699,7 +677,6 @@ namespace Com.Taltetix.Weekview {
 			}
 		}
 
-#pragma warning disable 0169
 		static Delegate GetGetMinDateHandler ()
 		{
 			if (cb_getMinDate == null)
@@ -727,7 +704,6 @@ namespace Com.Taltetix.Weekview {
 			// As with MaxDate, the value set from Java goes through the managed property.
 			__this.MinDate = p0;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getMinHourHeight' and count(parameter)=0]"
 		[Register ("getMinHourHeight", "()I", "GetGetMinHourHeightHandler")]
@@ -756,7 +732,6 @@ namespace Com.Taltetix.Weekview {
 			}
 		}
 
-#pragma warning disable 0169
 		static Delegate GetGetMinHourHeightHandler ()
 		{
 			if (cb_getMinHourHeight == null)
@@ -782,9 +757,7 @@ namespace Com.Taltetix.Weekview {
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			__this.MinHourHeight = p0;
 		}
-#pragma warning restore 0169
 
-#pragma warning disable 0169
 		/// <summary>
 		/// This is the handler for the Java getMonthChangeListener callback. It is created once and
 		/// cached like the others.
@@ -823,6 +796,5 @@ namespace Com.Taltetix.Weekview {
 			global::Com.Taltetix.Weekview.MonthLoader.IMonthChangeListener p0 = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.MonthLoader.IMonthChangeListener> (native_p0, JniHandleOwnership.DoNotTransfer)!;
 			__this.MonthChangeListener = p0;
 		}
-#pragma warning restore 0169
 	}
 }

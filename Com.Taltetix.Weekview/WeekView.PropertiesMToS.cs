@@ -20,7 +20,6 @@ namespace Com.Taltetix.Weekview
 	public partial class WeekView : global::Android.Views.View {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getScrollListener' and count(parameter)=0]"
-#pragma warning disable 0169
 		static Delegate GetGetScrollListenerHandler ()
 		{
 			// The delegate is created on first request and kept in a static field, so the same
@@ -43,10 +42,8 @@ namespace Com.Taltetix.Weekview
 			// A null listener becomes a zero handle, which Java sees as null.
 			return JNIEnv.ToLocalJniHandle (__this.ScrollListener);
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='setScrollListener' and count(parameter)=1 and parameter[1][@type='com.taltetix.weekview.WeekView.ScrollListener']]"
-#pragma warning disable 0169
 		static Delegate GetSetScrollListener_Lcom_taltetix_weekview_WeekView_ScrollListener_Handler ()
 		{
 			if (cb_setScrollListener_Lcom_taltetix_weekview_WeekView_ScrollListener_ == null)
@@ -66,7 +63,6 @@ namespace Com.Taltetix.Weekview
 			global::Com.Taltetix.Weekview.WeekView.IScrollListener p0 = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView.IScrollListener> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.ScrollListener = p0;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getMonthChangeListener' and count(parameter)=0]"
 		public virtual unsafe global::Com.Taltetix.Weekview.MonthLoader.IMonthChangeListener MonthChangeListener {
@@ -123,7 +119,6 @@ namespace Com.Taltetix.Weekview
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getNewEventColor' and count(parameter)=0]"
-#pragma warning disable 0169
 		static Delegate GetGetNewEventColorHandler ()
 		{
 			// The handler is built once and then reused. The pattern is the same for every
@@ -138,10 +133,8 @@ namespace Com.Taltetix.Weekview
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.NewEventColor;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='setNewEventColor' and count(parameter)=1 and parameter[1][@type='int']]"
-#pragma warning disable 0169
 		static Delegate GetSetNewEventColor_IHandler ()
 		{
 			if (cb_setNewEventColor_I == null)
@@ -158,7 +151,6 @@ namespace Com.Taltetix.Weekview
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.NewEventColor = p0;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getNewEventIconDrawable' and count(parameter)=0]"
 		public virtual unsafe global::Android.Graphics.Drawables.Drawable NewEventIconDrawable {
@@ -189,7 +181,6 @@ namespace Com.Taltetix.Weekview
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getNewEventIconDrawable' and count(parameter)=0]"
-#pragma warning disable 0169
 		static Delegate GetGetNewEventIconDrawableHandler ()
 		{
 			if (cb_getNewEventIconDrawable == null)
@@ -204,10 +195,8 @@ namespace Com.Taltetix.Weekview
 			// handle.
 			return JNIEnv.ToLocalJniHandle (__this.NewEventIconDrawable);
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='setNewEventIconDrawable' and count(parameter)=1 and parameter[1][@type='android.graphics.drawable.Drawable']]"
-#pragma warning disable 0169
 		static Delegate GetSetNewEventIconDrawable_Landroid_graphics_drawable_Drawable_Handler ()
 		{
 			if (cb_setNewEventIconDrawable_Landroid_graphics_drawable_Drawable_ == null)
@@ -222,7 +211,6 @@ namespace Com.Taltetix.Weekview
 			global::Android.Graphics.Drawables.Drawable p0 = global::Java.Lang.Object.GetObject<global::Android.Graphics.Drawables.Drawable> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.NewEventIconDrawable = p0;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getNewEventId' and count(parameter)=0]"
 		public virtual unsafe int NewEventId {
@@ -243,7 +231,6 @@ namespace Com.Taltetix.Weekview
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getNewEventId' and count(parameter)=0]"
-#pragma warning disable 0169
 		static Delegate GetGetNewEventIdHandler ()
 		{
 			if (cb_getNewEventId == null)
@@ -256,10 +243,8 @@ namespace Com.Taltetix.Weekview
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.NewEventId;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='setNewEventId' and count(parameter)=1 and parameter[1][@type='int']]"
-#pragma warning disable 0169
 		static Delegate GetSetNewEventId_IHandler ()
 		{
 			if (cb_setNewEventId_I == null)
@@ -272,7 +257,6 @@ namespace Com.Taltetix.Weekview
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.NewEventId = p0;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getNewEventLengthInMinutes' and count(parameter)=0]"
 		public virtual unsafe int NewEventLengthInMinutes {
@@ -293,7 +277,6 @@ namespace Com.Taltetix.Weekview
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getNewEventLengthInMinutes' and count(parameter)=0]"
-#pragma warning disable 0169
 		static Delegate GetGetNewEventLengthInMinutesHandler ()
 		{
 			if (cb_getNewEventLengthInMinutes == null)
@@ -306,10 +289,8 @@ namespace Com.Taltetix.Weekview
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.NewEventLengthInMinutes;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='setNewEventLengthInMinutes' and count(parameter)=1 and parameter[1][@type='int']]"
-#pragma warning disable 0169
 		static Delegate GetSetNewEventLengthInMinutes_IHandler ()
 		{
 			if (cb_setNewEventLengthInMinutes_I == null)
@@ -322,7 +303,6 @@ namespace Com.Taltetix.Weekview
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.NewEventLengthInMinutes = p0;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getNewEventTimeResolutionInMinutes' and count(parameter)=0]"
 		public virtual unsafe int NewEventTimeResolutionInMinutes {
@@ -343,7 +323,6 @@ namespace Com.Taltetix.Weekview
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getNewEventTimeResolutionInMinutes' and count(parameter)=0]"
-#pragma warning disable 0169
 		static Delegate GetGetNewEventTimeResolutionInMinutesHandler ()
 		{
 			if (cb_getNewEventTimeResolutionInMinutes == null)
@@ -356,10 +335,8 @@ namespace Com.Taltetix.Weekview
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.NewEventTimeResolutionInMinutes;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='setNewEventTimeResolutionInMinutes' and count(parameter)=1 and parameter[1][@type='int']]"
-#pragma warning disable 0169
 		static Delegate GetSetNewEventTimeResolutionInMinutes_IHandler ()
 		{
 			if (cb_setNewEventTimeResolutionInMinutes_I == null)
@@ -372,7 +349,6 @@ namespace Com.Taltetix.Weekview
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.NewEventTimeResolutionInMinutes = p0;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getNowLineColor' and count(parameter)=0]"
 		public virtual unsafe int NowLineColor {
@@ -391,7 +367,6 @@ namespace Com.Taltetix.Weekview
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getNowLineColor' and count(parameter)=0]"
-#pragma warning disable 0169
 		static Delegate GetGetNowLineColorHandler ()
 		{
 			if (cb_getNowLineColor == null)
@@ -404,10 +379,8 @@ namespace Com.Taltetix.Weekview
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.NowLineColor;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='setNowLineColor' and count(parameter)=1 and parameter[1][@type='int']]"
-#pragma warning disable 0169
 		static Delegate GetSetNowLineColor_IHandler ()
 		{
 			if (cb_setNowLineColor_I == null)
@@ -420,7 +393,6 @@ namespace Com.Taltetix.Weekview
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.NowLineColor = p0;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getNowLineThickness' and count(parameter)=0]"
 		public virtual unsafe int NowLineThickness {
@@ -440,7 +412,6 @@ namespace Com.Taltetix.Weekview
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getNowLineThickness' and count(parameter)=0]"
-#pragma warning disable 0169
 		static Delegate GetGetNowLineThicknessHandler ()
 		{
 			if (cb_getNowLineThickness == null)
@@ -453,10 +424,8 @@ namespace Com.Taltetix.Weekview
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.NowLineThickness;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='setNowLineThickness' and count(parameter)=1 and parameter[1][@type='int']]"
-#pragma warning disable 0169
 		static Delegate GetSetNowLineThickness_IHandler ()
 		{
 			if (cb_setNowLineThickness_I == null)
@@ -469,7 +438,6 @@ namespace Com.Taltetix.Weekview
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.NowLineThickness = p0;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getNumberOfVisibleDays' and count(parameter)=0]"
 		public virtual unsafe int NumberOfVisibleDays {
@@ -490,7 +458,6 @@ namespace Com.Taltetix.Weekview
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getNumberOfVisibleDays' and count(parameter)=0]"
-#pragma warning disable 0169
 		static Delegate GetGetNumberOfVisibleDaysHandler ()
 		{
 			if (cb_getNumberOfVisibleDays == null)
@@ -503,10 +470,8 @@ namespace Com.Taltetix.Weekview
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.NumberOfVisibleDays;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='setNumberOfVisibleDays' and count(parameter)=1 and parameter[1][@type='int']]"
-#pragma warning disable 0169
 		static Delegate GetSetNumberOfVisibleDays_IHandler ()
 		{
 			if (cb_setNumberOfVisibleDays_I == null)
@@ -519,7 +484,6 @@ namespace Com.Taltetix.Weekview
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.NumberOfVisibleDays = p0;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getOverlappingEventGap' and count(parameter)=0]"
 		public virtual unsafe int OverlappingEventGap {
@@ -539,7 +503,6 @@ namespace Com.Taltetix.Weekview
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getOverlappingEventGap' and count(parameter)=0]"
-#pragma warning disable 0169
 		static Delegate GetGetOverlappingEventGapHandler ()
 		{
 			if (cb_getOverlappingEventGap == null)
@@ -552,10 +515,8 @@ namespace Com.Taltetix.Weekview
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.OverlappingEventGap;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='setOverlappingEventGap' and count(parameter)=1 and parameter[1][@type='int']]"
-#pragma warning disable 0169
 		static Delegate GetSetOverlappingEventGap_IHandler ()
 		{
 			if (cb_setOverlappingEventGap_I == null)
@@ -568,7 +529,6 @@ namespace Com.Taltetix.Weekview
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.OverlappingEventGap = p0;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getPastBackgroundColor' and count(parameter)=0]"
 		public virtual unsafe int PastBackgroundColor {
@@ -588,7 +548,6 @@ namespace Com.Taltetix.Weekview
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getPastBackgroundColor' and count(parameter)=0]"
-#pragma warning disable 0169
 		static Delegate GetGetPastBackgroundColorHandler ()
 		{
 			if (cb_getPastBackgroundColor == null)
@@ -601,10 +560,8 @@ namespace Com.Taltetix.Weekview
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.PastBackgroundColor;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='setPastBackgroundColor' and count(parameter)=1 and parameter[1][@type='int']]"
-#pragma warning disable 0169
 		static Delegate GetSetPastBackgroundColor_IHandler ()
 		{
 			if (cb_setPastBackgroundColor_I == null)
@@ -617,7 +574,6 @@ namespace Com.Taltetix.Weekview
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.PastBackgroundColor = p0;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getPastWeekendBackgroundColor' and count(parameter)=0]"
 		public virtual unsafe int PastWeekendBackgroundColor {
@@ -638,7 +594,6 @@ namespace Com.Taltetix.Weekview
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getPastWeekendBackgroundColor' and count(parameter)=0]"
-#pragma warning disable 0169
 		static Delegate GetGetPastWeekendBackgroundColorHandler ()
 		{
 			if (cb_getPastWeekendBackgroundColor == null)
@@ -651,10 +606,8 @@ namespace Com.Taltetix.Weekview
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.PastWeekendBackgroundColor;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='setPastWeekendBackgroundColor' and count(parameter)=1 and parameter[1][@type='int']]"
-#pragma warning disable 0169
 		static Delegate GetSetPastWeekendBackgroundColor_IHandler ()
 		{
 			if (cb_setPastWeekendBackgroundColor_I == null)
@@ -667,7 +620,6 @@ namespace Com.Taltetix.Weekview
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.PastWeekendBackgroundColor = p0;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getRealNumberOfVisibleDays' and count(parameter)=0]"
 		public virtual unsafe int RealNumberOfVisibleDays {
@@ -681,7 +633,6 @@ namespace Com.Taltetix.Weekview
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getRealNumberOfVisibleDays' and count(parameter)=0]"
-#pragma warning disable 0169
 		static Delegate GetGetRealNumberOfVisibleDaysHandler ()
 		{
 			if (cb_getRealNumberOfVisibleDays == null)
@@ -697,7 +648,6 @@ namespace Com.Taltetix.Weekview
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.RealNumberOfVisibleDays;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getScrollDuration' and count(parameter)=0]"
 		public virtual unsafe int ScrollDuration {
@@ -717,7 +667,6 @@ namespace Com.Taltetix.Weekview
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getScrollDuration' and count(parameter)=0]"
-#pragma warning disable 0169
 		static Delegate GetGetScrollDurationHandler ()
 		{
 			if (cb_getScrollDuration == null)
@@ -730,10 +679,8 @@ namespace Com.Taltetix.Weekview
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.ScrollDuration;
 		}
-#pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='setScrollDuration' and count(parameter)=1 and parameter[1][@type='int']]"
-#pragma warning disable 0169
 		static Delegate GetSetScrollDuration_IHandler ()
 		{
 			if (cb_setScrollDuration_I == null)
@@ -749,6 +696,5 @@ namespace Com.Taltetix.Weekview
 			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.ScrollDuration = p0;
 		}
-#pragma warning restore 0169
 	}
 }

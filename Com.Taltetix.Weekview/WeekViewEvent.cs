@@ -57,7 +57,6 @@ namespace Com.Taltetix.Weekview {
 		}
 
 		static Delegate cb_isAllDay;
-#pragma warning disable 0169
 		static Delegate GetIsAllDayHandler ()
 		{
 			if (cb_isAllDay == null)
@@ -70,10 +69,8 @@ namespace Com.Taltetix.Weekview {
 			var __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekViewEvent> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.AllDay;
 		}
-#pragma warning restore 0169
 
 		static Delegate cb_setAllDay_Z;
-#pragma warning disable 0169
 		static Delegate GetSetAllDay_ZHandler ()
 		{
 			if (cb_setAllDay_Z == null)
@@ -86,7 +83,6 @@ namespace Com.Taltetix.Weekview {
 			var __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekViewEvent> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.AllDay = p0;
 		}
-#pragma warning restore 0169
 
 		public virtual unsafe bool AllDay {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekViewEvent']/method[@name='isAllDay' and count(parameter)=0]"
@@ -106,7 +102,6 @@ namespace Com.Taltetix.Weekview {
 		}
 
 		static Delegate cb_getColor;
-#pragma warning disable 0169
 		static Delegate GetGetColorHandler ()
 		{
 			if (cb_getColor == null)
@@ -119,10 +114,8 @@ namespace Com.Taltetix.Weekview {
 			var __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekViewEvent> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.Color;
 		}
-#pragma warning restore 0169
 
 		static Delegate cb_setColor_I;
-#pragma warning disable 0169
 		static Delegate GetSetColor_IHandler ()
 		{
 			if (cb_setColor_I == null)
@@ -135,7 +128,6 @@ namespace Com.Taltetix.Weekview {
 			var __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekViewEvent> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.Color = p0;
 		}
-#pragma warning restore 0169
 
 		public virtual unsafe int Color {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekViewEvent']/method[@name='getColor' and count(parameter)=0]"
@@ -155,7 +147,6 @@ namespace Com.Taltetix.Weekview {
 		}
 
 		static Delegate cb_getEndTime;
-#pragma warning disable 0169
 		static Delegate GetGetEndTimeHandler ()
 		{
 			if (cb_getEndTime == null)
@@ -168,7 +159,6 @@ namespace Com.Taltetix.Weekview {
 			var __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekViewEvent> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.ToLocalJniHandle (__this.EndTime);
 		}
-#pragma warning restore 0169
 
 		public virtual unsafe global::Java.Util.Calendar EndTime {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekViewEvent']/method[@name='getEndTime' and count(parameter)=0]"
@@ -181,7 +171,6 @@ namespace Com.Taltetix.Weekview {
 		}
 
 		static Delegate cb_getName;
-#pragma warning disable 0169
 		static Delegate GetGetNameHandler ()
 		{
 			if (cb_getName == null)
@@ -194,7 +183,6 @@ namespace Com.Taltetix.Weekview {
 			var __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekViewEvent> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.NewString (__this.Name);
 		}
-#pragma warning restore 0169
 
 		public virtual unsafe string Name {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekViewEvent']/method[@name='getName' and count(parameter)=0]"
@@ -207,7 +195,6 @@ namespace Com.Taltetix.Weekview {
 		}
 
 		static Delegate cb_getStartTime;
-#pragma warning disable 0169
 		static Delegate GetGetStartTimeHandler ()
 		{
 			if (cb_getStartTime == null)
@@ -220,7 +207,6 @@ namespace Com.Taltetix.Weekview {
 			var __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekViewEvent> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.ToLocalJniHandle (__this.StartTime);
 		}
-#pragma warning restore 0169
 
 		public virtual unsafe global::Java.Util.Calendar StartTime {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekViewEvent']/method[@name='getStartTime' and count(parameter)=0]"
