@@ -16,13 +16,10 @@ namespace Com.Taltetix.Weekview {
 				// The id is the Java method name followed by its JNI signature, and it must agree
 				// with the Register attribute above.
 				const string __id = "getHeaderColumnBackgroundColor.()I";
-				try {
-					// This is a virtual call, so a Java subclass that overrides the getter is the
-					// one that answers.
-					var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-					return __rm;
-				} finally {
-				}
+				// This is a virtual call, so a Java subclass that overrides the getter is the
+				// one that answers.
+				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
+				return __rm;
 			}
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='setHeaderColumnBackgroundColor' and count(parameter)=1 and parameter[1][@type='int']]"
@@ -30,16 +27,13 @@ namespace Com.Taltetix.Weekview {
 			set {
 				// "(I)V" takes one int and returns nothing.
 				const string __id = "setHeaderColumnBackgroundColor.(I)V";
-				try {
-					// This is a single argument slot on the stack. The pointer is valid only
-					// inside this accessor and must not be kept.
-					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-					// Any int, including negative values, is passed as it stands; nothing here
-					// checks ranges.
-					__args [0] = new JniArgumentValue (value);
-					_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
-				} finally {
-				}
+				// This is a single argument slot on the stack. The pointer is valid only
+				// inside this accessor and must not be kept.
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				// Any int, including negative values, is passed as it stands; nothing here
+				// checks ranges.
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			}
 		}
 
@@ -49,24 +43,18 @@ namespace Com.Taltetix.Weekview {
 			[Register ("getHeaderColumnPadding", "()I", "GetGetHeaderColumnPaddingHandler")]
 			get {
 				const string __id = "getHeaderColumnPadding.()I";
-				try {
-					var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-					return __rm;
-				} finally {
-				}
+				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
+				return __rm;
 			}
 
 			[Register ("setHeaderColumnPadding", "(I)V", "GetSetHeaderColumnPadding_IHandler")]
 			set {
 				const string __id = "setHeaderColumnPadding.(I)V";
-				try {
-					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-					// Padding gets no range check here, so zero or negative values reach Java as
-					// given.
-					__args [0] = new JniArgumentValue (value);
-					_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
-				} finally {
-				}
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				// Padding gets no range check here, so zero or negative values reach Java as
+				// given.
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			}
 		}
 
@@ -121,24 +109,18 @@ namespace Com.Taltetix.Weekview {
 			[Register ("getHeaderColumnTextColor", "()I", "GetGetHeaderColumnTextColorHandler")]
 			get {
 				const string __id = "getHeaderColumnTextColor.()I";
-				try {
-					var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-					return __rm;
-				} finally {
-				}
+				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
+				return __rm;
 			}
 
 			[Register ("setHeaderColumnTextColor", "(I)V", "GetSetHeaderColumnTextColor_IHandler")]
 			set {
 				const string __id = "setHeaderColumnTextColor.(I)V";
-				try {
-					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-					// Colours are raw ints. A colour with the top bit set, such as 0xFF000000,
-					// arrives here as -16777216 and is passed through unchanged.
-					__args [0] = new JniArgumentValue (value);
-					_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
-				} finally {
-				}
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				// Colours are raw ints. A colour with the top bit set, such as 0xFF000000,
+				// arrives here as -16777216 and is passed through unchanged.
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			}
 		}
 
@@ -174,24 +156,18 @@ namespace Com.Taltetix.Weekview {
 			[Register ("getHeaderRowBackgroundColor", "()I", "GetGetHeaderRowBackgroundColorHandler")]
 			get {
 				const string __id = "getHeaderRowBackgroundColor.()I";
-				try {
-					var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-					return __rm;
-				} finally {
-				}
+				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
+				return __rm;
 			}
 
 			[Register ("setHeaderRowBackgroundColor", "(I)V", "GetSetHeaderRowBackgroundColor_IHandler")]
 			set {
 				const string __id = "setHeaderRowBackgroundColor.(I)V";
-				try {
-					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-					// The header row colour, like the column colours, is forwarded as a plain int
-					// with no validation.
-					__args [0] = new JniArgumentValue (value);
-					_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
-				} finally {
-				}
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				// The header row colour, like the column colours, is forwarded as a plain int
+				// with no validation.
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			}
 		}
 
@@ -227,22 +203,16 @@ namespace Com.Taltetix.Weekview {
 			[Register ("getHeaderRowPadding", "()I", "GetGetHeaderRowPaddingHandler")]
 			get {
 				const string __id = "getHeaderRowPadding.()I";
-				try {
-					var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-					return __rm;
-				} finally {
-				}
+				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
+				return __rm;
 			}
 
 			[Register ("setHeaderRowPadding", "(I)V", "GetSetHeaderRowPadding_IHandler")]
 			set {
 				const string __id = "setHeaderRowPadding.(I)V";
-				try {
-					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-					__args [0] = new JniArgumentValue (value);
-					_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
-				} finally {
-				}
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			}
 		}
 
@@ -279,11 +249,8 @@ namespace Com.Taltetix.Weekview {
 			get {
 				// "()Z" returns a Java boolean, which is why the boolean invoke is used.
 				const string __id = "isHorizontalFlingEnabled.()Z";
-				try {
-					var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
-					return __rm;
-				} finally {
-				}
+				var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
+				return __rm;
 			}
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='setHorizontalFlingEnabled' and count(parameter)=1 and parameter[1][@type='boolean']]"
@@ -291,12 +258,9 @@ namespace Com.Taltetix.Weekview {
 			set {
 				// "(Z)V" takes one boolean and returns nothing.
 				const string __id = "setHorizontalFlingEnabled.(Z)V";
-				try {
-					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-					__args [0] = new JniArgumentValue (value);
-					_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
-				} finally {
-				}
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			}
 		}
 
@@ -336,23 +300,17 @@ namespace Com.Taltetix.Weekview {
 			[Register ("getHourHeight", "()I", "GetGetHourHeightHandler")]
 			get {
 				const string __id = "getHourHeight.()I";
-				try {
-					var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-					return __rm;
-				} finally {
-				}
+				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
+				return __rm;
 			}
 
 			[Register ("setHourHeight", "(I)V", "GetSetHourHeight_IHandler")]
 			set {
 				// The value is not compared with MinHourHeight or MaxHourHeight here.
 				const string __id = "setHourHeight.(I)V";
-				try {
-					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-					__args [0] = new JniArgumentValue (value);
-					_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
-				} finally {
-				}
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			}
 		}
 
@@ -388,24 +346,18 @@ namespace Com.Taltetix.Weekview {
 			[Register ("getHourSeparatorColor", "()I", "GetGetHourSeparatorColorHandler")]
 			get {
 				const string __id = "getHourSeparatorColor.()I";
-				try {
-					var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-					return __rm;
-				} finally {
-				}
+				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
+				return __rm;
 			}
 
 			[Register ("setHourSeparatorColor", "(I)V", "GetSetHourSeparatorColor_IHandler")]
 			set {
 				const string __id = "setHourSeparatorColor.(I)V";
-				try {
-					// The separator colour is forwarded as a raw int, so the same sign rule
-					// applies as for the header colours.
-					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-					__args [0] = new JniArgumentValue (value);
-					_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
-				} finally {
-				}
+				// The separator colour is forwarded as a raw int, so the same sign rule
+				// applies as for the header colours.
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			}
 		}
 
@@ -441,11 +393,8 @@ namespace Com.Taltetix.Weekview {
 			[Register ("getHourSeparatorHeight", "()I", "GetGetHourSeparatorHeightHandler")]
 			get {
 				const string __id = "getHourSeparatorHeight.()I";
-				try {
-					var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-					return __rm;
-				} finally {
-				}
+				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
+				return __rm;
 			}
 
 			[Register ("setHourSeparatorHeight", "(I)V", "GetSetHourSeparatorHeight_IHandler")]
@@ -453,12 +402,9 @@ namespace Com.Taltetix.Weekview {
 				const string __id = "setHourSeparatorHeight.(I)V";
 				// Separator height is passed as given. Zero and negative values are not filtered
 				// here.
-				try {
-					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-					__args [0] = new JniArgumentValue (value);
-					_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
-				} finally {
-				}
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			}
 		}
 
@@ -497,14 +443,11 @@ namespace Com.Taltetix.Weekview {
 				// A return type of "Ljava/util/Calendar;" means an object result, hence the object
 				// invoke and the wrapping below.
 				const string __id = "getLastVisibleDay.()Ljava/util/Calendar;";
-				try {
-					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					// TransferLocalRef gives the wrapper ownership of the local reference returned
-					// by the call. With DoNotTransfer, every read would leave that reference
-					// behind.
-					return global::Java.Lang.Object.GetObject<global::Java.Util.Calendar> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
+				// TransferLocalRef gives the wrapper ownership of the local reference returned
+				// by the call. With DoNotTransfer, every read would leave that reference
+				// behind.
+				return global::Java.Lang.Object.GetObject<global::Java.Util.Calendar> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -529,13 +472,10 @@ namespace Com.Taltetix.Weekview {
 			[Register ("getMaxDate", "()Ljava/util/Calendar;", "GetGetMaxDateHandler")]
 			get {
 				const string __id = "getMaxDate.()Ljava/util/Calendar;";
-				try {
-					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					// Ownership of the returned local reference passes to the wrapper, the same as
-					// for LastVisibleDay.
-					return global::Java.Lang.Object.GetObject<global::Java.Util.Calendar> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
+				// Ownership of the returned local reference passes to the wrapper, the same as
+				// for LastVisibleDay.
+				return global::Java.Lang.Object.GetObject<global::Java.Util.Calendar> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
 			[Register ("setMaxDate", "(Ljava/util/Calendar;)V", "GetSetMaxDate_Ljava_util_Calendar_Handler")]
@@ -598,11 +538,8 @@ namespace Com.Taltetix.Weekview {
 			[Register ("getMaxHourHeight", "()I", "GetGetMaxHourHeightHandler")]
 			get {
 				const string __id = "getMaxHourHeight.()I";
-				try {
-					var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-					return __rm;
-				} finally {
-				}
+				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
+				return __rm;
 			}
 
 			[Register ("setMaxHourHeight", "(I)V", "GetSetMaxHourHeight_IHandler")]
@@ -610,12 +547,9 @@ namespace Com.Taltetix.Weekview {
 				// Min and max are set independently. Nothing on this side keeps MinHourHeight at
 				// or below MaxHourHeight, so the order of assignment is up to the caller.
 				const string __id = "setMaxHourHeight.(I)V";
-				try {
-					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-					__args [0] = new JniArgumentValue (value);
-					_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
-				} finally {
-				}
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			}
 		}
 
@@ -651,13 +585,10 @@ namespace Com.Taltetix.Weekview {
 			[Register ("getMinDate", "()Ljava/util/Calendar;", "GetGetMinDateHandler")]
 			get {
 				const string __id = "getMinDate.()Ljava/util/Calendar;";
-				try {
-					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					// Ownership of the returned local reference passes to the wrapper, the same as
-					// for MaxDate.
-					return global::Java.Lang.Object.GetObject<global::Java.Util.Calendar> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
+				// Ownership of the returned local reference passes to the wrapper, the same as
+				// for MaxDate.
+				return global::Java.Lang.Object.GetObject<global::Java.Util.Calendar> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
 			[Register ("setMinDate", "(Ljava/util/Calendar;)V", "GetSetMinDate_Ljava_util_Calendar_Handler")]
@@ -711,11 +642,8 @@ namespace Com.Taltetix.Weekview {
 			[Register ("getMinHourHeight", "()I", "GetGetMinHourHeightHandler")]
 			get {
 				const string __id = "getMinHourHeight.()I";
-				try {
-					var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-					return __rm;
-				} finally {
-				}
+				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
+				return __rm;
 			}
 
 			[Register ("setMinHourHeight", "(I)V", "GetSetMinHourHeight_IHandler")]
@@ -723,12 +651,9 @@ namespace Com.Taltetix.Weekview {
 				// MinHourHeight is sent on its own, with no check against the current
 				// MaxHourHeight.
 				const string __id = "setMinHourHeight.(I)V";
-				try {
-					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-					__args [0] = new JniArgumentValue (value);
-					_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
-				} finally {
-				}
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			}
 		}
 
