@@ -7,7 +7,6 @@ namespace Com.Taltetix.Weekview {
 	public partial class WeekView : global::Android.Views.View {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getHeaderColumnBackgroundColor' and count(parameter)=0]"
-		[global::Android.Runtime.Register ("getHeaderColumnBackgroundColor", "()I", "GetGetHeaderColumnBackgroundColorHandler")]
 		public virtual unsafe  int HeaderColumnBackgroundColor {
 			// The JNI signature "()I" means no parameters and an int result. It must match the
 			// Java method exactly or the method lookup fails at run time.
@@ -38,7 +37,6 @@ namespace Com.Taltetix.Weekview {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getHeaderColumnPadding' and count(parameter)=0]"
-		[Register ("getHeaderColumnPadding", "()I", "GetGetHeaderColumnPaddingHandler")]
 		public virtual unsafe int HeaderColumnPadding {
 			[Register ("getHeaderColumnPadding", "()I", "GetGetHeaderColumnPaddingHandler")]
 			get {
@@ -104,7 +102,6 @@ namespace Com.Taltetix.Weekview {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getHeaderColumnTextColor' and count(parameter)=0]"
-		[Register ("getHeaderColumnTextColor", "()I", "GetGetHeaderColumnTextColorHandler")]
 		public virtual unsafe int HeaderColumnTextColor {
 			[Register ("getHeaderColumnTextColor", "()I", "GetGetHeaderColumnTextColorHandler")]
 			get {
@@ -151,7 +148,6 @@ namespace Com.Taltetix.Weekview {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getHeaderRowBackgroundColor' and count(parameter)=0]"
-		[Register ("getHeaderRowBackgroundColor", "()I", "GetGetHeaderRowBackgroundColorHandler")]
 		public virtual unsafe int HeaderRowBackgroundColor {
 			[Register ("getHeaderRowBackgroundColor", "()I", "GetGetHeaderRowBackgroundColorHandler")]
 			get {
@@ -198,7 +194,6 @@ namespace Com.Taltetix.Weekview {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getHeaderRowPadding' and count(parameter)=0]"
-		[Register ("getHeaderRowPadding", "()I", "GetGetHeaderRowPaddingHandler")]
 		public virtual unsafe int HeaderRowPadding {
 			[Register ("getHeaderRowPadding", "()I", "GetGetHeaderRowPaddingHandler")]
 			get {
@@ -243,7 +238,6 @@ namespace Com.Taltetix.Weekview {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='isHorizontalFlingEnabled' and count(parameter)=0]"
-		[Register ("isHorizontalFlingEnabled", "()Z", "GetIsHorizontalFlingEnabledHandler")]
 		public virtual unsafe bool HorizontalFlingEnabled {
 			[Register ("isHorizontalFlingEnabled", "()Z", "GetIsHorizontalFlingEnabledHandler")]
 			get {
@@ -295,7 +289,6 @@ namespace Com.Taltetix.Weekview {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getHourHeight' and count(parameter)=0]"
-		[Register ("getHourHeight", "()I", "GetGetHourHeightHandler")]
 		public virtual unsafe int HourHeight {
 			[Register ("getHourHeight", "()I", "GetGetHourHeightHandler")]
 			get {
@@ -341,7 +334,6 @@ namespace Com.Taltetix.Weekview {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getHourSeparatorColor' and count(parameter)=0]"
-		[Register ("getHourSeparatorColor", "()I", "GetGetHourSeparatorColorHandler")]
 		public virtual unsafe int HourSeparatorColor {
 			[Register ("getHourSeparatorColor", "()I", "GetGetHourSeparatorColorHandler")]
 			get {
@@ -388,7 +380,6 @@ namespace Com.Taltetix.Weekview {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getHourSeparatorHeight' and count(parameter)=0]"
-		[Register ("getHourSeparatorHeight", "()I", "GetGetHourSeparatorHeightHandler")]
 		public virtual unsafe int HourSeparatorHeight {
 			[Register ("getHourSeparatorHeight", "()I", "GetGetHourSeparatorHeightHandler")]
 			get {
@@ -435,7 +426,6 @@ namespace Com.Taltetix.Weekview {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getLastVisibleDay' and count(parameter)=0]"
-		[Register ("getLastVisibleDay", "()Ljava/util/Calendar;", "GetGetLastVisibleDayHandler")]
 		public virtual unsafe global::Java.Util.Calendar? LastVisibleDay {
 			// This property is read-only because no setter is registered for getLastVisibleDay.
 			[Register ("getLastVisibleDay", "()Ljava/util/Calendar;", "GetGetLastVisibleDayHandler")]
@@ -467,7 +457,6 @@ namespace Com.Taltetix.Weekview {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getMaxDate' and count(parameter)=0]"
-		[Register ("getMaxDate", "()Ljava/util/Calendar;", "GetGetMaxDateHandler")]
 		public virtual unsafe global::Java.Util.Calendar? MaxDate {
 			[Register ("getMaxDate", "()Ljava/util/Calendar;", "GetGetMaxDateHandler")]
 			get {
@@ -533,7 +522,6 @@ namespace Com.Taltetix.Weekview {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getMaxHourHeight' and count(parameter)=0]"
-		[Register ("getMaxHourHeight", "()I", "GetGetMaxHourHeightHandler")]
 		public virtual unsafe int MaxHourHeight {
 			[Register ("getMaxHourHeight", "()I", "GetGetMaxHourHeightHandler")]
 			get {
@@ -580,7 +568,6 @@ namespace Com.Taltetix.Weekview {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getMinDate' and count(parameter)=0]"
-		[Register ("getMinDate", "()Ljava/util/Calendar;", "GetGetMinDateHandler")]
 		public virtual unsafe global::Java.Util.Calendar? MinDate {
 			[Register ("getMinDate", "()Ljava/util/Calendar;", "GetGetMinDateHandler")]
 			get {
@@ -637,7 +624,6 @@ namespace Com.Taltetix.Weekview {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getMinHourHeight' and count(parameter)=0]"
-		[Register ("getMinHourHeight", "()I", "GetGetMinHourHeightHandler")]
 		public virtual unsafe int MinHourHeight {
 			[Register ("getMinHourHeight", "()I", "GetGetMinHourHeightHandler")]
 			get {
