@@ -7,7 +7,7 @@ namespace Com.Taltetix.Weekview {
 	public partial class WeekView : global::Android.Views.View {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getHeaderColumnBackgroundColor' and count(parameter)=0]"
-		public virtual unsafe  int HeaderColumnBackgroundColor {
+		public virtual unsafe int HeaderColumnBackgroundColor {
 			// The JNI signature "()I" means no parameters and an int result. It must match the
 			// Java method exactly or the method lookup fails at run time.
 			[Register ("getHeaderColumnBackgroundColor", "()I", "GetGetHeaderColumnBackgroundColorHandler")]
@@ -77,7 +77,7 @@ namespace Com.Taltetix.Weekview {
 		{
 			// native__this belongs to the JNI call, so DoNotTransfer is required. The wrapper is
 			// found or created without deleting a reference it does not own.
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// Reading through the managed property lets a managed subclass that overrides
 			// HeaderColumnPadding answer calls made from the Java side.
 			return __this.HeaderColumnPadding;
@@ -97,7 +97,7 @@ namespace Com.Taltetix.Weekview {
 		/// </summary>
 		static void n_SetHeaderColumnPadding_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.HeaderColumnPadding = p0;
 		}
 
@@ -130,7 +130,7 @@ namespace Com.Taltetix.Weekview {
 
 		static int n_GetHeaderColumnTextColor (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.HeaderColumnTextColor;
 		}
 
@@ -143,7 +143,7 @@ namespace Com.Taltetix.Weekview {
 
 		static void n_SetHeaderColumnTextColor_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.HeaderColumnTextColor = p0;
 		}
 
@@ -176,7 +176,7 @@ namespace Com.Taltetix.Weekview {
 
 		static int n_GetHeaderRowBackgroundColor (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.HeaderRowBackgroundColor;
 		}
 
@@ -189,7 +189,7 @@ namespace Com.Taltetix.Weekview {
 
 		static void n_SetHeaderRowBackgroundColor_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.HeaderRowBackgroundColor = p0;
 		}
 
@@ -220,7 +220,7 @@ namespace Com.Taltetix.Weekview {
 
 		static int n_GetHeaderRowPadding (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.HeaderRowPadding;
 		}
 
@@ -233,7 +233,7 @@ namespace Com.Taltetix.Weekview {
 
 		static void n_SetHeaderRowPadding_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.HeaderRowPadding = p0;
 		}
 
@@ -267,7 +267,7 @@ namespace Com.Taltetix.Weekview {
 
 		static bool n_IsHorizontalFlingEnabled (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.HorizontalFlingEnabled;
 		}
 
@@ -284,7 +284,7 @@ namespace Com.Taltetix.Weekview {
 		/// </summary>
 		static void n_SetHorizontalFlingEnabled_Z (IntPtr jnienv, IntPtr native__this, bool p0)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.HorizontalFlingEnabled = p0;
 		}
 
@@ -316,7 +316,7 @@ namespace Com.Taltetix.Weekview {
 
 		static int n_GetHourHeight (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.HourHeight;
 		}
 
@@ -329,7 +329,7 @@ namespace Com.Taltetix.Weekview {
 
 		static void n_SetHourHeight_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.HourHeight = p0;
 		}
 
@@ -362,7 +362,7 @@ namespace Com.Taltetix.Weekview {
 
 		static int n_GetHourSeparatorColor (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.HourSeparatorColor;
 		}
 
@@ -375,7 +375,7 @@ namespace Com.Taltetix.Weekview {
 
 		static void n_SetHourSeparatorColor_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.HourSeparatorColor = p0;
 		}
 
@@ -408,7 +408,7 @@ namespace Com.Taltetix.Weekview {
 
 		static int n_GetHourSeparatorHeight (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.HourSeparatorHeight;
 		}
 
@@ -421,12 +421,12 @@ namespace Com.Taltetix.Weekview {
 
 		static void n_SetHourSeparatorHeight_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.HourSeparatorHeight = p0;
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getLastVisibleDay' and count(parameter)=0]"
-		public virtual unsafe global::Java.Util.Calendar? LastVisibleDay {
+		public virtual unsafe global::Java.Util.Calendar LastVisibleDay {
 			// This property is read-only because no setter is registered for getLastVisibleDay.
 			[Register ("getLastVisibleDay", "()Ljava/util/Calendar;", "GetGetLastVisibleDayHandler")]
 			get {
@@ -450,14 +450,14 @@ namespace Com.Taltetix.Weekview {
 
 		static IntPtr n_GetLastVisibleDay (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// ToLocalJniHandle gives Java a new local reference of its own to return. The managed
 			// wrapper keeps its own reference.
 			return JNIEnv.ToLocalJniHandle (__this.LastVisibleDay);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getMaxDate' and count(parameter)=0]"
-		public virtual unsafe global::Java.Util.Calendar? MaxDate {
+		public virtual unsafe global::Java.Util.Calendar MaxDate {
 			[Register ("getMaxDate", "()Ljava/util/Calendar;", "GetGetMaxDateHandler")]
 			get {
 				const string __id = "getMaxDate.()Ljava/util/Calendar;";
@@ -497,7 +497,7 @@ namespace Com.Taltetix.Weekview {
 
 		static IntPtr n_GetMaxDate (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// A fresh local reference is returned to Java, and the managed MaxDate wrapper keeps
 			// its own.
 			return JNIEnv.ToLocalJniHandle (__this.MaxDate);
@@ -512,10 +512,10 @@ namespace Com.Taltetix.Weekview {
 
 		static void n_SetMaxDate_Ljava_util_Calendar_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The Calendar argument is borrowed from the Java caller for this call only, which is
 			// why it is wrapped with DoNotTransfer.
-			global::Java.Util.Calendar p0 = global::Java.Lang.Object.GetObject<global::Java.Util.Calendar> (native_p0, JniHandleOwnership.DoNotTransfer)!;
+			global::Java.Util.Calendar p0 = global::Java.Lang.Object.GetObject<global::Java.Util.Calendar> (native_p0, JniHandleOwnership.DoNotTransfer);
 			// Assigning through the managed property lets a managed override of MaxDate see dates
 			// set from Java.
 			__this.MaxDate = p0;
@@ -550,7 +550,7 @@ namespace Com.Taltetix.Weekview {
 
 		static int n_GetMaxHourHeight (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.MaxHourHeight;
 		}
 
@@ -563,12 +563,12 @@ namespace Com.Taltetix.Weekview {
 
 		static void n_SetMaxHourHeight_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.MaxHourHeight = p0;
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='getMinDate' and count(parameter)=0]"
-		public virtual unsafe global::Java.Util.Calendar? MinDate {
+		public virtual unsafe global::Java.Util.Calendar MinDate {
 			[Register ("getMinDate", "()Ljava/util/Calendar;", "GetGetMinDateHandler")]
 			get {
 				const string __id = "getMinDate.()Ljava/util/Calendar;";
@@ -604,7 +604,7 @@ namespace Com.Taltetix.Weekview {
 
 		static IntPtr n_GetMinDate (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.ToLocalJniHandle (__this.MinDate);
 		}
 
@@ -617,8 +617,8 @@ namespace Com.Taltetix.Weekview {
 
 		static void n_SetMinDate_Ljava_util_Calendar_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Java.Util.Calendar p0 = global::Java.Lang.Object.GetObject<global::Java.Util.Calendar> (native_p0, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Java.Util.Calendar p0 = global::Java.Lang.Object.GetObject<global::Java.Util.Calendar> (native_p0, JniHandleOwnership.DoNotTransfer);
 			// As with MaxDate, the value set from Java goes through the managed property.
 			__this.MinDate = p0;
 		}
@@ -652,7 +652,7 @@ namespace Com.Taltetix.Weekview {
 
 		static int n_GetMinHourHeight (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.MinHourHeight;
 		}
 
@@ -665,7 +665,7 @@ namespace Com.Taltetix.Weekview {
 
 		static void n_SetMinHourHeight_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.MinHourHeight = p0;
 		}
 
@@ -682,7 +682,7 @@ namespace Com.Taltetix.Weekview {
 
 		static IntPtr n_GetMonthChangeListener (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The managed MonthChangeListener property decides what Java receives, returned as a
 			// new local reference.
 			return JNIEnv.ToLocalJniHandle (__this.MonthChangeListener);
@@ -701,10 +701,10 @@ namespace Com.Taltetix.Weekview {
 
 		static void n_SetMonthChangeListener_Lcom_taltetix_weekview_MonthLoader_MonthChangeListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.WeekView __this = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.WeekView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The listener arrives as a borrowed reference and is wrapped as the managed interface
 			// before the managed property setter runs.
-			global::Com.Taltetix.Weekview.MonthLoader.IMonthChangeListener p0 = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.MonthLoader.IMonthChangeListener> (native_p0, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Taltetix.Weekview.MonthLoader.IMonthChangeListener p0 = global::Java.Lang.Object.GetObject<global::Com.Taltetix.Weekview.MonthLoader.IMonthChangeListener> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.MonthChangeListener = p0;
 		}
 	}
