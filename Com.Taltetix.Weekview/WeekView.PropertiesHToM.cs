@@ -17,8 +17,7 @@ namespace Com.Taltetix.Weekview {
 				const string __id = "getHeaderColumnBackgroundColor.()I";
 				// This is a virtual call, so a Java subclass that overrides the getter is the
 				// one that answers.
-				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
 			}
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='setHeaderColumnBackgroundColor' and count(parameter)=1 and parameter[1][@type='int']]"
@@ -41,8 +40,7 @@ namespace Com.Taltetix.Weekview {
 			[Register ("getHeaderColumnPadding", "()I", "GetGetHeaderColumnPaddingHandler")]
 			get {
 				const string __id = "getHeaderColumnPadding.()I";
-				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
 			}
 
 			[Register ("setHeaderColumnPadding", "(I)V", "GetSetHeaderColumnPadding_IHandler")]
@@ -106,8 +104,7 @@ namespace Com.Taltetix.Weekview {
 			[Register ("getHeaderColumnTextColor", "()I", "GetGetHeaderColumnTextColorHandler")]
 			get {
 				const string __id = "getHeaderColumnTextColor.()I";
-				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
 			}
 
 			[Register ("setHeaderColumnTextColor", "(I)V", "GetSetHeaderColumnTextColor_IHandler")]
@@ -152,8 +149,7 @@ namespace Com.Taltetix.Weekview {
 			[Register ("getHeaderRowBackgroundColor", "()I", "GetGetHeaderRowBackgroundColorHandler")]
 			get {
 				const string __id = "getHeaderRowBackgroundColor.()I";
-				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
 			}
 
 			[Register ("setHeaderRowBackgroundColor", "(I)V", "GetSetHeaderRowBackgroundColor_IHandler")]
@@ -198,8 +194,7 @@ namespace Com.Taltetix.Weekview {
 			[Register ("getHeaderRowPadding", "()I", "GetGetHeaderRowPaddingHandler")]
 			get {
 				const string __id = "getHeaderRowPadding.()I";
-				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
 			}
 
 			[Register ("setHeaderRowPadding", "(I)V", "GetSetHeaderRowPadding_IHandler")]
@@ -243,8 +238,7 @@ namespace Com.Taltetix.Weekview {
 			get {
 				// "()Z" returns a Java boolean, which is why the boolean invoke is used.
 				const string __id = "isHorizontalFlingEnabled.()Z";
-				var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
 			}
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']/method[@name='setHorizontalFlingEnabled' and count(parameter)=1 and parameter[1][@type='boolean']]"
@@ -293,8 +287,7 @@ namespace Com.Taltetix.Weekview {
 			[Register ("getHourHeight", "()I", "GetGetHourHeightHandler")]
 			get {
 				const string __id = "getHourHeight.()I";
-				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
 			}
 
 			[Register ("setHourHeight", "(I)V", "GetSetHourHeight_IHandler")]
@@ -338,8 +331,7 @@ namespace Com.Taltetix.Weekview {
 			[Register ("getHourSeparatorColor", "()I", "GetGetHourSeparatorColorHandler")]
 			get {
 				const string __id = "getHourSeparatorColor.()I";
-				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
 			}
 
 			[Register ("setHourSeparatorColor", "(I)V", "GetSetHourSeparatorColor_IHandler")]
@@ -384,8 +376,7 @@ namespace Com.Taltetix.Weekview {
 			[Register ("getHourSeparatorHeight", "()I", "GetGetHourSeparatorHeightHandler")]
 			get {
 				const string __id = "getHourSeparatorHeight.()I";
-				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
 			}
 
 			[Register ("setHourSeparatorHeight", "(I)V", "GetSetHourSeparatorHeight_IHandler")]
@@ -526,8 +517,7 @@ namespace Com.Taltetix.Weekview {
 			[Register ("getMaxHourHeight", "()I", "GetGetMaxHourHeightHandler")]
 			get {
 				const string __id = "getMaxHourHeight.()I";
-				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
 			}
 
 			[Register ("setMaxHourHeight", "(I)V", "GetSetMaxHourHeight_IHandler")]
@@ -628,8 +618,7 @@ namespace Com.Taltetix.Weekview {
 			[Register ("getMinHourHeight", "()I", "GetGetMinHourHeightHandler")]
 			get {
 				const string __id = "getMinHourHeight.()I";
-				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
 			}
 
 			[Register ("setMinHourHeight", "(I)V", "GetSetMinHourHeight_IHandler")]

@@ -85,8 +85,7 @@ namespace Com.Taltetix.Weekview
 				// The id is the Java method name followed by its JNI signature; "()Z" means no
 				// arguments and a boolean result.
 				const string __id = "isShowDistinctPastFutureColor.()Z";
-				var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
 			}
 			[Register ("setShowDistinctPastFutureColor", "(Z)V", "GetSetShowDistinctPastFutureColor_ZHandler")]
 			set {
@@ -130,8 +129,7 @@ namespace Com.Taltetix.Weekview
 			[Register ("isShowDistinctWeekendColor", "()Z", "GetIsShowDistinctWeekendColorHandler")]
 			get {
 				const string __id = "isShowDistinctWeekendColor.()Z";
-				var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
 			}
 			[Register ("setShowDistinctWeekendColor", "(Z)V", "GetSetShowDistinctWeekendColor_ZHandler")]
 			set {
@@ -173,8 +171,7 @@ namespace Com.Taltetix.Weekview
 			[Register ("isShowFirstDayOfWeekFirst", "()Z", "GetIsShowFirstDayOfWeekFirstHandler")]
 			get {
 				const string __id = "isShowFirstDayOfWeekFirst.()Z";
-				var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
 			}
 			[Register ("setShowFirstDayOfWeekFirst", "(Z)V", "GetSetShowFirstDayOfWeekFirst_ZHandler")]
 			set {
@@ -216,8 +213,7 @@ namespace Com.Taltetix.Weekview
 			[Register ("isShowNowLine", "()Z", "GetIsShowNowLineHandler")]
 			get {
 				const string __id = "isShowNowLine.()Z";
-				var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
 			}
 			[Register ("setShowNowLine", "(Z)V", "GetSetShowNowLine_ZHandler")]
 			set {
@@ -263,8 +259,7 @@ namespace Com.Taltetix.Weekview
 			[Register ("getTextSize", "()I", "GetGetTextSizeHandler")]
 			get {
 				const string __id = "getTextSize.()I";
-				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
 			}
 			[Register ("setTextSize", "(I)V", "GetSetTextSize_IHandler")]
 			set {
@@ -310,8 +305,7 @@ namespace Com.Taltetix.Weekview
 			[Register ("getTimeColumnResolution", "()I", "GetGetTimeColumnResolutionHandler")]
 			get {
 				const string __id = "getTimeColumnResolution.()I";
-				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
 			}
 			[Register ("setTimeColumnResolution", "(I)V", "GetSetTimeColumnResolution_IHandler")]
 			set {
@@ -358,8 +352,7 @@ namespace Com.Taltetix.Weekview
 			[Register ("getTodayBackgroundColor", "()I", "GetGetTodayBackgroundColorHandler")]
 			get {
 				const string __id = "getTodayBackgroundColor.()I";
-				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
 			}
 			[Register ("setTodayBackgroundColor", "(I)V", "GetSetTodayBackgroundColor_IHandler")]
 			set {
@@ -401,8 +394,7 @@ namespace Com.Taltetix.Weekview
 			[Register ("getTodayHeaderTextColor", "()I", "GetGetTodayHeaderTextColorHandler")]
 			get {
 				const string __id = "getTodayHeaderTextColor.()I";
-				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
 			}
 			[Register ("setTodayHeaderTextColor", "(I)V", "GetSetTodayHeaderTextColor_IHandler")]
 			set {
@@ -444,8 +436,7 @@ namespace Com.Taltetix.Weekview
 			[Register ("isVerticalFlingEnabled", "()Z", "GetIsVerticalFlingEnabledHandler")]
 			get {
 				const string __id = "isVerticalFlingEnabled.()Z";
-				var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
 			}
 			[Register ("setVerticalFlingEnabled", "(Z)V", "GetSetVerticalFlingEnabled_ZHandler")]
 			set {
@@ -549,8 +540,7 @@ namespace Com.Taltetix.Weekview
 			[Register ("getXScrollingSpeed", "()F", "GetGetXScrollingSpeedHandler")]
 			get {
 				const string __id = "getXScrollingSpeed.()F";
-				var __rm = _members.InstanceMethods.InvokeVirtualSingleMethod (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualSingleMethod (__id, this, null);
 			}
 			[Register ("setXScrollingSpeed", "(F)V", "GetSetXScrollingSpeed_FHandler")]
 			set {
@@ -596,8 +586,7 @@ namespace Com.Taltetix.Weekview
 			[Register ("getZoomFocusPoint", "()F", "GetGetZoomFocusPointHandler")]
 			get {
 				const string __id = "getZoomFocusPoint.()F";
-				var __rm = _members.InstanceMethods.InvokeVirtualSingleMethod (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualSingleMethod (__id, this, null);
 			}
 			[Register ("setZoomFocusPoint", "(F)V", "GetSetZoomFocusPoint_FHandler")]
 			set {
@@ -643,8 +632,7 @@ namespace Com.Taltetix.Weekview
 			[Register ("isZoomFocusPointEnabled", "()Z", "GetIsZoomFocusPointEnabledHandler")]
 			get {
 				const string __id = "isZoomFocusPointEnabled.()Z";
-				var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
 			}
 			[Register ("setZoomFocusPointEnabled", "(Z)V", "GetSetZoomFocusPointEnabled_ZHandler")]
 			set {
