@@ -104,7 +104,7 @@ namespace Com.Taltetix.Weekview
 			/// </summary>
 			public IScrollListenerImplementor (object sender) : base (global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/taltetix/weekview/WeekView_ScrollListenerImplementor", "()V"), JniHandleOwnership.TransferLocalRef)
 			{
-				global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
 				// The sender is captured once here and passed to every handler call, so handlers
 				// always see the object that created this implementor, not the implementor itself.
 				this.sender = sender;

@@ -466,8 +466,8 @@ namespace Com.Taltetix.Weekview {
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					// A null Calendar is sent as a zero handle, which the Java method receives as
-					// null. The cast to Java.Lang.Object is reached only for non-null values.
-					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
+					// null.
+					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : value.Handle);
 					_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 				} finally {
 					// KeepAlive in the finally block holds the managed Calendar until the Java
@@ -575,7 +575,7 @@ namespace Com.Taltetix.Weekview {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					// Null goes to Java as a zero handle. Any other Calendar passes the handle of
 					// the same Java object, so Java sees the caller's instance.
-					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
+					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : value.Handle);
 					_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 				} finally {
 					// This follows the same rule as MaxDate: value stays reachable until

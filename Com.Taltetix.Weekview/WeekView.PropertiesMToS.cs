@@ -170,7 +170,7 @@ namespace Com.Taltetix.Weekview
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					// Null clears the icon on the Java side. Otherwise the existing handle is
 					// passed without copying the drawable.
-					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
+					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : value.Handle);
 					_members.InstanceMethods.InvokeVirtualVoidMethod (id, this, __args);
 				} finally {
 					// The same reachability rule as the listener setter applies: the drawable must
