@@ -1,13 +1,7 @@
-using Android.Content;
-using Android.Graphics;
 using Android.Runtime;
 using Android.Views;
-using Android.Widget;
-using Com.Taltetix.Weekview;
 using Java.Interop;
-using Java.Util;
 using System;
-using WeekView = Com.Taltetix.Weekview.WeekView;
 
 namespace Com.Taltetix.Weekview
 {

@@ -1,13 +1,5 @@
 using System;
-using Android.Graphics;
 using Android.Runtime;
-using Android.Util;
-using Android.Views;
-using Java.Interop;
-using Java.Lang;
-using Java.Util;
-
-using Object = Java.Lang.Object;
 
 namespace Com.Taltetix.Weekview
 {

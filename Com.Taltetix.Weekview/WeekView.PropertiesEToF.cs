@@ -1,9 +1,6 @@
 using System;
-using Android.Content;
 using Android.Runtime;
-using Android.Util;
 using Java.Interop;
-using Object = Java.Lang.Object;
 
 namespace Com.Taltetix.Weekview
 {

@@ -1,19 +1,6 @@
 using System;
 using Android.Runtime;
-using Android.Views;
-using Android.Views.Animations;
-using Android.Widget;
-using Android.Text;
-using Android.Text.Format;
-using Android.Text.Style;
 using Java.Interop;
-using Java.Lang;
-using Java.Util;
-using Android.Util;
-using Android.Graphics;
-using Android.OS;
-using Android.Database;
-using Android.Graphics.Drawables;
 namespace Com.Taltetix.Weekview
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.taltetix.weekview']/class[@name='WeekView']"

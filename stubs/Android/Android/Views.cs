@@ -116,11 +116,6 @@ namespace Android.Views
     }
 }
 
-namespace Android.Views.Animations
-{
-    internal class Placeholder { }
-}
-
 namespace Android.Widget
 {
     using Android.Views;
