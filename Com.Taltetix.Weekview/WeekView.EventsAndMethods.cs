@@ -578,7 +578,8 @@ namespace Com.Taltetix.Weekview
 			Java.Util.Calendar p0;
 			public AddEventClickEventArgs(Java.Util.Calendar p0, Java.Util.Calendar p1)
 			{
-				this.p0 = p0;this.p1 = p1;
+				this.p0 = p0;
+				this.p1 = p1;
 			}
 
 			public Java.Util.Calendar P0 {
