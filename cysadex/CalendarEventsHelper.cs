@@ -237,9 +237,7 @@ namespace cysadex
             MessagingCenter.Send(Xamarin.Forms.Application.Current, "IStopLoader", true);
             MessagingCenter.Send(Xamarin.Forms.Application.Current, "INotifyChanges", true);
 
-            listeEvent = listeEvent.OrderBy(x => x.StartDate).ToList();
-
-            return listeEvent;
+            return listeEvent.OrderBy(x => x.StartDate).ToList();
         }
         
         public static Java.Util.Calendar ConvertToCalendar(DateTime date)

@@ -46,8 +46,7 @@ namespace cysadex.Droid
             System.Console.WriteLine("DayViewClassHelper" + mode);
             calendarView = calendarview;
             calendarView.SelectionMode = CalendarSelectionMode.Single;
-            MyEventRenderer adapter = new MyEventRenderer(Android.App.Application.Context);
-            calendarView.EventAdapter.Renderer = adapter;
+            calendarView.EventAdapter.Renderer = new MyEventRenderer(Android.App.Application.Context);
             // Each construction resets the shared event list.
             test = new List<Event>();
             System.Console.WriteLine("test" + test);
@@ -68,8 +67,7 @@ namespace cysadex.Droid
                 {
                     System.Console.WriteLine("Portrait");
                     calendarView.EventsDisplayMode = EventsDisplayMode.Inline;
-                    MyInlineEventsAdapter eventsAdapter = new MyInlineEventsAdapter(Android.App.Application.Context);
-                    calendarView.EventsManager().Adapter = eventsAdapter;
+                    calendarView.EventsManager().Adapter = new MyInlineEventsAdapter(Android.App.Application.Context);
                     calendarView.EventsManager().SetOnItemClickListener(new MyClickListener());
                 }
                 else
@@ -129,8 +127,7 @@ namespace cysadex.Droid
                 {
                     System.Console.WriteLine("Portrait mode 1 portait");
                     calendarView.EventsDisplayMode = EventsDisplayMode.Inline;
-                    MyInlineEventsAdapter eventsAdapter = new MyInlineEventsAdapter(Android.App.Application.Context);
-                    calendarView.EventsManager().Adapter = eventsAdapter;
+                    calendarView.EventsManager().Adapter = new MyInlineEventsAdapter(Android.App.Application.Context);
                     calendarView.EventsManager().SetOnItemClickListener(new MyClickListener());
 
                 }

@@ -80,8 +80,7 @@ namespace cysadex.Droid
         private void setupDateTimeInterpreter(Boolean shortDate)
         {
             Console.WriteLine("setupDateTimeInterpreter month view");
-            MyDateTimeInterpreter mywInter = new MyDateTimeInterpreter(shortDate);
-            mWeekView.DateTimeInterpreter = mywInter;
+            mWeekView.DateTimeInterpreter = new MyDateTimeInterpreter(shortDate);
         }
 
 

@@ -409,12 +409,10 @@ namespace cysadex.Droid
 
             // Months 1 to 6 have 31 days and months 7 to 12 have 30. The offset (m-1)*31 -
             // (m/7)*(m-7) gives 216 for m = 8, that is, 6*31 + 30.
-            int jdn =
+            return
                 this.gregorianDateToJDN(this.gYear, 3, this.march)
                     + (this.irMonth - 1) * 31
                     - (this.irMonth / 7) * (this.irMonth - 7) + this.irDay - 1;
-
-            return jdn;
         }
 
         /**

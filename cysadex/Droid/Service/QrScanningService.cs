@@ -25,8 +25,7 @@ namespace cysadex.Droid.Service
 
             var scanResult = await scanner.Scan(optionsCustom);
 
-            var scanOut = scanResult;
-            return scanOut?.Text;
+            return scanResult?.Text;
         }
     }
 }
