@@ -106,11 +106,11 @@ namespace cysadex.Droid
             try{
                 test = (MyWeekViewEvent)e;
                 // The alpha byte is masked off so ColorTypeConverter receives "#RRGGBB".
-                values = String.Format("#{0:X6}", ((int)test.Color) & 0xFFFFFF);
+                values = String.Format("#{0:X6}", test.Color & 0xFFFFFF);
             }
             catch(Exception ex)
             {
-                values = String.Format("#{0:X6}", ((int)e.Color) & 0xFFFFFF);
+                values = String.Format("#{0:X6}", e.Color & 0xFFFFFF);
                 test = new MyWeekViewEvent(1, e.Name, e.StartTime,e.EndTime,new Android.Graphics.Color(e.Color),new Android.Graphics.Color(e.Color),e.AllDay,"","","","","","",
                     "","","",0,false,"","");
             }
@@ -188,7 +188,7 @@ namespace cysadex.Droid
 
 			// Subscribers to "IUpdateLabel" receive the visible month formatted as "MMM yyyy" for
 			// the header.
-			Xamarin.Forms.MessagingCenter.Send((Xamarin.Forms.Application)Xamarin.Forms.Application.Current, "IUpdateLabel", ((string)date));
+			Xamarin.Forms.MessagingCenter.Send(Xamarin.Forms.Application.Current, "IUpdateLabel", date);
 
 			return events;
 
