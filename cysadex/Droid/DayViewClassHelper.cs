@@ -25,12 +25,12 @@ using Android.Text;
 namespace cysadex.Droid
 {
     /// <summary>
-    /// calendarView and test are static, so changeState and update act on the view of the most
+    /// calendarView and events are static, so changeState and update act on the view of the most
     /// recently constructed helper.
     /// </summary>
     public class DayViewClassHelper : Android.App.Application
     {
-        public static List<Event> test { get; set; }
+        public static List<Event> events { get; set; }
         public static Java.Util.Calendar selectedDate = Java.Util.Calendar.Instance;
         public static RadCalendarView calendarView { get; set; }
 
@@ -48,8 +48,8 @@ namespace cysadex.Droid
             calendarView.SelectionMode = CalendarSelectionMode.Single;
             calendarView.EventAdapter.Renderer = new MyEventRenderer(Android.App.Application.Context);
             // Each construction resets the shared event list.
-            test = new List<Event>();
-            System.Console.WriteLine("test" + test);
+            events = new List<Event>();
+            System.Console.WriteLine("test" + events);
             System.Console.WriteLine("mode" + mode);
 
             if (mode == 2)
@@ -211,7 +211,7 @@ namespace cysadex.Droid
                 new System.Threading.Thread(new System.Threading.ThreadStart(() =>
                 {
 
-                    test = CalendarEventsHelper.GenerateEvents(refresh);
+                    events = CalendarEventsHelper.GenerateEvents(refresh);
                     
 
                     MyClass.update();
@@ -219,7 +219,7 @@ namespace cysadex.Droid
                     Device.BeginInvokeOnMainThread(() =>
                     {
                         loading.Dispose();
-                        calendarView.EventAdapter.Events = test;
+                        calendarView.EventAdapter.Events = events;
                         // GenerateEvents sends "INotifyChanges" before MyClass.update takes the new
                         // week events, so the week view is redrawn once more here.
                         WeekViewPage.weekview.NotifyDatasetChanged();
