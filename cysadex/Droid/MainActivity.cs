@@ -155,7 +155,7 @@ namespace cysadex.Droid
         }
 
 
-        public void WifiTdeest()
+        public void WifiTest()
         {
             var wifi = (Android.Net.Wifi.WifiManager)GetSystemService(Context.WifiService);
             Console.WriteLine("Wifi STATUS +" + (wifi.IsWifiEnabled).ToString());
