@@ -102,21 +102,21 @@ namespace cysadex.Droid
         {
             Console.WriteLine("OnEventClick month view");
             MyWeekViewEvent test;
-            String values = "";
+            String eventColorHex = "";
             try{
                 test = (MyWeekViewEvent)e;
                 // The alpha byte is masked off so ColorTypeConverter receives "#RRGGBB".
-                values = String.Format("#{0:X6}", test.Color & 0xFFFFFF);
+                eventColorHex = String.Format("#{0:X6}", test.Color & 0xFFFFFF);
             }
             catch(Exception ex)
             {
-                values = String.Format("#{0:X6}", e.Color & 0xFFFFFF);
+                eventColorHex = String.Format("#{0:X6}", e.Color & 0xFFFFFF);
                 test = new MyWeekViewEvent(1, e.Name, e.StartTime,e.EndTime,new Android.Graphics.Color(e.Color),new Android.Graphics.Color(e.Color),e.AllDay,"","","","","","",
                     "","","",0,false,"","");
             }
 
             var converter = new ColorTypeConverter();
-            Xamarin.Forms.Color value = (Xamarin.Forms.Color)converter.ConvertFromInvariantString(values);
+            Xamarin.Forms.Color value = (Xamarin.Forms.Color)converter.ConvertFromInvariantString(eventColorHex);
 
 
             int beginYear = test.StartTime.Get(CalendarField.Year);

@@ -38,7 +38,7 @@ namespace cysadex.Droid
             DateTime end = new DateTime(endTime.Get(Java.Util.CalendarField.Year), endTime.Get(Java.Util.CalendarField.Month)+1, endTime.Get(Java.Util.CalendarField.Date), endTime.Get(Java.Util.CalendarField.HourOfDay), endTime.Get(Java.Util.CalendarField.Minute), endTime.Get(Java.Util.CalendarField.Second));
             // Masking with 0xFFFFFF drops the alpha byte, so the string is always "#RRGGBB"; for
             // example, 0xFF3366CC becomes "#3366CC".
-            String values1 = String.Format("#{0:X6}", p0.EventColor & 0xFFFFFF);
+            String eventColorHex = String.Format("#{0:X6}", p0.EventColor & 0xFFFFFF);
             Appointment appointment = null;
             if (!p0.AllDay && p0 is Tests)
             {
@@ -46,12 +46,12 @@ namespace cysadex.Droid
                 // events that are not Tests, are not cast; they get empty lesson fields, a white
                 // background and the iCal flag set.
                 Tests test = (Tests)p0;
-                String values2 = String.Format("#{0:X6}", ((int)test.itemBackgroundColor) & 0xFFFFFF);
-                appointment = new Appointment(begin, end, test.Title, (Xamarin.Forms.Color)converter.ConvertFromInvariantString(values1), (Xamarin.Forms.Color)converter.ConvertFromInvariantString(values2), false, test.Salle, test.Professeur, test.LeModule, test.Groupe_de_classe, test.LeType, test.Remarque, test.Live, "", "", 0, false, test.event_id, test.notification_id);
+                String backgroundColorHex = String.Format("#{0:X6}", ((int)test.itemBackgroundColor) & 0xFFFFFF);
+                appointment = new Appointment(begin, end, test.Title, (Xamarin.Forms.Color)converter.ConvertFromInvariantString(eventColorHex), (Xamarin.Forms.Color)converter.ConvertFromInvariantString(backgroundColorHex), false, test.Salle, test.Professeur, test.LeModule, test.Groupe_de_classe, test.LeType, test.Remarque, test.Live, "", "", 0, false, test.event_id, test.notification_id);
             }
             else
             {
-                appointment = new Appointment(begin, end, p0.Title, (Xamarin.Forms.Color)converter.ConvertFromInvariantString(values1), Xamarin.Forms.Color.White, false, "", "", "", "", "", "", "", "", "", 0, true, "", "");
+                appointment = new Appointment(begin, end, p0.Title, (Xamarin.Forms.Color)converter.ConvertFromInvariantString(eventColorHex), Xamarin.Forms.Color.White, false, "", "", "", "", "", "", "", "", "", 0, true, "", "");
             }
             Application.Current.MainPage.Navigation.PushModalAsync(new DetailPage(appointment,null));
 

@@ -131,7 +131,7 @@ namespace cysadex.Droid
             Java.Util.Calendar endTime = Java.Util.Calendar.Instance;
             endTime.TimeInMillis = e.EndDate;
             // The alpha byte is masked off so ColorTypeConverter receives exactly six hex digits.
-            String values1 = String.Format("#{0:X6}", e.EventColor & 0xFFFFFF);
+            String eventColorHex = String.Format("#{0:X6}", e.EventColor & 0xFFFFFF);
             DateTime begin = new DateTime(beginTime.Get(Java.Util.CalendarField.Year), beginTime.Get(Java.Util.CalendarField.Month)+1, beginTime.Get(Java.Util.CalendarField.Date), beginTime.Get(Java.Util.CalendarField.HourOfDay), beginTime.Get(Java.Util.CalendarField.Minute), beginTime.Get(Java.Util.CalendarField.Second));
             DateTime end = new DateTime(endTime.Get(Java.Util.CalendarField.Year), endTime.Get(Java.Util.CalendarField.Month)+1, endTime.Get(Java.Util.CalendarField.Date), endTime.Get(Java.Util.CalendarField.HourOfDay), endTime.Get(Java.Util.CalendarField.Minute), endTime.Get(Java.Util.CalendarField.Second));
 
@@ -140,12 +140,12 @@ namespace cysadex.Droid
             if (!e.AllDay && e is Tests)
             {
                 Tests test = (Tests)e;
-                String values2 = String.Format("#{0:X6}", ((int)test.itemBackgroundColor) & 0xFFFFFF);
-                appointment = new Appointment(begin, end, test.Title, (Xamarin.Forms.Color)converter.ConvertFromInvariantString(values1), (Xamarin.Forms.Color)converter.ConvertFromInvariantString(values2), false, test.Salle, test.Professeur, test.LeModule, test.Groupe_de_classe, test.LeType, test.Remarque,  test.Live, "", "", 0, false, test.event_id, test.notification_id);
+                String backgroundColorHex = String.Format("#{0:X6}", ((int)test.itemBackgroundColor) & 0xFFFFFF);
+                appointment = new Appointment(begin, end, test.Title, (Xamarin.Forms.Color)converter.ConvertFromInvariantString(eventColorHex), (Xamarin.Forms.Color)converter.ConvertFromInvariantString(backgroundColorHex), false, test.Salle, test.Professeur, test.LeModule, test.Groupe_de_classe, test.LeType, test.Remarque,  test.Live, "", "", 0, false, test.event_id, test.notification_id);
             }
             else
             {
-                appointment = new Appointment(begin, end, e.Title, (Xamarin.Forms.Color)converter.ConvertFromInvariantString(values1), Xamarin.Forms.Color.White, false, "", "", "", "", "", "", "", "", "", 0, true, "", "");
+                appointment = new Appointment(begin, end, e.Title, (Xamarin.Forms.Color)converter.ConvertFromInvariantString(eventColorHex), Xamarin.Forms.Color.White, false, "", "", "", "", "", "", "", "", "", 0, true, "", "");
             }
             return appointment;
         }
