@@ -77,20 +77,20 @@ namespace cysadex
                         notifin = notifications.FirstOrDefault(stringToCheck => stringToCheck.Split('|')[0] == value[i]["event_id"].ToString());
                     }
 
-                    string notifoew = "#00FFFFFF";
+                    string notifColor = "#00FFFFFF";
                     string notid = "";
 
                     if ((notifin != null) && (notifin != ""))
                     {
                         string[] words = notifin.Split('|');
-                        notifoew = words[2];
+                        notifColor = words[2];
                         notid = words[1];
                     }
 
                     if ((value[i]["descrption"]).ToString() != " ")
                     {
-                        if (notifoew == "Transparent")
-                            notifoew = "#00FFFFFF";
+                        if (notifColor == "Transparent")
+                            notifColor = "#00FFFFFF";
 
                         var startCal = CalendarEventsHelper.ConvertToCalendar(dbeg);
                         long start = startCal.TimeInMillis;
@@ -102,7 +102,7 @@ namespace cysadex
 
                         Tests levent = new Tests(start, end, ((value[i]["descrption"]).ToString()),
                                                   color,
-                                                  Color.ParseColor(notifoew),
+                                                  Color.ParseColor(notifColor),
                                                   false,
                                                   value[i]["salle"].ToString(),
                                                   value[i]["professeur"].ToString(),
