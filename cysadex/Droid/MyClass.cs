@@ -101,17 +101,17 @@ namespace cysadex.Droid
         public void OnEventClick(WeekViewEvent e, RectF p1)
         {
             Console.WriteLine("OnEventClick month view");
-            MyWeekViewEvent test;
+            MyWeekViewEvent clickedEvent;
             String eventColorHex = "";
             try{
-                test = (MyWeekViewEvent)e;
+                clickedEvent = (MyWeekViewEvent)e;
                 // The alpha byte is masked off so ColorTypeConverter receives "#RRGGBB".
-                eventColorHex = String.Format("#{0:X6}", test.Color & 0xFFFFFF);
+                eventColorHex = String.Format("#{0:X6}", clickedEvent.Color & 0xFFFFFF);
             }
             catch(Exception ex)
             {
                 eventColorHex = String.Format("#{0:X6}", e.Color & 0xFFFFFF);
-                test = new MyWeekViewEvent(1, e.Name, e.StartTime,e.EndTime,new Android.Graphics.Color(e.Color),new Android.Graphics.Color(e.Color),e.AllDay,"","","","","","",
+                clickedEvent = new MyWeekViewEvent(1, e.Name, e.StartTime,e.EndTime,new Android.Graphics.Color(e.Color),new Android.Graphics.Color(e.Color),e.AllDay,"","","","","","",
                     "","","",0,false,"","");
             }
 
@@ -119,40 +119,40 @@ namespace cysadex.Droid
             Xamarin.Forms.Color value = (Xamarin.Forms.Color)converter.ConvertFromInvariantString(eventColorHex);
 
 
-            int beginYear = test.StartTime.Get(CalendarField.Year);
-            int beginMonth = test.StartTime.Get(CalendarField.Month);
-            int beginDay = test.StartTime.Get(CalendarField.Date);
-            int beginHour = test.StartTime.Get(CalendarField.HourOfDay);
-            int beginMinute = test.StartTime.Get(CalendarField.Minute);
-            int beginSecond = test.StartTime.Get(CalendarField.Second);
+            int beginYear = clickedEvent.StartTime.Get(CalendarField.Year);
+            int beginMonth = clickedEvent.StartTime.Get(CalendarField.Month);
+            int beginDay = clickedEvent.StartTime.Get(CalendarField.Date);
+            int beginHour = clickedEvent.StartTime.Get(CalendarField.HourOfDay);
+            int beginMinute = clickedEvent.StartTime.Get(CalendarField.Minute);
+            int beginSecond = clickedEvent.StartTime.Get(CalendarField.Second);
 
             // Java months run 0 to 11, while DateTime needs 1 to 12.
             DateTime begin = new DateTime(beginYear, beginMonth+1, beginDay, beginHour, beginMinute, beginSecond);
 
-            int endYear = test.EndTime.Get(CalendarField.Year);
-            int endMonth= test.EndTime.Get(CalendarField.Month);
-            int endDay = test.EndTime.Get(CalendarField.Date);
-            int endHour = test.EndTime.Get(CalendarField.HourOfDay);
-            int endMinute = test.EndTime.Get(CalendarField.Minute);
-            int endSecond = test.EndTime.Get(CalendarField.Second);
+            int endYear = clickedEvent.EndTime.Get(CalendarField.Year);
+            int endMonth= clickedEvent.EndTime.Get(CalendarField.Month);
+            int endDay = clickedEvent.EndTime.Get(CalendarField.Date);
+            int endHour = clickedEvent.EndTime.Get(CalendarField.HourOfDay);
+            int endMinute = clickedEvent.EndTime.Get(CalendarField.Minute);
+            int endSecond = clickedEvent.EndTime.Get(CalendarField.Second);
 
             DateTime end = new DateTime(endYear, endMonth+1, endDay, endHour, endMinute, endSecond);
 
             String title = "";
 
             // iCal events show Title; lesson events show MainTitle.
-            if (test.isIcal)
+            if (clickedEvent.isIcal)
             {
-                title = test.Title;
+                title = clickedEvent.Title;
             }
             else
             {
-                title = test.MainTitle;
+                title = clickedEvent.MainTitle;
             }
 
 
             // The one converted colour serves as both colours of the Appointment.
-            Appointment appointment = new Appointment(begin, end, title, value, value, false, test.Salle, test.Professeur, test.LeModule, test.Groupe_de_classe, test.LeType, test.Remarque, test.Live, "", "", 0, false, test.event_id, test.notification_id);
+            Appointment appointment = new Appointment(begin, end, title, value, value, false, clickedEvent.Salle, clickedEvent.Professeur, clickedEvent.LeModule, clickedEvent.Groupe_de_classe, clickedEvent.LeType, clickedEvent.Remarque, clickedEvent.Live, "", "", 0, false, clickedEvent.event_id, clickedEvent.notification_id);
             Application.Current.MainPage.Navigation.PushModalAsync(new DetailPage(appointment,null));
         }
 
