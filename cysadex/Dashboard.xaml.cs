@@ -595,7 +595,7 @@ namespace cysadex
                                         DateTime enddatedate = DateTime.ParseExact((current["date"]).ToString(), "dd/MM/yyyy", CultureInfo.InvariantCulture);
   
                                         AbsenceSort.Add(new SingleAbsence() {absence_id =                ((String)current["absence_id"]),
-                                                                             date =                  ((String)(enddatedate.ToString("dd/MM/yyyy"))),
+                                                                             date =                  enddatedate.ToString("dd/MM/yyyy"),
                                                                              duree =                 ((String)current["duree"]),
                                                                              duree_h_m =              ((String)current["duree_h_m"]),
                                                                              heure_debut =            ((String)current["heure_debut"]),
