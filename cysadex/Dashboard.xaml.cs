@@ -701,8 +701,7 @@ namespace cysadex
 
             skedRequest.Credentials = creds;
 
-            IRestResponse response = client.Execute(skedRequest);
-            return response;
+            return client.Execute(skedRequest);
         }
 
 
@@ -806,8 +805,7 @@ namespace cysadex
 
             skedRequest.Credentials = creds;
 
-            IRestResponse response = client.Execute(skedRequest);
-            return response;
+            return client.Execute(skedRequest);
         }
 
         /// <summary>
@@ -1081,8 +1079,7 @@ namespace cysadex
 
             skedRequest.Credentials = creds;
 
-            IRestResponse response = client.Execute(skedRequest);
-            return response;
+            return client.Execute(skedRequest);
 
         }
 

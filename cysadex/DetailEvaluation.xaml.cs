@@ -169,12 +169,9 @@ namespace cysadex
             string smax = nm.mark_max;
             string note = nm.mark_note;
 
-            float fmin = nm.mark_min1;
-            float min = fmin;
-            float fmax = nm.mark_max1;
-            float max = fmax;
-            float fmoy = nm.mark_avg1;
-            float moy = fmoy;
+            float min = nm.mark_min1;
+            float max = nm.mark_max1;
+            float moy = nm.mark_avg1;
             float fnote = nm.mark_note1;
             float nt = fnote;
             float mynote = fnote;
@@ -203,8 +200,7 @@ namespace cysadex
             // The average is rounded to two places and any comma decimal separator becomes a dot,
             // so 13.456 shows as "13.46" in every culture.
             double mss = System.Math.Round(moy, 2);
-            string mssTmp = mss.ToString();
-            string mms = mssTmp.Replace(",", ".");
+            string mms = mss.ToString().Replace(",", ".");
             Console.WriteLine("test --> " + mms);
 
             // The grade is rounded to a whole number before it is compared as text with smax or

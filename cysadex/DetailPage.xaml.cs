@@ -655,9 +655,7 @@ namespace cysadex
             request.Credentials = creds;
             System.Console.WriteLine("request credentials " + request);
 
-            var response = client.Execute(request);
-            
-            return response;
+            return client.Execute(request);
         }
 
 
