@@ -138,10 +138,10 @@ namespace cysadex
             // The returned Task is not awaited. Any failure stays inside getcguAsync, which logs
             // it in its own catch.
             getcguAsync();
-            Appointments ecourse = new Appointments();
+            Appointments appointments = new Appointments();
             // The course list is read from whatever schedule is cached now. If the fetch above
             // failed or returned an empty array, the previous schedule is shown instead.
-            List<Appointment> eicourses = ecourse.getLastCourses();
+            List<Appointment> courses = appointments.getLastCourses();
             DateTime previous = DateTime.Today;
             var converter = new ColorTypeConverter();
             int j = 0;
@@ -150,11 +150,11 @@ namespace cysadex
                 // so date headings come out in French. Other formatting on this thread afterwards is
                 // affected too.
                 System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("fr-FR");
-                if (eicourses.Count > 0)
+                if (courses.Count > 0)
                 {
-                    for (int i = 0; i < eicourses.Count; i++)
+                    for (int i = 0; i < courses.Count; i++)
                     {
-                        Appointment block = eicourses[i];
+                        Appointment block = courses[i];
                         // A date heading is written before the first course and whenever a course
                         // falls on a different calendar day from the one before it. For example,
                         // two courses on the same day share one heading, and a third course on the
@@ -898,8 +898,8 @@ namespace cysadex
                                 if (enumerator.MoveNext())
                                 {   //A reeb can move to first element in collection
                                     enumerator.Reset();   //reset it back to start of series           
-                                    ObservableCollection<NoteModel> AbsenceSortMarks = new ObservableCollection<NoteModel>();
-                                    List<NoteModel> NewAbsenceSortMarks = new List<NoteModel>();
+                                    ObservableCollection<NoteModel> MarkSort = new ObservableCollection<NoteModel>();
+                                    List<NoteModel> NewMarkSort = new List<NoteModel>();
                                     while (enumerator.MoveNext())
                                     {
                                         JToken token = enumerator.Current;
@@ -953,7 +953,7 @@ namespace cysadex
                                             // mark_temp, note_coef and mark_note_upd are class
                                             // properties that are overwritten for every row. Their
                                             // values here belong to the current row only.
-                                            AbsenceSortMarks.Add(new NoteModel()
+                                            MarkSort.Add(new NoteModel()
                                             {
                                                 id = ((String)current["mark_id"]),
                                                 module_nom = ((String)current["module_nom"]),
@@ -977,12 +977,12 @@ namespace cysadex
                                     DateTime today = DateTime.Now;
                                     //TRIER LES MOYENNES PAR RAPPORT A LA DATE
 
-                                    NewAbsenceSortMarks = AbsenceSortMarks.OrderByDescending(x => DateTime.ParseExact(x.evaluation_effective_date, "dd/MM/yyyy", CultureInfo.InvariantCulture))
+                                    NewMarkSort = MarkSort.OrderByDescending(x => DateTime.ParseExact(x.evaluation_effective_date, "dd/MM/yyyy", CultureInfo.InvariantCulture))
                                                        .ToList();
                                     
-                                    if (NewAbsenceSortMarks.Count > 0)
+                                    if (NewMarkSort.Count > 0)
                                     {
-                                        for (int i = 0; i < NewAbsenceSortMarks.Count(); i++)
+                                        for (int i = 0; i < NewMarkSort.Count(); i++)
                                         {
                                             if (i == 3)
                                                 break;
@@ -991,7 +991,7 @@ namespace cysadex
                                             // 05/03/2020". At most three marks are shown.
                                             Label mark = new Label
                                             {
-                                                Text = NewAbsenceSortMarks[i].module_nom + " : " + NewAbsenceSortMarks[i].evaluation_type_de_note_libelle + " " + NewAbsenceSortMarks[i].mark_note + "/20 - " + NewAbsenceSortMarks[i].evaluation_effective_date,
+                                                Text = NewMarkSort[i].module_nom + " : " + NewMarkSort[i].evaluation_type_de_note_libelle + " " + NewMarkSort[i].mark_note + "/20 - " + NewMarkSort[i].evaluation_effective_date,
                                                 TextColor = Color.White,
                                                 HorizontalTextAlignment = TextAlignment.Start,
                                                 VerticalOptions = LayoutOptions.End,
