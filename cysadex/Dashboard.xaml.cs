@@ -896,7 +896,7 @@ namespace cysadex
                                 // list. The reset lets the while loop below start from the first
                                 // element.
                                 if (enumerator.MoveNext())
-                                {   //A reeb can move to first element in collection
+                                {   //can move to first element in collection
                                     enumerator.Reset();   //reset it back to start of series           
                                     ObservableCollection<NoteModel> MarkSort = new ObservableCollection<NoteModel>();
                                     List<NoteModel> NewMarkSort = new List<NoteModel>();
