@@ -252,8 +252,7 @@ namespace cysadex
                     var response = httpClient.GetAsync(new Uri((app.Properties["endPoint"].ToString()) + "isa_student/list_parameters/param")).Result;
                     response.EnsureSuccessStatusCode();
 
-                    var contentAsString2 = await response.Content.ReadAsStringAsync();
-                    var content2 = contentAsString2;
+                    var content2 = await response.Content.ReadAsStringAsync();
 
 
                     var parameters = JObject.Parse(content2);
@@ -274,8 +273,7 @@ namespace cysadex
                     response = httpClient.GetAsync(new Uri((app.Properties["endPoint"].ToString()) + "isa_student/list_notifications/" + dataYears + "/?login_ldap_key_name=" + app.Properties["ETUD__LOGIN"].ToString() + "&login_ldap_key_value=" + Uri.EscapeDataString(app.Properties["identifiant"].ToString()))).Result;
                     response.EnsureSuccessStatusCode();
 
-                    var contentAsString = await response.Content.ReadAsStringAsync();
-                    var content = contentAsString;
+                    var content = await response.Content.ReadAsStringAsync();
 
 
                     root = JObject.Parse(content);

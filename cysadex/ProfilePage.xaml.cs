@@ -127,10 +127,9 @@ namespace cysadex
                     if (folderexist == ExistenceCheckResult.FileExists)
                     {
                         IFile file = await folder.GetFileAsync("profile.png");
-                        Stream img = await file.OpenAsync(PCLStorage.FileAccess.Read);
                         // The field holds the open file stream that the image source lambda
                         // returns.
-                        img2 = img;
+                        img2 = await file.OpenAsync(PCLStorage.FileAccess.Read);
                         photo.Source = ImageSource.FromStream(() => img2);
                     }
                     else

@@ -232,8 +232,7 @@ namespace cysadex
                     // The raw text is stored before parsing, so content that fails to parse still
                     // replaces the previous icalresult.
                     app.Properties["icalresult"] = result;
-                    var calendarCollection = CalendarCollection.Load(new StringReader(result));
-                    return calendarCollection;
+                    return CalendarCollection.Load(new StringReader(result));
                 }
             }
 

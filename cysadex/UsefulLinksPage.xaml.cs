@@ -62,8 +62,7 @@ namespace cysadex
 
                 var content = await response.Content.ReadAsStringAsync();
 
-                var json = content;
-                var jobject = JObject.Parse(json);
+                var jobject = JObject.Parse(content);
 
                 // Each property of LIST_FAVORIS is read as a name mapped to a URL; a missing
                 // "data" or list throws and shows the notice.

@@ -151,8 +151,7 @@ namespace talvavio
 				new System.Net.NetworkCredential(app.Properties["endPoint_user"].ToString(), app.Properties["endPoint_pwd"].ToString())
 				);
 			request.Credentials = credentialCache;
-			var response = client.Execute(request);
-			return response;
+			return client.Execute(request);
 		}
 
 		void ClearBtn_Clicked(System.Object sender, System.EventArgs e)
