@@ -13,7 +13,7 @@ namespace cysadex
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ProfilePage : ContentPage
     {
-        Stream img2;
+        Stream photoStream;
         public ICommand TapCommandFacebook => tapCommandFacebook;
         public ICommand TapCommandTwitter => tapCommandTwitter;
         public ICommand TapCommandLinkedin => tapCommandLinkedin;
@@ -77,11 +77,11 @@ namespace cysadex
 
             var stream = await DependencyService.Get<IPicturePicker>().GetImageStreamAsync();
 
-            App app2 = Application.Current as App;
+            App app = Application.Current as App;
 
             // The flag is set even when the picker returns no stream. From then on, OnAppearing
             // leaves the current photo alone.
-            app2.Properties["profileOpened"] = "y";
+            app.Properties["profileOpened"] = "y";
 
             if (stream != null)
             {
@@ -129,8 +129,8 @@ namespace cysadex
                         IFile file = await folder.GetFileAsync("profile.png");
                         // The field holds the open file stream that the image source lambda
                         // returns.
-                        img2 = await file.OpenAsync(PCLStorage.FileAccess.Read);
-                        photo.Source = ImageSource.FromStream(() => img2);
+                        photoStream = await file.OpenAsync(PCLStorage.FileAccess.Read);
+                        photo.Source = ImageSource.FromStream(() => photoStream);
                     }
                     else
                     {

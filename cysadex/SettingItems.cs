@@ -29,13 +29,13 @@ namespace cysadex
             {
                 // Requires Application.Current to be this App, otherwise the cast yields null and
                 // the next line throws.
-                App requiredProps = Xamarin.Forms.Application.Current as App;
-                if (requiredProps.Properties.ContainsKey("defaultcalview"))
+                App app = Xamarin.Forms.Application.Current as App;
+                if (app.Properties.ContainsKey("defaultcalview"))
                 {
 
                     // The check mark shows only on the row whose name equals the saved
                     // defaultcalview value.
-                    if (requiredProps.Properties["defaultcalview"].ToString() == this.SettingItem)
+                    if (app.Properties["defaultcalview"].ToString() == this.SettingItem)
                         this.iconvisibility = true;
                     else
                         this.iconvisibility = false;
@@ -69,19 +69,19 @@ namespace cysadex
         {
             set
             {
-                App requiredProps = Xamarin.Forms.Application.Current as App;
-                if (!requiredProps.Properties.ContainsKey(this.SettingItem))
-                    requiredProps.Properties[this.SettingItem] = value;
+                App app = Xamarin.Forms.Application.Current as App;
+                if (!app.Properties.ContainsKey(this.SettingItem))
+                    app.Properties[this.SettingItem] = value;
             }
         }
         public string CircleColor
         {
             get
             {
-                App requiredProps = Xamarin.Forms.Application.Current as App;
-                if (requiredProps.Properties.ContainsKey(this.SettingItem))
+                App app = Xamarin.Forms.Application.Current as App;
+                if (app.Properties.ContainsKey(this.SettingItem))
                 {
-                    return requiredProps.Properties[this.SettingItem].ToString();
+                    return app.Properties[this.SettingItem].ToString();
                 }
 
                 // This default is not stored. For the same unset key getKeyColor returns Green.
@@ -90,8 +90,8 @@ namespace cysadex
             set
             {
                 // Overwrites unconditionally and always notifies.
-                App requiredProps = Xamarin.Forms.Application.Current as App;
-                requiredProps.Properties[this.SettingItem] = value;
+                App app = Xamarin.Forms.Application.Current as App;
+                app.Properties[this.SettingItem] = value;
                 this.OnPropertyChanged("CircleColor");
             }
         }
@@ -104,10 +104,10 @@ namespace cysadex
         /// </summary>
         public Color getKeyColor(string itemkey)
         {
-            App requiredProps = Xamarin.Forms.Application.Current as App;
-            if (requiredProps.Properties.ContainsKey(itemkey))
+            App app = Xamarin.Forms.Application.Current as App;
+            if (app.Properties.ContainsKey(itemkey))
             {
-                return Xamarin.Forms.Color.FromHex(requiredProps.Properties[itemkey].ToString());
+                return Xamarin.Forms.Color.FromHex(app.Properties[itemkey].ToString());
             }
 
             return Xamarin.Forms.Color.Green;

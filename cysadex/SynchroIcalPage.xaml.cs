@@ -139,25 +139,25 @@ namespace cysadex
                         {
                             // The webcal scheme is rewritten to http so HttpClient accepts it,
                             // matched in any letter case.
-                            string uri3 = link.Text;
-                            uri3 = Regex.Replace(uri3, "webcal://", "http://",
+                            string icalUrl = link.Text;
+                            icalUrl = Regex.Replace(icalUrl, "webcal://", "http://",
                            RegexOptions.IgnoreCase);
                             // A failed request or unparsable content throws here; the task then
                             // ends faulted with isSuccessful still "false", so the continuation
                             // shows the failure alert.
-                            var calendarCollection = SynchroIcalPage.LoadFromUri(new Uri(uri3));
+                            var calendarCollection = SynchroIcalPage.LoadFromUri(new Uri(icalUrl));
                             if (calendarCollection != null)
                             {
 
                                 if (app.Properties.ContainsKey("identifiant") && app.Properties["identifiant"] != null && app.Properties["identifiant"].ToString() != "")
                                 {                                   
-                                    app.Properties["link"] = uri3;
+                                    app.Properties["link"] = icalUrl;
                                     string nameofuriproprety = app.Properties["identifiant"].ToString() + "ical";
-                                    app.Properties[nameofuriproprety] = uri3;
+                                    app.Properties[nameofuriproprety] = icalUrl;
                                 }
                                 // The shared "link" key is written whether or not a user is logged
                                 // in; only the per-user key needs an identifiant.
-                                app.Properties["link"] = uri3;
+                                app.Properties["link"] = icalUrl;
                                 isSuccessful = "true";
                                 
                                 Device.BeginInvokeOnMainThread(() =>

@@ -22,14 +22,14 @@ namespace talvavio
 		public ConfirmationPage(string titles, string modules,String userip, String gpsinfo)
 		{
 			InitializeComponent();
-			var TapGestureRecognizer = new TapGestureRecognizer();
+			var tapGestureRecognizer = new TapGestureRecognizer();
 
 			// Tapping anywhere in closeLayout, not just the image, closes the page.
-			TapGestureRecognizer.Tapped += (s, e) =>
+			tapGestureRecognizer.Tapped += (s, e) =>
 			{
 				close_clicked();
 			};
-			closeLayout.GestureRecognizers.Add(TapGestureRecognizer);
+			closeLayout.GestureRecognizers.Add(tapGestureRecognizer);
 			title.Text = titles;
 			module.Text = modules;
 			var app = Application.Current as cysadex.App;
