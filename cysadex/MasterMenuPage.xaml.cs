@@ -66,7 +66,8 @@ namespace cysadex
                  new MasterPageMenuItem{ ItemName="evaluations".Translate(), ImageName="planning.png", TargetType=typeof(WeekViewPage), icon="\uf0f6"},
                  new MasterPageMenuItem{ ItemName="events".Translate(), ImageName="semaine.png", TargetType=typeof(WeekViewPage), icon="\uf0a1"},
                  new MasterPageMenuItem{ ItemName="liens".Translate(), ImageName="mois.png", TargetType=typeof(WeekViewPage), icon="\uF0C1"},
-            }; listview_border.ItemsSource = new List<MasterPageMenuItemBordered>
+            };
+            listview_border.ItemsSource = new List<MasterPageMenuItemBordered>
             {
                   new MasterPageMenuItemBordered{  Text="CGU", Icon="\uf054", TargetType=typeof(LicencePage) },
                   new MasterPageMenuItemBordered{  Text="logout".Translate(),name="logout"  },
