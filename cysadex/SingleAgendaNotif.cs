@@ -33,7 +33,6 @@ namespace cysadex
         public string notification_id { get; set; }
 
 
-        // Implement public getters and setters.
         public string Unseen
         {
             get { return unseen; }
