@@ -3,7 +3,6 @@ using CarouselView.FormsPlugin.Abstractions;
 using Telerik.XamarinForms.Common;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Telerik.XamarinForms.Common;
 
 
 namespace cysadex
