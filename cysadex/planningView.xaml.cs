@@ -42,7 +42,7 @@ namespace cysadex{
                 weekviewheaderList = new List<weekviewheader>();
                 var listratrapage = new CarouselData(base.Navigation);
                 var headerlisdi = new weekviewheader();
-                ColorTypeConverter invalidColorConverter = new Xamarin.Forms.ColorTypeConverter();
+                ColorTypeConverter converter = new Xamarin.Forms.ColorTypeConverter();
                 // Marks the first change of week. By then the first page already has its dates and
                 // dictionary entry from the i == 0 block, so it only needs to be pushed to the
                 // lists.
@@ -166,7 +166,7 @@ namespace cysadex{
                     // ConvertFromInvariantString throws.
                     if (app.Properties.ContainsKey(arr[i]["type"].ToString().ToUpper().Trim()))
                     {
-                        color = (Color)invalidColorConverter.ConvertFromInvariantString(app.Properties[arr[i]["type"].ToString().ToUpper().Trim()].ToString());
+                        color = (Color)converter.ConvertFromInvariantString(app.Properties[arr[i]["type"].ToString().ToUpper().Trim()].ToString());
                     }
                     else
                     {
