@@ -40,8 +40,8 @@ namespace cysadex{
                 JArray arr = (JArray)o["events"];
                 MyDataSource = new List<CarouselData>();
                 weekviewheaderList = new List<weekviewheader>();
-                var listratrapage = new CarouselData(base.Navigation);
-                var headerlisdi = new weekviewheader();
+                var weekPage = new CarouselData(base.Navigation);
+                var weekHeader = new weekviewheader();
                 ColorTypeConverter converter = new Xamarin.Forms.ColorTypeConverter();
                 // Marks the first change of week. By then the first page already has its dates and
                 // dictionary entry from the i == 0 block, so it only needs to be pushed to the
@@ -59,10 +59,10 @@ namespace cysadex{
                             {
                                 // The first page is added as it stands. calandcounter was already
                                 // moved to 1 at i == 0, so it is not advanced here.
-                                MyDataSource.Add(listratrapage);
-                                weekviewheaderList.Add(headerlisdi);
-                                listratrapage = new CarouselData(base.Navigation);
-                                headerlisdi = new weekviewheader();
+                                MyDataSource.Add(weekPage);
+                                weekviewheaderList.Add(weekHeader);
+                                weekPage = new CarouselData(base.Navigation);
+                                weekHeader = new weekviewheader();
                             }
                             else
                             {
@@ -70,37 +70,37 @@ namespace cysadex{
                                 // which throws FormatException if either part is not a number.
                                 string[] word = arr[i-1]["semaine"].ToString().Split('-');
                                 DateTime newDate = FirstDateOfWeekISO8601(Int32.Parse(word[0]), Int32.Parse(word[1]));
-                                listratrapage.dateS = newDate.ToString("dd/MM/yyyy");
-                                listratrapage.dateE = newDate.AddDays(6).ToString("dd/MM/yyyy");
+                                weekPage.dateS = newDate.ToString("dd/MM/yyyy");
+                                weekPage.dateE = newDate.AddDays(6).ToString("dd/MM/yyyy");
                                 // Each day label is the day of the month as two digits, so a week
                                 // may read 29, 30, 31, 01, 02, 03, 04 when it crosses a month.
-                                listratrapage.firstday = (newDate.Day).ToString("D2");
-                                listratrapage.secondday = (newDate.AddDays(1).Day).ToString("D2");
-                                listratrapage.thirdday = (newDate.AddDays(2).Day).ToString("D2");
-                                listratrapage.fourthday = (newDate.AddDays(3).Day).ToString("D2");
-                                listratrapage.fifthday = (newDate.AddDays(4).Day).ToString("D2");
-                                listratrapage.sixthday = (newDate.AddDays(5).Day).ToString("D2");
-                                listratrapage.seventhday = (newDate.AddDays(6).Day).ToString("D2");
-                                headerlisdi.dateS = newDate.ToString("dd/MM/yyyy");
-                                headerlisdi.dateE = newDate.AddDays(6).ToString("dd/MM/yyyy");
-                                headerlisdi.firstday = (newDate.Day).ToString("D2");
-                                headerlisdi.secondday = (newDate.AddDays(1).Day).ToString("D2");
-                                headerlisdi.thirdday = (newDate.AddDays(2).Day).ToString("D2");
-                                headerlisdi.fourthday = (newDate.AddDays(3).Day).ToString("D2");
-                                headerlisdi.fifthday = (newDate.AddDays(4).Day).ToString("D2");
-                                headerlisdi.sixthday = (newDate.AddDays(5).Day).ToString("D2");
-                                headerlisdi.seventhday = (newDate.AddDays(6).Day).ToString("D2");
-                                headerlisdi.weekname = arr[i - 1]["semaine"].ToString();
+                                weekPage.firstday = (newDate.Day).ToString("D2");
+                                weekPage.secondday = (newDate.AddDays(1).Day).ToString("D2");
+                                weekPage.thirdday = (newDate.AddDays(2).Day).ToString("D2");
+                                weekPage.fourthday = (newDate.AddDays(3).Day).ToString("D2");
+                                weekPage.fifthday = (newDate.AddDays(4).Day).ToString("D2");
+                                weekPage.sixthday = (newDate.AddDays(5).Day).ToString("D2");
+                                weekPage.seventhday = (newDate.AddDays(6).Day).ToString("D2");
+                                weekHeader.dateS = newDate.ToString("dd/MM/yyyy");
+                                weekHeader.dateE = newDate.AddDays(6).ToString("dd/MM/yyyy");
+                                weekHeader.firstday = (newDate.Day).ToString("D2");
+                                weekHeader.secondday = (newDate.AddDays(1).Day).ToString("D2");
+                                weekHeader.thirdday = (newDate.AddDays(2).Day).ToString("D2");
+                                weekHeader.fourthday = (newDate.AddDays(3).Day).ToString("D2");
+                                weekHeader.fifthday = (newDate.AddDays(4).Day).ToString("D2");
+                                weekHeader.sixthday = (newDate.AddDays(5).Day).ToString("D2");
+                                weekHeader.seventhday = (newDate.AddDays(6).Day).ToString("D2");
+                                weekHeader.weekname = arr[i - 1]["semaine"].ToString();
                                 // The entry is written before the counter moves on, so the closed
                                 // page keeps the index it will have in MyDataSource.
                                 dictionary.Add(arr[i - 1]["semaine"].ToString(), calandcounter);
-                                listratrapage.weekname = arr[i - 1]["semaine"].ToString();
-                                MyDataSource.Add(listratrapage);
-                                weekviewheaderList.Add(headerlisdi);
+                                weekPage.weekname = arr[i - 1]["semaine"].ToString();
+                                MyDataSource.Add(weekPage);
+                                weekviewheaderList.Add(weekHeader);
                                 // Fresh objects for the next week. The old ones now belong to the
                                 // lists and must not be written to again.
-                                listratrapage = new CarouselData(base.Navigation);
-                                headerlisdi = new weekviewheader();
+                                weekPage = new CarouselData(base.Navigation);
+                                weekHeader = new weekviewheader();
                                 calandcounter = calandcounter + 1;
                             }
                             firsttime = false;
@@ -111,31 +111,31 @@ namespace cysadex{
                     // happens.
                     if (i == 0)
                     {
-                        listratrapage = new CarouselData(base.Navigation);
-                        headerlisdi = new weekviewheader();
-                        listratrapage.Name = arr[i]["semaine"].ToString();
+                        weekPage = new CarouselData(base.Navigation);
+                        weekHeader = new weekviewheader();
+                        weekPage.Name = arr[i]["semaine"].ToString();
                         string[] word = arr[i]["semaine"].ToString().Split('-');
                         DateTime newDate = FirstDateOfWeekISO8601(Int32.Parse(word[0]), Int32.Parse(word[1]));
-                        listratrapage.dateS = newDate.ToString("dd/MM/yyyy");
-                        listratrapage.dateE = newDate.AddDays(6).ToString("dd/MM/yyyy");
-                        listratrapage.firstday = (newDate.Day).ToString("D2");
-                        listratrapage.secondday = (newDate.AddDays(1).Day).ToString("D2");
-                        listratrapage.thirdday = (newDate.AddDays(2).Day).ToString("D2");
-                        listratrapage.fourthday = (newDate.AddDays(3).Day).ToString("D2");
-                        listratrapage.fifthday = (newDate.AddDays(4).Day).ToString("D2");
-                        listratrapage.sixthday = (newDate.AddDays(5).Day).ToString("D2");
-                        listratrapage.seventhday = (newDate.AddDays(6).Day).ToString("D2");
-                        listratrapage.weekname = arr[i]["semaine"].ToString();
-                        headerlisdi.dateS = newDate.ToString("dd/MM/yyyy");
-                        headerlisdi.dateE = newDate.AddDays(6).ToString("dd/MM/yyyy");
-                        headerlisdi.firstday = (newDate.Day).ToString("D2");
-                        headerlisdi.secondday = (newDate.AddDays(1).Day).ToString("D2");
-                        headerlisdi.thirdday = (newDate.AddDays(2).Day).ToString("D2");
-                        headerlisdi.fourthday = (newDate.AddDays(3).Day).ToString("D2");
-                        headerlisdi.fifthday = (newDate.AddDays(4).Day).ToString("D2");
-                        headerlisdi.sixthday = (newDate.AddDays(5).Day).ToString("D2");
-                        headerlisdi.seventhday = (newDate.AddDays(6).Day).ToString("D2");
-                        headerlisdi.weekname = arr[i]["semaine"].ToString();
+                        weekPage.dateS = newDate.ToString("dd/MM/yyyy");
+                        weekPage.dateE = newDate.AddDays(6).ToString("dd/MM/yyyy");
+                        weekPage.firstday = (newDate.Day).ToString("D2");
+                        weekPage.secondday = (newDate.AddDays(1).Day).ToString("D2");
+                        weekPage.thirdday = (newDate.AddDays(2).Day).ToString("D2");
+                        weekPage.fourthday = (newDate.AddDays(3).Day).ToString("D2");
+                        weekPage.fifthday = (newDate.AddDays(4).Day).ToString("D2");
+                        weekPage.sixthday = (newDate.AddDays(5).Day).ToString("D2");
+                        weekPage.seventhday = (newDate.AddDays(6).Day).ToString("D2");
+                        weekPage.weekname = arr[i]["semaine"].ToString();
+                        weekHeader.dateS = newDate.ToString("dd/MM/yyyy");
+                        weekHeader.dateE = newDate.AddDays(6).ToString("dd/MM/yyyy");
+                        weekHeader.firstday = (newDate.Day).ToString("D2");
+                        weekHeader.secondday = (newDate.AddDays(1).Day).ToString("D2");
+                        weekHeader.thirdday = (newDate.AddDays(2).Day).ToString("D2");
+                        weekHeader.fourthday = (newDate.AddDays(3).Day).ToString("D2");
+                        weekHeader.fifthday = (newDate.AddDays(4).Day).ToString("D2");
+                        weekHeader.sixthday = (newDate.AddDays(5).Day).ToString("D2");
+                        weekHeader.seventhday = (newDate.AddDays(6).Day).ToString("D2");
+                        weekHeader.weekname = arr[i]["semaine"].ToString();
                         dictionary.Add(arr[i]["semaine"].ToString(), calandcounter);
                         calandcounter = calandcounter + 1;
                     }
@@ -213,7 +213,7 @@ namespace cysadex{
                     }
                     // "descrption" is the key as it appears in the event JSON; changing its
                     // spelling here would make the lookup return null and ToString would throw.
-                    listratrapage.Name = arr[i]["descrption"].ToString();
+                    weekPage.Name = arr[i]["descrption"].ToString();
                     DateTime ds = DateTime.ParseExact(arr[i]["date_start"].ToString(), "yyyyMMddTHHmmss", CultureInfo.InvariantCulture);
                     DateTime e = DateTime.ParseExact(arr[i]["date_end"].ToString(), "yyyyMMddTHHmmss", CultureInfo.InvariantCulture);
                     // The event's index i is passed into the appointment, tying it back to its
@@ -229,776 +229,776 @@ namespace cysadex{
                         // and start hour overwrites the earlier one.
                         if (H == 7)
                         {
-                            listratrapage.heightL7 = time;
-                            listratrapage.spanheightL7 = span;
-                            listratrapage.apheightL7 = ap;
+                            weekPage.heightL7 = time;
+                            weekPage.spanheightL7 = span;
+                            weekPage.apheightL7 = ap;
                             // The label reads "HH:mm-HH:mm - teacher - room - description".
-                            listratrapage.nameheightL7 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightL7 = color;
-                            listratrapage.xheightL7 = rect;
+                            weekPage.nameheightL7 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightL7 = color;
+                            weekPage.xheightL7 = rect;
                         }
                         else if (H == 8)
                         {
-                            listratrapage.heightL8 = time;
-                            listratrapage.spanheightL8 = span;
-                            listratrapage.apheightL8 = ap;
-                            listratrapage.nameheightL8 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightL8 = color;
-                            listratrapage.xheightL8 = rect;
+                            weekPage.heightL8 = time;
+                            weekPage.spanheightL8 = span;
+                            weekPage.apheightL8 = ap;
+                            weekPage.nameheightL8 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightL8 = color;
+                            weekPage.xheightL8 = rect;
                         }
                         else if (H == 9)
                         {
-                            listratrapage.heightL9 = time;
-                            listratrapage.spanheightL9 = span;
-                            listratrapage.apheightL9 = ap;
-                            listratrapage.nameheightL9 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightL9 = color;
-                            listratrapage.xheightL9 = rect;
+                            weekPage.heightL9 = time;
+                            weekPage.spanheightL9 = span;
+                            weekPage.apheightL9 = ap;
+                            weekPage.nameheightL9 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightL9 = color;
+                            weekPage.xheightL9 = rect;
                         }
                         else if (H == 10)
                         {
-                            listratrapage.heightL10 = time;
-                            listratrapage.spanheightL10 = span;
-                            listratrapage.apheightL10 = ap;
-                            listratrapage.nameheightL10 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightL10 = color;
-                            listratrapage.xheightL10 = rect;
+                            weekPage.heightL10 = time;
+                            weekPage.spanheightL10 = span;
+                            weekPage.apheightL10 = ap;
+                            weekPage.nameheightL10 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightL10 = color;
+                            weekPage.xheightL10 = rect;
                         }
                         else if (H == 11)
                         {
-                            listratrapage.heightL11 = time;
-                            listratrapage.spanheightL11 = span;
-                            listratrapage.apheightL11 = ap;
-                            listratrapage.nameheightL11 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightL11 = color;
-                            listratrapage.xheightL11 = rect;
+                            weekPage.heightL11 = time;
+                            weekPage.spanheightL11 = span;
+                            weekPage.apheightL11 = ap;
+                            weekPage.nameheightL11 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightL11 = color;
+                            weekPage.xheightL11 = rect;
                         }
                         else if (H == 12)
                         {
-                            listratrapage.heightL12 = time;
-                            listratrapage.spanheightL12 = span;
-                            listratrapage.apheightL12 = ap;
-                            listratrapage.nameheightL12 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightL12 = color;
-                            listratrapage.xheightL12 = rect;
+                            weekPage.heightL12 = time;
+                            weekPage.spanheightL12 = span;
+                            weekPage.apheightL12 = ap;
+                            weekPage.nameheightL12 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightL12 = color;
+                            weekPage.xheightL12 = rect;
                         }
                         else if (H == 13)
                         {
-                            listratrapage.heightL13 = time;
-                            listratrapage.spanheightL13 = span;
-                            listratrapage.apheightL13 = ap;
-                            listratrapage.nameheightL13 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightL13 = color;
-                            listratrapage.xheightL13 = rect;
+                            weekPage.heightL13 = time;
+                            weekPage.spanheightL13 = span;
+                            weekPage.apheightL13 = ap;
+                            weekPage.nameheightL13 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightL13 = color;
+                            weekPage.xheightL13 = rect;
                         }
                         else if (H == 14)
                         {
-                            listratrapage.heightL14 = time;
-                            listratrapage.spanheightL14 = span;
-                            listratrapage.apheightL14 = ap;
-                            listratrapage.nameheightL14 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightL14 = color;
-                            listratrapage.xheightL14 = rect;
+                            weekPage.heightL14 = time;
+                            weekPage.spanheightL14 = span;
+                            weekPage.apheightL14 = ap;
+                            weekPage.nameheightL14 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightL14 = color;
+                            weekPage.xheightL14 = rect;
                         }
                         else if (H == 15)
                         {
-                            listratrapage.heightL15 = time;
-                            listratrapage.spanheightL15 = span;
-                            listratrapage.apheightL15 = ap;
-                            listratrapage.nameheightL15 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightL15 = color;
-                            listratrapage.xheightL15 = rect;
+                            weekPage.heightL15 = time;
+                            weekPage.spanheightL15 = span;
+                            weekPage.apheightL15 = ap;
+                            weekPage.nameheightL15 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightL15 = color;
+                            weekPage.xheightL15 = rect;
                         }
                         else if (H == 16)
                         {
-                            listratrapage.heightL16 = time;
-                            listratrapage.spanheightL16 = span;
-                            listratrapage.apheightL16 = ap;
-                            listratrapage.nameheightL16 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightL16 = color;
-                            listratrapage.xheightL16 = rect;
+                            weekPage.heightL16 = time;
+                            weekPage.spanheightL16 = span;
+                            weekPage.apheightL16 = ap;
+                            weekPage.nameheightL16 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightL16 = color;
+                            weekPage.xheightL16 = rect;
                         }
                         else if (H == 17)
                         {
-                            listratrapage.heightL17 = time;
-                            listratrapage.spanheightL17 = span;
-                            listratrapage.apheightL17 = ap;
-                            listratrapage.nameheightL17 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightL17 = color;
-                            listratrapage.xheightL17 = rect;
+                            weekPage.heightL17 = time;
+                            weekPage.spanheightL17 = span;
+                            weekPage.apheightL17 = ap;
+                            weekPage.nameheightL17 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightL17 = color;
+                            weekPage.xheightL17 = rect;
                         }
                         else if (H == 18)
                         {
-                            listratrapage.heightL18 = time;
-                            listratrapage.spanheightL18 = span;
-                            listratrapage.apheightL18 = ap;
-                            listratrapage.nameheightL18 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightL18 = color;
-                            listratrapage.xheightL18 = rect;
+                            weekPage.heightL18 = time;
+                            weekPage.spanheightL18 = span;
+                            weekPage.apheightL18 = ap;
+                            weekPage.nameheightL18 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightL18 = color;
+                            weekPage.xheightL18 = rect;
                         }
                         else if (H == 19)
                         {
-                            listratrapage.heightL19 = time;
-                            listratrapage.spanheightL19 = span;
-                            listratrapage.apheightL19 = ap;
-                            listratrapage.nameheightL19 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightL19 = color;
-                            listratrapage.xheightL19 = rect;
+                            weekPage.heightL19 = time;
+                            weekPage.spanheightL19 = span;
+                            weekPage.apheightL19 = ap;
+                            weekPage.nameheightL19 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightL19 = color;
+                            weekPage.xheightL19 = rect;
                         }
                         else if (H == 20)
                         {
-                            listratrapage.heightL20 = time;
-                            listratrapage.spanheightL20 = span;
-                            listratrapage.apheightL20 = ap;
-                            listratrapage.nameheightL20 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightL20 = color;
-                            listratrapage.xheightL20 = rect;
+                            weekPage.heightL20 = time;
+                            weekPage.spanheightL20 = span;
+                            weekPage.apheightL20 = ap;
+                            weekPage.nameheightL20 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightL20 = color;
+                            weekPage.xheightL20 = rect;
                         }
                     }
                     else if (arr[i]["jours"].ToString() == "Mardi")
                     {
                         if (H == 7)
                         {
-                            listratrapage.heightM7 = time;
-                            listratrapage.spanheightM7 = span;
-                            listratrapage.apheightM7 = ap;
-                            listratrapage.nameheightM7 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightM7 = color;
-                            listratrapage.xheightM7 = rect;
+                            weekPage.heightM7 = time;
+                            weekPage.spanheightM7 = span;
+                            weekPage.apheightM7 = ap;
+                            weekPage.nameheightM7 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightM7 = color;
+                            weekPage.xheightM7 = rect;
                         }
                         else if (H == 8)
                         {
-                            listratrapage.heightM8 = time;
-                            listratrapage.spanheightM8 = span;
-                            listratrapage.apheightM8 = ap;
-                            listratrapage.nameheightM8 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightM8 = color;
-                            listratrapage.xheightM8 = rect;
+                            weekPage.heightM8 = time;
+                            weekPage.spanheightM8 = span;
+                            weekPage.apheightM8 = ap;
+                            weekPage.nameheightM8 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightM8 = color;
+                            weekPage.xheightM8 = rect;
                         }
                         else if (H == 9)
                         {
-                            listratrapage.heightM9 = time;
-                            listratrapage.spanheightM9 = span;
-                            listratrapage.apheightM9 = ap;
-                            listratrapage.nameheightM9 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightM9 = color;
-                            listratrapage.xheightM9 = rect;
+                            weekPage.heightM9 = time;
+                            weekPage.spanheightM9 = span;
+                            weekPage.apheightM9 = ap;
+                            weekPage.nameheightM9 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightM9 = color;
+                            weekPage.xheightM9 = rect;
                         }
                         else if (H == 10)
                         {
-                            listratrapage.heightM10 = time;
-                            listratrapage.spanheightM10 = span;
-                            listratrapage.apheightM10 = ap;
-                            listratrapage.nameheightM10 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightM10 = color;
-                            listratrapage.xheightM10 = rect;
+                            weekPage.heightM10 = time;
+                            weekPage.spanheightM10 = span;
+                            weekPage.apheightM10 = ap;
+                            weekPage.nameheightM10 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightM10 = color;
+                            weekPage.xheightM10 = rect;
                         }
                         else if (H == 11)
                         {
-                            listratrapage.heightM11 = time;
-                            listratrapage.spanheightM11 = span;
-                            listratrapage.apheightM11 = ap;
-                            listratrapage.nameheightM11 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightM11 = color;
-                            listratrapage.xheightM11 = rect;
+                            weekPage.heightM11 = time;
+                            weekPage.spanheightM11 = span;
+                            weekPage.apheightM11 = ap;
+                            weekPage.nameheightM11 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightM11 = color;
+                            weekPage.xheightM11 = rect;
                         }
                         else if (H == 12)
                         {
-                            listratrapage.heightM12 = time;
-                            listratrapage.spanheightM12 = span;
-                            listratrapage.apheightM12 = ap;
-                            listratrapage.nameheightM12 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightM12 = color;
-                            listratrapage.xheightM12 = rect;
+                            weekPage.heightM12 = time;
+                            weekPage.spanheightM12 = span;
+                            weekPage.apheightM12 = ap;
+                            weekPage.nameheightM12 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightM12 = color;
+                            weekPage.xheightM12 = rect;
                         }
                         else if (H == 13)
                         {
-                            listratrapage.heightM13 = time;
-                            listratrapage.spanheightM13 = span;
-                            listratrapage.apheightM13 = ap;
-                            listratrapage.nameheightM13 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightM13 = color;
-                            listratrapage.xheightM13 = rect;
+                            weekPage.heightM13 = time;
+                            weekPage.spanheightM13 = span;
+                            weekPage.apheightM13 = ap;
+                            weekPage.nameheightM13 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightM13 = color;
+                            weekPage.xheightM13 = rect;
                         }
                         else if (H == 14)
                         {
-                            listratrapage.heightM14 = time;
-                            listratrapage.spanheightM14 = span;
-                            listratrapage.apheightM14 = ap;
-                            listratrapage.nameheightM14 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightM14 = color;
-                            listratrapage.xheightM14 = rect;
+                            weekPage.heightM14 = time;
+                            weekPage.spanheightM14 = span;
+                            weekPage.apheightM14 = ap;
+                            weekPage.nameheightM14 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightM14 = color;
+                            weekPage.xheightM14 = rect;
                         }
                         else if (H == 15)
                         {
-                            listratrapage.heightM15 = time;
-                            listratrapage.spanheightM15 = span;
-                            listratrapage.apheightM15 = ap;
-                            listratrapage.nameheightM15 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightM15 = color;
-                            listratrapage.xheightM15 = rect;
+                            weekPage.heightM15 = time;
+                            weekPage.spanheightM15 = span;
+                            weekPage.apheightM15 = ap;
+                            weekPage.nameheightM15 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightM15 = color;
+                            weekPage.xheightM15 = rect;
                         }
                         else if (H == 16)
                         {
-                            listratrapage.heightM16 = time;
-                            listratrapage.spanheightM16 = span;
-                            listratrapage.apheightM16 = ap;
-                            listratrapage.nameheightM16 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightM16 = color;
-                            listratrapage.xheightM16 = rect;
+                            weekPage.heightM16 = time;
+                            weekPage.spanheightM16 = span;
+                            weekPage.apheightM16 = ap;
+                            weekPage.nameheightM16 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightM16 = color;
+                            weekPage.xheightM16 = rect;
                         }
                         else if (H == 17)
                         {
-                            listratrapage.heightM17 = time;
-                            listratrapage.spanheightM17 = span;
-                            listratrapage.apheightM17 = ap;
-                            listratrapage.nameheightM17 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightM17 = color;
-                            listratrapage.xheightM17 = rect;
+                            weekPage.heightM17 = time;
+                            weekPage.spanheightM17 = span;
+                            weekPage.apheightM17 = ap;
+                            weekPage.nameheightM17 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightM17 = color;
+                            weekPage.xheightM17 = rect;
                         }
                         else if (H == 18)
                         {
-                            listratrapage.heightM18 = time;
-                            listratrapage.spanheightM18 = span;
-                            listratrapage.apheightM18 = ap;
-                            listratrapage.nameheightM18 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightM18 = color;
-                            listratrapage.xheightM18 = rect;
+                            weekPage.heightM18 = time;
+                            weekPage.spanheightM18 = span;
+                            weekPage.apheightM18 = ap;
+                            weekPage.nameheightM18 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightM18 = color;
+                            weekPage.xheightM18 = rect;
                         }
                         else if (H == 19)
                         {
-                            listratrapage.heightM19 = time;
-                            listratrapage.spanheightM19 = span;
-                            listratrapage.apheightM19 = ap;
-                            listratrapage.nameheightM19 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightM19 = color;
-                            listratrapage.xheightM19 = rect;
+                            weekPage.heightM19 = time;
+                            weekPage.spanheightM19 = span;
+                            weekPage.apheightM19 = ap;
+                            weekPage.nameheightM19 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightM19 = color;
+                            weekPage.xheightM19 = rect;
                         }
                         else if (H == 20)
                         {
-                            listratrapage.heightM20 = time;
-                            listratrapage.spanheightM20 = span;
-                            listratrapage.apheightM20 = ap;
-                            listratrapage.nameheightM20 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightM20 = color;
-                            listratrapage.xheightM20 = rect;
+                            weekPage.heightM20 = time;
+                            weekPage.spanheightM20 = span;
+                            weekPage.apheightM20 = ap;
+                            weekPage.nameheightM20 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightM20 = color;
+                            weekPage.xheightM20 = rect;
                         }
                     }
                     else if (arr[i]["jours"].ToString() == "Mercredi")
                     {
                         if (H == 7)
                         {
-                            listratrapage.heightMe7 = time;
-                            listratrapage.spanheightMe7 = span;
-                            listratrapage.apheightMe7 = ap;
-                            listratrapage.nameheightMe7 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightMe7 = color;
-                            listratrapage.xheightMe7 = rect;
+                            weekPage.heightMe7 = time;
+                            weekPage.spanheightMe7 = span;
+                            weekPage.apheightMe7 = ap;
+                            weekPage.nameheightMe7 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightMe7 = color;
+                            weekPage.xheightMe7 = rect;
                         }
                         else if (H == 8)
                         {
-                            listratrapage.heightMe8 = time;
-                            listratrapage.spanheightMe8 = span;
-                            listratrapage.apheightMe8 = ap;
-                            listratrapage.nameheightMe8 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightMe8 = color;
-                            listratrapage.xheightMe8 = rect;
+                            weekPage.heightMe8 = time;
+                            weekPage.spanheightMe8 = span;
+                            weekPage.apheightMe8 = ap;
+                            weekPage.nameheightMe8 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightMe8 = color;
+                            weekPage.xheightMe8 = rect;
                         }
                         else if (H == 9)
                         {
-                            listratrapage.heightMe9 = time;
-                            listratrapage.spanheightMe9 = span;
-                            listratrapage.apheightMe9 = ap;
-                            listratrapage.nameheightMe9 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightMe9 = color;
-                            listratrapage.xheightMe9 = rect;
+                            weekPage.heightMe9 = time;
+                            weekPage.spanheightMe9 = span;
+                            weekPage.apheightMe9 = ap;
+                            weekPage.nameheightMe9 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightMe9 = color;
+                            weekPage.xheightMe9 = rect;
                         }
                         else if (H == 10)
                         {
-                            listratrapage.heightMe10 = time;
-                            listratrapage.spanheightMe10 = span;
-                            listratrapage.apheightMe10 = ap;
-                            listratrapage.nameheightMe10 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightMe10 = color;
-                            listratrapage.xheightMe10 = rect;
+                            weekPage.heightMe10 = time;
+                            weekPage.spanheightMe10 = span;
+                            weekPage.apheightMe10 = ap;
+                            weekPage.nameheightMe10 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightMe10 = color;
+                            weekPage.xheightMe10 = rect;
                         }
                         else if (H == 11)
                         {
-                            listratrapage.heightMe11 = time;
-                            listratrapage.spanheightMe11 = span;
-                            listratrapage.apheightMe11 = ap;
-                            listratrapage.nameheightMe11 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightMe11 = color;
-                            listratrapage.xheightMe11 = rect;
+                            weekPage.heightMe11 = time;
+                            weekPage.spanheightMe11 = span;
+                            weekPage.apheightMe11 = ap;
+                            weekPage.nameheightMe11 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightMe11 = color;
+                            weekPage.xheightMe11 = rect;
                         }
                         else if (H == 12)
                         {
-                            listratrapage.heightMe12 = time;
-                            listratrapage.spanheightMe12 = span;
-                            listratrapage.apheightMe12 = ap;
-                            listratrapage.nameheightMe12 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightMe12 = color;
-                            listratrapage.xheightMe12 = rect;
+                            weekPage.heightMe12 = time;
+                            weekPage.spanheightMe12 = span;
+                            weekPage.apheightMe12 = ap;
+                            weekPage.nameheightMe12 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightMe12 = color;
+                            weekPage.xheightMe12 = rect;
                         }
                         else if (H == 13)
                         {
-                            listratrapage.heightMe13 = time;
-                            listratrapage.spanheightMe13 = span;
-                            listratrapage.apheightMe13 = ap;
-                            listratrapage.nameheightMe13 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightMe13 = color;
-                            listratrapage.xheightMe13 = rect;
+                            weekPage.heightMe13 = time;
+                            weekPage.spanheightMe13 = span;
+                            weekPage.apheightMe13 = ap;
+                            weekPage.nameheightMe13 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightMe13 = color;
+                            weekPage.xheightMe13 = rect;
                         }
                         else if (H == 14)
                         {
-                            listratrapage.heightMe14 = time;
-                            listratrapage.spanheightMe14 = span;
-                            listratrapage.apheightMe14 = ap;
-                            listratrapage.nameheightMe14 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightMe14 = color;
-                            listratrapage.xheightMe14 = rect;
+                            weekPage.heightMe14 = time;
+                            weekPage.spanheightMe14 = span;
+                            weekPage.apheightMe14 = ap;
+                            weekPage.nameheightMe14 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightMe14 = color;
+                            weekPage.xheightMe14 = rect;
                         }
                         else if (H == 15)
                         {
-                            listratrapage.heightMe15 = time;
-                            listratrapage.spanheightMe15 = span;
-                            listratrapage.apheightMe15 = ap;
-                            listratrapage.nameheightMe15 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightMe15 = color;
-                            listratrapage.xheightMe15 = rect;
+                            weekPage.heightMe15 = time;
+                            weekPage.spanheightMe15 = span;
+                            weekPage.apheightMe15 = ap;
+                            weekPage.nameheightMe15 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightMe15 = color;
+                            weekPage.xheightMe15 = rect;
                         }
                         else if (H == 16)
                         {
-                            listratrapage.heightMe16 = time;
-                            listratrapage.spanheightMe16 = span;
-                            listratrapage.apheightMe16 = ap;
-                            listratrapage.nameheightMe16 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightMe16 = color;
-                            listratrapage.xheightMe16 = rect;
+                            weekPage.heightMe16 = time;
+                            weekPage.spanheightMe16 = span;
+                            weekPage.apheightMe16 = ap;
+                            weekPage.nameheightMe16 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightMe16 = color;
+                            weekPage.xheightMe16 = rect;
                         }
                         else if (H == 17)
                         {
-                            listratrapage.heightMe17 = time;
-                            listratrapage.spanheightMe17 = span;
-                            listratrapage.apheightMe17 = ap;
-                            listratrapage.nameheightMe17 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightMe17 = color;
-                            listratrapage.xheightMe17 = rect;
+                            weekPage.heightMe17 = time;
+                            weekPage.spanheightMe17 = span;
+                            weekPage.apheightMe17 = ap;
+                            weekPage.nameheightMe17 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightMe17 = color;
+                            weekPage.xheightMe17 = rect;
                         }
                         else if (H == 18)
                         {
-                            listratrapage.heightMe18 = time;
-                            listratrapage.spanheightMe18 = span;
-                            listratrapage.apheightMe18 = ap;
-                            listratrapage.nameheightMe18 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightMe18 = color;
-                            listratrapage.xheightMe18 = rect;
+                            weekPage.heightMe18 = time;
+                            weekPage.spanheightMe18 = span;
+                            weekPage.apheightMe18 = ap;
+                            weekPage.nameheightMe18 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightMe18 = color;
+                            weekPage.xheightMe18 = rect;
                         }
                         else if (H == 19)
                         {
-                            listratrapage.heightMe19 = time;
-                            listratrapage.spanheightMe19 = span;
-                            listratrapage.apheightMe19 = ap;
-                            listratrapage.nameheightMe19 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightMe19 = color;
-                            listratrapage.xheightMe19 = rect;
+                            weekPage.heightMe19 = time;
+                            weekPage.spanheightMe19 = span;
+                            weekPage.apheightMe19 = ap;
+                            weekPage.nameheightMe19 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightMe19 = color;
+                            weekPage.xheightMe19 = rect;
                         }
                         else if (H == 20)
                         {
-                            listratrapage.heightMe20 = time;
-                            listratrapage.spanheightMe20 = span;
-                            listratrapage.apheightMe20 = ap;
-                            listratrapage.nameheightMe20 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightMe20 = color;
-                            listratrapage.xheightMe20 = rect;
+                            weekPage.heightMe20 = time;
+                            weekPage.spanheightMe20 = span;
+                            weekPage.apheightMe20 = ap;
+                            weekPage.nameheightMe20 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightMe20 = color;
+                            weekPage.xheightMe20 = rect;
                         }
                     }
                     else if (arr[i]["jours"].ToString() == "Jeudi")
                     {
                         if (H == 7)
                         {
-                            listratrapage.heightJ7 = time;
-                            listratrapage.spanheightJ7 = span;
-                            listratrapage.apheightJ7 = ap;
-                            listratrapage.nameheightJ7 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightJ7 = color;
-                            listratrapage.xheightJ7 = rect;
+                            weekPage.heightJ7 = time;
+                            weekPage.spanheightJ7 = span;
+                            weekPage.apheightJ7 = ap;
+                            weekPage.nameheightJ7 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightJ7 = color;
+                            weekPage.xheightJ7 = rect;
                         }
                         else if (H == 8)
                         {
-                            listratrapage.heightJ8 = time;
-                            listratrapage.spanheightJ8 = span;
-                            listratrapage.apheightJ8 = ap;
-                            listratrapage.nameheightJ8 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightJ8 = color;
-                            listratrapage.xheightJ8 = rect;
+                            weekPage.heightJ8 = time;
+                            weekPage.spanheightJ8 = span;
+                            weekPage.apheightJ8 = ap;
+                            weekPage.nameheightJ8 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightJ8 = color;
+                            weekPage.xheightJ8 = rect;
                         }
                         else if (H == 9)
                         {
-                            listratrapage.heightJ9 = time;
-                            listratrapage.spanheightJ9 = span;
-                            listratrapage.apheightJ9 = ap;
-                            listratrapage.nameheightJ9 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightJ9 = color;
-                            listratrapage.xheightJ9 = rect;
+                            weekPage.heightJ9 = time;
+                            weekPage.spanheightJ9 = span;
+                            weekPage.apheightJ9 = ap;
+                            weekPage.nameheightJ9 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightJ9 = color;
+                            weekPage.xheightJ9 = rect;
                         }
                         else if (H == 10)
                         {
-                            listratrapage.heightJ10 = time;
-                            listratrapage.spanheightJ10 = span;
-                            listratrapage.apheightJ10 = ap;
-                            listratrapage.nameheightJ10 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightJ10 = color;
-                            listratrapage.xheightJ10 = rect;
+                            weekPage.heightJ10 = time;
+                            weekPage.spanheightJ10 = span;
+                            weekPage.apheightJ10 = ap;
+                            weekPage.nameheightJ10 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightJ10 = color;
+                            weekPage.xheightJ10 = rect;
                         }
                         else if (H == 11)
                         {
-                            listratrapage.heightJ11 = time;
-                            listratrapage.spanheightJ11 = span;
-                            listratrapage.apheightJ11 = ap;
-                            listratrapage.nameheightJ11 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightJ11 = color;
-                            listratrapage.xheightJ11 = rect;
+                            weekPage.heightJ11 = time;
+                            weekPage.spanheightJ11 = span;
+                            weekPage.apheightJ11 = ap;
+                            weekPage.nameheightJ11 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightJ11 = color;
+                            weekPage.xheightJ11 = rect;
                         }
                         else if (H == 12)
                         {
-                            listratrapage.heightJ12 = time;
-                            listratrapage.spanheightJ12 = span;
-                            listratrapage.apheightJ12 = ap;
-                            listratrapage.nameheightJ12 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightJ12 = color;
-                            listratrapage.xheightJ12 = rect;
+                            weekPage.heightJ12 = time;
+                            weekPage.spanheightJ12 = span;
+                            weekPage.apheightJ12 = ap;
+                            weekPage.nameheightJ12 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightJ12 = color;
+                            weekPage.xheightJ12 = rect;
                         }
                         else if (H == 13)
                         {
-                            listratrapage.heightJ13 = time;
-                            listratrapage.spanheightJ13 = span;
-                            listratrapage.apheightJ13 = ap;
-                            listratrapage.nameheightJ13 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightJ13 = color;
-                            listratrapage.xheightJ13 = rect;
+                            weekPage.heightJ13 = time;
+                            weekPage.spanheightJ13 = span;
+                            weekPage.apheightJ13 = ap;
+                            weekPage.nameheightJ13 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightJ13 = color;
+                            weekPage.xheightJ13 = rect;
                         }
                         else if (H == 14)
                         {
-                            listratrapage.heightJ14 = time;
-                            listratrapage.spanheightJ14 = span;
-                            listratrapage.apheightJ14 = ap;
-                            listratrapage.nameheightJ14 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightJ14 = color;
-                            listratrapage.xheightJ14 = rect;
+                            weekPage.heightJ14 = time;
+                            weekPage.spanheightJ14 = span;
+                            weekPage.apheightJ14 = ap;
+                            weekPage.nameheightJ14 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightJ14 = color;
+                            weekPage.xheightJ14 = rect;
                         }
                         else if (H == 15)
                         {
-                            listratrapage.heightJ15 = time;
-                            listratrapage.spanheightJ15 = span;
-                            listratrapage.apheightJ15 = ap;
-                            listratrapage.nameheightJ15 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightJ15 = color;
-                            listratrapage.xheightJ15 = rect;
+                            weekPage.heightJ15 = time;
+                            weekPage.spanheightJ15 = span;
+                            weekPage.apheightJ15 = ap;
+                            weekPage.nameheightJ15 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightJ15 = color;
+                            weekPage.xheightJ15 = rect;
                         }
                         else if (H == 16)
                         {
-                            listratrapage.heightJ16 = time;
-                            listratrapage.spanheightJ16 = span;
-                            listratrapage.apheightJ16 = ap;
-                            listratrapage.nameheightJ16 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightJ16 = color;
-                            listratrapage.xheightJ16 = rect;
+                            weekPage.heightJ16 = time;
+                            weekPage.spanheightJ16 = span;
+                            weekPage.apheightJ16 = ap;
+                            weekPage.nameheightJ16 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightJ16 = color;
+                            weekPage.xheightJ16 = rect;
                         }
                         else if (H == 17)
                         {
-                            listratrapage.heightJ17 = time;
-                            listratrapage.spanheightJ17 = span;
-                            listratrapage.apheightJ17 = ap;
-                            listratrapage.nameheightJ17 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightJ17 = color;
-                            listratrapage.xheightJ17 = rect;
+                            weekPage.heightJ17 = time;
+                            weekPage.spanheightJ17 = span;
+                            weekPage.apheightJ17 = ap;
+                            weekPage.nameheightJ17 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightJ17 = color;
+                            weekPage.xheightJ17 = rect;
                         }
                         else if (H == 18)
                         {
-                            listratrapage.heightJ18 = time;
-                            listratrapage.spanheightJ18 = span;
-                            listratrapage.apheightJ18 = ap;
-                            listratrapage.nameheightJ18 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightJ18 = color;
-                            listratrapage.xheightJ18 = rect;
+                            weekPage.heightJ18 = time;
+                            weekPage.spanheightJ18 = span;
+                            weekPage.apheightJ18 = ap;
+                            weekPage.nameheightJ18 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightJ18 = color;
+                            weekPage.xheightJ18 = rect;
                         }
                         else if (H == 19)
                         {
-                            listratrapage.heightJ19 = time;
-                            listratrapage.spanheightJ19 = span;
-                            listratrapage.apheightJ19 = ap;
-                            listratrapage.nameheightJ19 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightJ19 = color;
-                            listratrapage.xheightJ19 = rect;
+                            weekPage.heightJ19 = time;
+                            weekPage.spanheightJ19 = span;
+                            weekPage.apheightJ19 = ap;
+                            weekPage.nameheightJ19 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightJ19 = color;
+                            weekPage.xheightJ19 = rect;
                         }
                         else if (H == 20)
                         {
-                            listratrapage.heightJ20 = time;
-                            listratrapage.spanheightJ20 = span;
-                            listratrapage.apheightJ20 = ap;
-                            listratrapage.nameheightJ20 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightJ20 = color;
-                            listratrapage.xheightJ20 = rect;
+                            weekPage.heightJ20 = time;
+                            weekPage.spanheightJ20 = span;
+                            weekPage.apheightJ20 = ap;
+                            weekPage.nameheightJ20 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightJ20 = color;
+                            weekPage.xheightJ20 = rect;
                         }
                     }
                     else if (arr[i]["jours"].ToString() == "Vendredi")
                     {
                         if (H == 7)
                         {
-                            listratrapage.heightV7 = time;
-                            listratrapage.spanheightV7 = span;
-                            listratrapage.apheightV7 = ap;
-                            listratrapage.nameheightV7 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightV7 = color;
-                            listratrapage.xheightV7 = rect;
+                            weekPage.heightV7 = time;
+                            weekPage.spanheightV7 = span;
+                            weekPage.apheightV7 = ap;
+                            weekPage.nameheightV7 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightV7 = color;
+                            weekPage.xheightV7 = rect;
                         }
                         else if (H == 8)
                         {
-                            listratrapage.heightV8 = time;
-                            listratrapage.spanheightV8 = span;
-                            listratrapage.apheightV8 = ap;
-                            listratrapage.nameheightV8 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightV8 = color;
-                            listratrapage.xheightV8 = rect;
+                            weekPage.heightV8 = time;
+                            weekPage.spanheightV8 = span;
+                            weekPage.apheightV8 = ap;
+                            weekPage.nameheightV8 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightV8 = color;
+                            weekPage.xheightV8 = rect;
                         }
                         else if (H == 9)
                         {
-                            listratrapage.heightV9 = time;
-                            listratrapage.spanheightV9 = span;
-                            listratrapage.apheightV9 = ap;
-                            listratrapage.nameheightV9 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightV9 = color;
-                            listratrapage.xheightV9 = rect;
+                            weekPage.heightV9 = time;
+                            weekPage.spanheightV9 = span;
+                            weekPage.apheightV9 = ap;
+                            weekPage.nameheightV9 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightV9 = color;
+                            weekPage.xheightV9 = rect;
                         }
                         else if (H == 10)
                         {
-                            listratrapage.heightV10 = time;
-                            listratrapage.spanheightV10 = span;
-                            listratrapage.apheightV10 = ap;
-                            listratrapage.nameheightV10 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightV10 = color;
-                            listratrapage.xheightV10 = rect;
+                            weekPage.heightV10 = time;
+                            weekPage.spanheightV10 = span;
+                            weekPage.apheightV10 = ap;
+                            weekPage.nameheightV10 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightV10 = color;
+                            weekPage.xheightV10 = rect;
                         }
                         else if (H == 11)
                         {
-                            listratrapage.heightV11 = time;
-                            listratrapage.spanheightV11 = span;
-                            listratrapage.apheightV11 = ap;
-                            listratrapage.nameheightV11 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightV11 = color;
-                            listratrapage.xheightV11 = rect;
+                            weekPage.heightV11 = time;
+                            weekPage.spanheightV11 = span;
+                            weekPage.apheightV11 = ap;
+                            weekPage.nameheightV11 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightV11 = color;
+                            weekPage.xheightV11 = rect;
                         }
                         else if (H == 12)
                         {
-                            listratrapage.heightV12 = time;
-                            listratrapage.spanheightV12 = span;
-                            listratrapage.apheightV12 = ap;
-                            listratrapage.nameheightV12 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightV12 = color;
-                            listratrapage.xheightV12 = rect;
+                            weekPage.heightV12 = time;
+                            weekPage.spanheightV12 = span;
+                            weekPage.apheightV12 = ap;
+                            weekPage.nameheightV12 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightV12 = color;
+                            weekPage.xheightV12 = rect;
                         }
                         else if (H == 13)
                         {
-                            listratrapage.heightV13 = time;
-                            listratrapage.spanheightV13 = span;
-                            listratrapage.apheightV13 = ap;
-                            listratrapage.nameheightV13 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightV13 = color;
-                            listratrapage.xheightV13 = rect;
+                            weekPage.heightV13 = time;
+                            weekPage.spanheightV13 = span;
+                            weekPage.apheightV13 = ap;
+                            weekPage.nameheightV13 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightV13 = color;
+                            weekPage.xheightV13 = rect;
                         }
                         else if (H == 14)
                         {
-                            listratrapage.heightV14 = time;
-                            listratrapage.spanheightV14 = span;
-                            listratrapage.apheightV14 = ap;
-                            listratrapage.nameheightV14 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightV14 = color;
-                            listratrapage.xheightV14 = rect;
+                            weekPage.heightV14 = time;
+                            weekPage.spanheightV14 = span;
+                            weekPage.apheightV14 = ap;
+                            weekPage.nameheightV14 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightV14 = color;
+                            weekPage.xheightV14 = rect;
                         }
                         else if (H == 15)
                         {
-                            listratrapage.heightV15 = time;
-                            listratrapage.spanheightV15 = span;
-                            listratrapage.apheightV15 = ap;
-                            listratrapage.nameheightV15 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightV15 = color;
-                            listratrapage.xheightV15 = rect;
+                            weekPage.heightV15 = time;
+                            weekPage.spanheightV15 = span;
+                            weekPage.apheightV15 = ap;
+                            weekPage.nameheightV15 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightV15 = color;
+                            weekPage.xheightV15 = rect;
                         }
                         else if (H == 16)
                         {
-                            listratrapage.heightV16 = time;
-                            listratrapage.spanheightV16 = span;
-                            listratrapage.apheightV16 = ap;
-                            listratrapage.nameheightV16 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightV16 = color;
-                            listratrapage.xheightV16 = rect;
+                            weekPage.heightV16 = time;
+                            weekPage.spanheightV16 = span;
+                            weekPage.apheightV16 = ap;
+                            weekPage.nameheightV16 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightV16 = color;
+                            weekPage.xheightV16 = rect;
                         }
                         else if (H == 17)
                         {
-                            listratrapage.heightV17 = time;
-                            listratrapage.spanheightV17 = span;
-                            listratrapage.apheightV17 = ap;
-                            listratrapage.nameheightV17 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightV17 = color;
-                            listratrapage.xheightV17 = rect;
+                            weekPage.heightV17 = time;
+                            weekPage.spanheightV17 = span;
+                            weekPage.apheightV17 = ap;
+                            weekPage.nameheightV17 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightV17 = color;
+                            weekPage.xheightV17 = rect;
                         }
                         else if (H == 18)
                         {
-                            listratrapage.heightV18 = time;
-                            listratrapage.spanheightV18 = span;
-                            listratrapage.apheightV18 = ap;
-                            listratrapage.nameheightV18 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightV18 = color;
-                            listratrapage.xheightV18 = rect;
+                            weekPage.heightV18 = time;
+                            weekPage.spanheightV18 = span;
+                            weekPage.apheightV18 = ap;
+                            weekPage.nameheightV18 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightV18 = color;
+                            weekPage.xheightV18 = rect;
                         }
                         else if (H == 19)
                         {
-                            listratrapage.heightV19 = time;
-                            listratrapage.spanheightV19 = span;
-                            listratrapage.apheightV19 = ap;
-                            listratrapage.nameheightV19 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightV19 = color;
-                            listratrapage.xheightV19 = rect;
+                            weekPage.heightV19 = time;
+                            weekPage.spanheightV19 = span;
+                            weekPage.apheightV19 = ap;
+                            weekPage.nameheightV19 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightV19 = color;
+                            weekPage.xheightV19 = rect;
                         }
                         else if (H == 20)
                         {
-                            listratrapage.heightV20 = time;
-                            listratrapage.spanheightV20 = span;
-                            listratrapage.apheightV20 = ap;
-                            listratrapage.nameheightV20 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightV20 = color;
-                            listratrapage.xheightV20 = rect;
+                            weekPage.heightV20 = time;
+                            weekPage.spanheightV20 = span;
+                            weekPage.apheightV20 = ap;
+                            weekPage.nameheightV20 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightV20 = color;
+                            weekPage.xheightV20 = rect;
                         }
                     }
                     else if (arr[i]["jours"].ToString() == "Samedi")
                     {
                         if (H == 7)
                         {
-                            listratrapage.heightS7 = time;
-                            listratrapage.spanheightS7 = span;
-                            listratrapage.apheightS7 = ap;
-                            listratrapage.nameheightS7 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightS7 = color;
-                            listratrapage.xheightS7 = rect;
+                            weekPage.heightS7 = time;
+                            weekPage.spanheightS7 = span;
+                            weekPage.apheightS7 = ap;
+                            weekPage.nameheightS7 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightS7 = color;
+                            weekPage.xheightS7 = rect;
 
                         }
                         else if (H == 8)
                         {
-                            listratrapage.heightS8 = time;
-                            listratrapage.spanheightS8 = span;
-                            listratrapage.apheightS8 = ap;
-                            listratrapage.nameheightS8 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightS8 = color;
-                            listratrapage.xheightS8 = rect;
+                            weekPage.heightS8 = time;
+                            weekPage.spanheightS8 = span;
+                            weekPage.apheightS8 = ap;
+                            weekPage.nameheightS8 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightS8 = color;
+                            weekPage.xheightS8 = rect;
                         }
                         else if (H == 9)
                         {
-                            listratrapage.heightS9 = time;
-                            listratrapage.spanheightS9 = span;
-                            listratrapage.apheightS9 = ap;
-                            listratrapage.nameheightS9 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightS9 = color;
-                            listratrapage.xheightS9 = rect;
+                            weekPage.heightS9 = time;
+                            weekPage.spanheightS9 = span;
+                            weekPage.apheightS9 = ap;
+                            weekPage.nameheightS9 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightS9 = color;
+                            weekPage.xheightS9 = rect;
                         }
                         else if (H == 10)
                         {
-                            listratrapage.heightS10 = time;
-                            listratrapage.spanheightS10 = span;
-                            listratrapage.apheightS10 = ap;
-                            listratrapage.nameheightS10 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightS10 = color;
-                            listratrapage.xheightS10 = rect;
+                            weekPage.heightS10 = time;
+                            weekPage.spanheightS10 = span;
+                            weekPage.apheightS10 = ap;
+                            weekPage.nameheightS10 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightS10 = color;
+                            weekPage.xheightS10 = rect;
                         }
                         else if (H == 11)
                         {
-                            listratrapage.heightS11 = time;
-                            listratrapage.spanheightS11 = span;
-                            listratrapage.apheightS11 = ap;
-                            listratrapage.nameheightS11 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightS11 = color;
-                            listratrapage.xheightS11 = rect;
+                            weekPage.heightS11 = time;
+                            weekPage.spanheightS11 = span;
+                            weekPage.apheightS11 = ap;
+                            weekPage.nameheightS11 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightS11 = color;
+                            weekPage.xheightS11 = rect;
                         }
                         else if (H == 12)
                         {
-                            listratrapage.heightS12 = time;
-                            listratrapage.spanheightS12 = span;
-                            listratrapage.apheightS12 = ap;
-                            listratrapage.nameheightS12 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightS12 = color;
-                            listratrapage.xheightS12 = rect;
+                            weekPage.heightS12 = time;
+                            weekPage.spanheightS12 = span;
+                            weekPage.apheightS12 = ap;
+                            weekPage.nameheightS12 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightS12 = color;
+                            weekPage.xheightS12 = rect;
                         }
                         else if (H == 13)
                         {
-                            listratrapage.heightS13 = time;
-                            listratrapage.spanheightS13 = span;
-                            listratrapage.apheightS13 = ap;
-                            listratrapage.nameheightS13 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightS13 = color;
-                            listratrapage.xheightS13 = rect;
+                            weekPage.heightS13 = time;
+                            weekPage.spanheightS13 = span;
+                            weekPage.apheightS13 = ap;
+                            weekPage.nameheightS13 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightS13 = color;
+                            weekPage.xheightS13 = rect;
                         }
                         else if (H == 14)
                         {
-                            listratrapage.heightS14 = time;
-                            listratrapage.spanheightS14 = span;
-                            listratrapage.apheightS14 = ap;
-                            listratrapage.nameheightS14 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightS14 = color;
-                            listratrapage.xheightS14 = rect;
+                            weekPage.heightS14 = time;
+                            weekPage.spanheightS14 = span;
+                            weekPage.apheightS14 = ap;
+                            weekPage.nameheightS14 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightS14 = color;
+                            weekPage.xheightS14 = rect;
                         }
                         else if (H == 15)
                         {
-                            listratrapage.heightS15 = time;
-                            listratrapage.spanheightS15 = span;
-                            listratrapage.apheightS15 = ap;
-                            listratrapage.nameheightS15 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightS15 = color;
-                            listratrapage.xheightS15 = rect;
+                            weekPage.heightS15 = time;
+                            weekPage.spanheightS15 = span;
+                            weekPage.apheightS15 = ap;
+                            weekPage.nameheightS15 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightS15 = color;
+                            weekPage.xheightS15 = rect;
                         }
                         else if (H == 16)
                         {
-                            listratrapage.heightS16 = time;
-                            listratrapage.spanheightS16 = span;
-                            listratrapage.apheightS16 = ap;
-                            listratrapage.nameheightS16 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightS16 = color;
-                            listratrapage.xheightS16 = rect;
+                            weekPage.heightS16 = time;
+                            weekPage.spanheightS16 = span;
+                            weekPage.apheightS16 = ap;
+                            weekPage.nameheightS16 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightS16 = color;
+                            weekPage.xheightS16 = rect;
                         }
                         else if (H == 17)
                         {
-                            listratrapage.heightS17 = time;
-                            listratrapage.spanheightS17 = span;
-                            listratrapage.apheightS17 = ap;
-                            listratrapage.nameheightS17 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightS17 = color;
-                            listratrapage.xheightS17 = rect;
+                            weekPage.heightS17 = time;
+                            weekPage.spanheightS17 = span;
+                            weekPage.apheightS17 = ap;
+                            weekPage.nameheightS17 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightS17 = color;
+                            weekPage.xheightS17 = rect;
                         }
                         else if (H == 18)
                         {
-                            listratrapage.heightS18 = time;
-                            listratrapage.spanheightS18 = span;
-                            listratrapage.apheightS18 = ap;
-                            listratrapage.nameheightS18 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightS18 = color;
-                            listratrapage.xheightS18 = rect;
+                            weekPage.heightS18 = time;
+                            weekPage.spanheightS18 = span;
+                            weekPage.apheightS18 = ap;
+                            weekPage.nameheightS18 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightS18 = color;
+                            weekPage.xheightS18 = rect;
                         }
                         else if (H == 19)
                         {
-                            listratrapage.heightS19 = time;
-                            listratrapage.spanheightS19 = span;
-                            listratrapage.apheightS19 = ap;
-                            listratrapage.nameheightS19 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightS19 = color;
-                            listratrapage.xheightS19 = rect;
+                            weekPage.heightS19 = time;
+                            weekPage.spanheightS19 = span;
+                            weekPage.apheightS19 = ap;
+                            weekPage.nameheightS19 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightS19 = color;
+                            weekPage.xheightS19 = rect;
                         }
                         else if (H == 20)
                         {
-                            listratrapage.heightS20 = time;
-                            listratrapage.spanheightS20 = span;
-                            listratrapage.apheightS20 = ap;
-                            listratrapage.nameheightS20 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
-                            listratrapage.colorheightS20 = color;
-                            listratrapage.xheightS20 = rect;
+                            weekPage.heightS20 = time;
+                            weekPage.spanheightS20 = span;
+                            weekPage.apheightS20 = ap;
+                            weekPage.nameheightS20 = text + " - " + arr[i]["professeur"].ToString() + " - " + arr[i]["salle"].ToString() + " - " + arr[i]["descrption"].ToString();
+                            weekPage.colorheightS20 = color;
+                            weekPage.xheightS20 = rect;
                         }
                     }
                     // True only for the last event (i == arr.Count - 1). It closes the page still
@@ -1008,36 +1008,36 @@ namespace cysadex{
                     {
                         // The header is recreated and refilled here, so any earlier fields on the
                         // old header object do not carry over.
-                        headerlisdi = new weekviewheader();
-                        listratrapage.Name = arr[i]["semaine"].ToString();
+                        weekHeader = new weekviewheader();
+                        weekPage.Name = arr[i]["semaine"].ToString();
                         string[] word = arr[i]["semaine"].ToString().Split('-');
                         DateTime newDate = FirstDateOfWeekISO8601(Int32.Parse(word[0]), Int32.Parse(word[1]));
-                        listratrapage.dateS = newDate.ToString("dd/MM/yyyy");
-                        listratrapage.dateE = newDate.AddDays(6).ToString("dd/MM/yyyy");
-                        listratrapage.firstday = (newDate.Day).ToString("D2");
-                        listratrapage.secondday = (newDate.AddDays(1).Day).ToString("D2");
-                        listratrapage.thirdday = (newDate.AddDays(2).Day).ToString("D2");
-                        listratrapage.fourthday = (newDate.AddDays(3).Day).ToString("D2");
-                        listratrapage.fifthday = (newDate.AddDays(4).Day).ToString("D2");
-                        listratrapage.sixthday = (newDate.AddDays(5).Day).ToString("D2");
-                        listratrapage.seventhday = (newDate.AddDays(6).Day).ToString("D2");
-                        listratrapage.weekname = arr[i]["semaine"].ToString();
-                        headerlisdi.dateS = newDate.ToString("dd/MM/yyyy");
-                        headerlisdi.dateE = newDate.AddDays(6).ToString("dd/MM/yyyy");
-                        headerlisdi.firstday = (newDate.Day).ToString("D2");
-                        headerlisdi.secondday = (newDate.AddDays(1).Day).ToString("D2");
-                        headerlisdi.thirdday = (newDate.AddDays(2).Day).ToString("D2");
-                        headerlisdi.fourthday = (newDate.AddDays(3).Day).ToString("D2");
-                        headerlisdi.fifthday = (newDate.AddDays(4).Day).ToString("D2");
-                        headerlisdi.sixthday = (newDate.AddDays(5).Day).ToString("D2");
-                        headerlisdi.seventhday = (newDate.AddDays(6).Day).ToString("D2");
-                        headerlisdi.weekname = arr[i]["semaine"].ToString();
+                        weekPage.dateS = newDate.ToString("dd/MM/yyyy");
+                        weekPage.dateE = newDate.AddDays(6).ToString("dd/MM/yyyy");
+                        weekPage.firstday = (newDate.Day).ToString("D2");
+                        weekPage.secondday = (newDate.AddDays(1).Day).ToString("D2");
+                        weekPage.thirdday = (newDate.AddDays(2).Day).ToString("D2");
+                        weekPage.fourthday = (newDate.AddDays(3).Day).ToString("D2");
+                        weekPage.fifthday = (newDate.AddDays(4).Day).ToString("D2");
+                        weekPage.sixthday = (newDate.AddDays(5).Day).ToString("D2");
+                        weekPage.seventhday = (newDate.AddDays(6).Day).ToString("D2");
+                        weekPage.weekname = arr[i]["semaine"].ToString();
+                        weekHeader.dateS = newDate.ToString("dd/MM/yyyy");
+                        weekHeader.dateE = newDate.AddDays(6).ToString("dd/MM/yyyy");
+                        weekHeader.firstday = (newDate.Day).ToString("D2");
+                        weekHeader.secondday = (newDate.AddDays(1).Day).ToString("D2");
+                        weekHeader.thirdday = (newDate.AddDays(2).Day).ToString("D2");
+                        weekHeader.fourthday = (newDate.AddDays(3).Day).ToString("D2");
+                        weekHeader.fifthday = (newDate.AddDays(4).Day).ToString("D2");
+                        weekHeader.sixthday = (newDate.AddDays(5).Day).ToString("D2");
+                        weekHeader.seventhday = (newDate.AddDays(6).Day).ToString("D2");
+                        weekHeader.weekname = arr[i]["semaine"].ToString();
                         // With no change of week met, this is still the first week, which has its
                         // entry, index 0, from the i == 0 block.
                         if (!firsttime)
                             dictionary.Add(arr[i]["semaine"].ToString(), calandcounter);
-                        MyDataSource.Add(listratrapage);
-                        weekviewheaderList.Add(headerlisdi);
+                        MyDataSource.Add(weekPage);
+                        weekviewheaderList.Add(weekHeader);
                     } 
                     }
 
