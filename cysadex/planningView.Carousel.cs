@@ -43,11 +43,11 @@ namespace cysadex
         /// </summary>
         void TodayButtonClicked(WeekViewPage source, string value)
         {
-            string finalangle = ISOWeek.GetYear(DateTime.Today) + "-" + GetIso8601WeekOfYear(DateTime.Today).ToString("D2");
-            if (dictionary.ContainsKey(finalangle))
+            string weekKey = ISOWeek.GetYear(DateTime.Today) + "-" + GetIso8601WeekOfYear(DateTime.Today).ToString("D2");
+            if (dictionary.ContainsKey(weekKey))
             {
-                myCarouselView.Position = dictionary[finalangle];
-                semainenumber.Text = finalangle;
+                myCarouselView.Position = dictionary[weekKey];
+                semainenumber.Text = weekKey;
             }
         }
 

@@ -1052,24 +1052,24 @@ namespace cysadex{
                     // be built the same way as the "semaine" values. For example, a date in ISO
                     // week 01 that still falls in late December gives "<the next year>-01".
                     string weekNum = GetIso8601WeekOfYear(check).ToString("D2");
-                    string finalangle = ISOWeek.GetYear(check) + "-" + weekNum;
+                    string weekKey = ISOWeek.GetYear(check) + "-" + weekNum;
                     // If the week has no page, the carousel keeps its default position and the
                     // week label is left unchanged.
-                    if (dictionary.ContainsKey(finalangle))
+                    if (dictionary.ContainsKey(weekKey))
                     {
-                        myCarouselView.Position = dictionary[finalangle];
-                        semainenumber.Text = finalangle;
+                        myCarouselView.Position = dictionary[weekKey];
+                        semainenumber.Text = weekKey;
                     }
 
                 } else
                 {
                     string weekNum = GetIso8601WeekOfYear(DateTime.Today).ToString("D2");
-                    string finalangle = ISOWeek.GetYear(DateTime.Today) + "-" + weekNum;
-                    if (dictionary.ContainsKey(finalangle))
+                    string weekKey = ISOWeek.GetYear(DateTime.Today) + "-" + weekNum;
+                    if (dictionary.ContainsKey(weekKey))
                     {
-                        int position = dictionary[finalangle];
-                        myCarouselView.Position = dictionary[finalangle];
-                        semainenumber.Text = finalangle;
+                        int position = dictionary[weekKey];
+                        myCarouselView.Position = dictionary[weekKey];
+                        semainenumber.Text = weekKey;
                     }
                 }
                 Console.WriteLine("Mastermenu ?? ");
