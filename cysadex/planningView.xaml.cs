@@ -188,28 +188,28 @@ namespace cysadex{
                     // gives 2, otherwise 2h.
                     double diffTime = (de - dss).TotalHours;
                     int span = 1;
-                    int ButtonPosition = Convert.ToInt32(Math.Floor(diffTime));
-                    if (ButtonPosition < 1)
+                    int hourSpan = Convert.ToInt32(Math.Floor(diffTime));
+                    if (hourSpan < 1)
                     {
-                        ButtonPosition = 1;
+                        hourSpan = 1;
                     }
-                    else if (ButtonPosition == 1)
+                    else if (hourSpan == 1)
                     {
-                        ButtonPosition = 2;
+                        hourSpan = 2;
                     }
                     else
                     {
-                        ButtonPosition = ButtonPosition * 2;
+                        hourSpan = hourSpan * 2;
                     }
                     // A lesson of at least one hour that starts off the hour gets 2 more.
                     // Examples: 45 min gives 1; 8:00-9:00 gives 2; 8:30-10:00 gives 2 + 2 = 4;
                     // 9:15-12:15 gives 6 + 2 = 8.
                     if (M > 0 && Convert.ToInt32(Math.Floor(diffTime)) > 0)
                     {
-                        span = ButtonPosition + 2;
+                        span = hourSpan + 2;
                     } else
                     {
-                        span = ButtonPosition;
+                        span = hourSpan;
                     }
                     // "descrption" is the key as it appears in the event JSON; changing its
                     // spelling here would make the lookup return null and ToString would throw.
