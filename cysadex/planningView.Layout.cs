@@ -32,18 +32,30 @@ namespace cysadex
 
             INameScope nameScope = NameScope.GetNameScope(this) ?? new NameScope();
             NameScope.SetNameScope(this, nameScope);
-            nameScope.RegisterName("myGrid2", myGrid2); if (myGrid2.StyleId == null) myGrid2.StyleId = "myGrid2";
-            nameScope.RegisterName("semainenumber", semainenumber); if (semainenumber.StyleId == null) semainenumber.StyleId = "semainenumber";
-            nameScope.RegisterName("dateSla", dateSla); if (dateSla.StyleId == null) dateSla.StyleId = "dateSla";
-            nameScope.RegisterName("dateEla", dateEla); if (dateEla.StyleId == null) dateEla.StyleId = "dateEla";
-            nameScope.RegisterName("firstday", firstday); if (firstday.StyleId == null) firstday.StyleId = "firstday";
-            nameScope.RegisterName("secondday", secondday); if (secondday.StyleId == null) secondday.StyleId = "secondday";
-            nameScope.RegisterName("thirdday", thirdday); if (thirdday.StyleId == null) thirdday.StyleId = "thirdday";
-            nameScope.RegisterName("fourthday", fourthday); if (fourthday.StyleId == null) fourthday.StyleId = "fourthday";
-            nameScope.RegisterName("fifthday", fifthday); if (fifthday.StyleId == null) fifthday.StyleId = "fifthday";
-            nameScope.RegisterName("sixthday", sixthday); if (sixthday.StyleId == null) sixthday.StyleId = "sixthday";
-            nameScope.RegisterName("seventhday", seventhday); if (seventhday.StyleId == null) seventhday.StyleId = "seventhday";
-            nameScope.RegisterName("myCarouselView", myCarouselView); if (myCarouselView.StyleId == null) myCarouselView.StyleId = "myCarouselView";
+            nameScope.RegisterName("myGrid2", myGrid2);
+            if (myGrid2.StyleId == null) myGrid2.StyleId = "myGrid2";
+            nameScope.RegisterName("semainenumber", semainenumber);
+            if (semainenumber.StyleId == null) semainenumber.StyleId = "semainenumber";
+            nameScope.RegisterName("dateSla", dateSla);
+            if (dateSla.StyleId == null) dateSla.StyleId = "dateSla";
+            nameScope.RegisterName("dateEla", dateEla);
+            if (dateEla.StyleId == null) dateEla.StyleId = "dateEla";
+            nameScope.RegisterName("firstday", firstday);
+            if (firstday.StyleId == null) firstday.StyleId = "firstday";
+            nameScope.RegisterName("secondday", secondday);
+            if (secondday.StyleId == null) secondday.StyleId = "secondday";
+            nameScope.RegisterName("thirdday", thirdday);
+            if (thirdday.StyleId == null) thirdday.StyleId = "thirdday";
+            nameScope.RegisterName("fourthday", fourthday);
+            if (fourthday.StyleId == null) fourthday.StyleId = "fourthday";
+            nameScope.RegisterName("fifthday", fifthday);
+            if (fifthday.StyleId == null) fifthday.StyleId = "fifthday";
+            nameScope.RegisterName("sixthday", sixthday);
+            if (sixthday.StyleId == null) sixthday.StyleId = "sixthday";
+            nameScope.RegisterName("seventhday", seventhday);
+            if (seventhday.StyleId == null) seventhday.StyleId = "seventhday";
+            nameScope.RegisterName("myCarouselView", myCarouselView);
+            if (myCarouselView.StyleId == null) myCarouselView.StyleId = "myCarouselView";
 
             this.Padding = new Thickness(0);
 
