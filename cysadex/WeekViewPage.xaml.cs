@@ -152,11 +152,11 @@ namespace cysadex
                 {
                     // Captured before queuing so the heading uses the date at the time of the
                     // switch.
-                    Calendar dateledate = DayViewClassHelper.selectedDate;
+                    Calendar selectedDay = DayViewClassHelper.selectedDate;
                     Device.BeginInvokeOnMainThread(() => {
                         label.IsVisible = false;
                         labelPortrait.IsVisible = true;
-                        labelPortrait.Text = new SimpleDateFormat("MMM yyyy").Format(dateledate.Time);
+                        labelPortrait.Text = new SimpleDateFormat("MMM yyyy").Format(selectedDay.Time);
 
                     });
                 }
