@@ -188,7 +188,7 @@ namespace cysadex
               Constraint.RelativeToParent(parent => parent.Height));
             layout.LowerChild(layout2);
             layout2.LowerChild(calendarView.ToView());
-            MyClass mc = new MyClass(weekview);
+            WeekViewController mc = new WeekViewController(weekview);
             label = new Label {  TextColor = Color.FromHex("#717171") };
             label.Margin= new Thickness(5, 0, 0, 0);
             // The week label takes the top 5% of layout2; the week view starts below it and takes

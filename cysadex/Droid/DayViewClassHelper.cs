@@ -214,13 +214,13 @@ namespace cysadex.Droid
                     events = CalendarEventsHelper.GenerateEvents(refresh);
                     
 
-                    MyClass.update();
+                    WeekViewController.update();
 
                     Device.BeginInvokeOnMainThread(() =>
                     {
                         loading.Dispose();
                         calendarView.EventAdapter.Events = events;
-                        // GenerateEvents sends "INotifyChanges" before MyClass.update takes the new
+                        // GenerateEvents sends "INotifyChanges" before WeekViewController.update takes the new
                         // week events, so the week view is redrawn once more here.
                         WeekViewPage.weekview.NotifyDatasetChanged();
 

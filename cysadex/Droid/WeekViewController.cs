@@ -16,7 +16,7 @@ namespace cysadex.Droid
     /// Drives the Taltetix WeekView: seven visible days from hour 7 to 20, events served from the
     /// static evnts list, and a DetailPage opened when an event is tapped.
     /// </summary>
-    public class MyClass : AppCompatActivity, WeekView.IEventClickListener, Com.Taltetix.Weekview.MonthLoader.IMonthChangeListener
+    public class WeekViewController : AppCompatActivity, WeekView.IEventClickListener, Com.Taltetix.Weekview.MonthLoader.IMonthChangeListener
         ,WeekView.IEventLongPressListener, IWeekViewLoader
     {
 
@@ -32,9 +32,9 @@ namespace cysadex.Droid
         /// </summary>
         public static IList<WeekViewEvent> evnts;
 
-        public MyClass(WeekView weekview)
+        public WeekViewController(WeekView weekview)
         {
-            Console.WriteLine("MyClass month view " + weekview);
+            Console.WriteLine("WeekViewController month view " + weekview);
             mWeekView = weekview;
             mWeekView.NumberOfVisibleDays = 7;
 
