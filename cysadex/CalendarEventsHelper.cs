@@ -100,7 +100,7 @@ namespace cysadex
 
                         var simpleDateTime = new Java.Text.SimpleDateFormat("HH:mm");
 
-                        Tests levent = new Tests(start, end, ((value[i]["descrption"]).ToString()),
+                        LessonEvent levent = new LessonEvent(start, end, ((value[i]["descrption"]).ToString()),
                                                   color,
                                                   Color.ParseColor(notifColor),
                                                   false,
@@ -198,7 +198,7 @@ namespace cysadex
                             var Actcalendar2 = CalendarEventsHelper.ConvertToCalendar(end);
                             long endTime = CalendarEventsHelper.GetTime(Actcalendar2, end.Hour, end.Minute);
 
-                            Tests levent = new Tests(p1: startTime, p2: endTime, Title: summary,
+                            LessonEvent levent = new LessonEvent(p1: startTime, p2: endTime, Title: summary,
                                                       leadColor: leadcolor,
                                                       itemColor: leadcolor,
                                                       isEventAllDay: evt.IsAllDay,
@@ -344,12 +344,12 @@ namespace cysadex
         }
     }
 
-    public class Tests : Com.Telerik.Widget.Calendar.Events.Event
+    public class LessonEvent : Com.Telerik.Widget.Calendar.Events.Event
     {
         public String notification_id { get; set; }
         public String event_id { get; set; }
 
-        public Tests(long p1, long p2, String Title, Color leadColor, Color itemColor, bool isEventAllDay = false,
+        public LessonEvent(long p1, long p2, String Title, Color leadColor, Color itemColor, bool isEventAllDay = false,
                            string salle = "",
                            string professeur = "",
                            string lemodule = "",

@@ -48,14 +48,14 @@ namespace cysadex.Droid
 
 
         /// <summary>
-        /// Events that fail the cast to Tests land in the catch and are coloured from their own
+        /// Events that fail the cast to LessonEvent land in the catch and are coloured from their own
         /// EventColor.
         /// </summary>
         protected override void UpdateBackground()
         {
             try
             {
-                Tests test = (Tests)Event;
+                LessonEvent test = (LessonEvent)Event;
                 int color = test.EventColor;
                 Android.Graphics.Color value = new Android.Graphics.Color(color);
                 mainContent.SetBackgroundColor(value);

@@ -40,12 +40,12 @@ namespace cysadex.Droid
             // example, 0xFF3366CC becomes "#3366CC".
             String eventColorHex = String.Format("#{0:X6}", p0.EventColor & 0xFFFFFF);
             Appointment appointment = null;
-            if (!p0.AllDay && p0 is Tests)
+            if (!p0.AllDay && p0 is LessonEvent)
             {
-                // Timed Tests events are cast for their lesson fields. All-day events, and timed
-                // events that are not Tests, are not cast; they get empty lesson fields, a white
+                // Timed lesson events are cast for their lesson fields. All-day events, and timed
+                // events that are not LessonEvent, are not cast; they get empty lesson fields, a white
                 // background and the iCal flag set.
-                Tests test = (Tests)p0;
+                LessonEvent test = (LessonEvent)p0;
                 String backgroundColorHex = String.Format("#{0:X6}", ((int)test.itemBackgroundColor) & 0xFFFFFF);
                 appointment = new Appointment(begin, end, test.Title, (Xamarin.Forms.Color)converter.ConvertFromInvariantString(eventColorHex), (Xamarin.Forms.Color)converter.ConvertFromInvariantString(backgroundColorHex), false, test.Salle, test.Professeur, test.LeModule, test.Groupe_de_classe, test.LeType, test.Remarque, test.Live, "", "", 0, false, test.event_id, test.notification_id);
             }

@@ -84,13 +84,13 @@ namespace cysadex.Droid
             // row still holds the texts of the event it showed before.
             if (!e.AllDay)
             {
-                // Timed events that are not Tests throw on the cast; the catch then blanks and
-                // hides the module and room fields. Tests rows show them again, as a recycled row
+                // Timed events that are not LessonEvent throw on the cast; the catch then blanks and
+                // hides the module and room fields. LessonEvent rows show them again, as a recycled row
                 // may have been hidden that way.
                 try
                 {
 
-                    Tests test = (Tests)e;
+                    LessonEvent test = (LessonEvent)e;
                     holder.filiere.Text = test.LeModule+"  ";
 				    holder.theClass.Text = "Salle : "+test.Salle;
                     holder.filiere.Visibility = ViewStates.Visible;
@@ -135,11 +135,11 @@ namespace cysadex.Droid
             DateTime begin = new DateTime(beginTime.Get(Java.Util.CalendarField.Year), beginTime.Get(Java.Util.CalendarField.Month)+1, beginTime.Get(Java.Util.CalendarField.Date), beginTime.Get(Java.Util.CalendarField.HourOfDay), beginTime.Get(Java.Util.CalendarField.Minute), beginTime.Get(Java.Util.CalendarField.Second));
             DateTime end = new DateTime(endTime.Get(Java.Util.CalendarField.Year), endTime.Get(Java.Util.CalendarField.Month)+1, endTime.Get(Java.Util.CalendarField.Date), endTime.Get(Java.Util.CalendarField.HourOfDay), endTime.Get(Java.Util.CalendarField.Minute), endTime.Get(Java.Util.CalendarField.Second));
 
-            // All-day events, and timed events that are not Tests, are not cast to Tests; they get
+            // All-day events, and timed events that are not LessonEvent, are not cast to LessonEvent; they get
             // empty lesson fields, a white background and the iCal flag set to true.
-            if (!e.AllDay && e is Tests)
+            if (!e.AllDay && e is LessonEvent)
             {
-                Tests test = (Tests)e;
+                LessonEvent test = (LessonEvent)e;
                 String backgroundColorHex = String.Format("#{0:X6}", ((int)test.itemBackgroundColor) & 0xFFFFFF);
                 appointment = new Appointment(begin, end, test.Title, (Xamarin.Forms.Color)converter.ConvertFromInvariantString(eventColorHex), (Xamarin.Forms.Color)converter.ConvertFromInvariantString(backgroundColorHex), false, test.Salle, test.Professeur, test.LeModule, test.Groupe_de_classe, test.LeType, test.Remarque,  test.Live, "", "", 0, false, test.event_id, test.notification_id);
             }
