@@ -26,7 +26,7 @@ namespace cysadex
             instance.TimeInMillis = newDate;
             // Caption pattern "MMM yyyy", e.g. "Mar 2019".
             var text = (new Java.Text.SimpleDateFormat("MMM yyyy")).Format(instance.Time); 
-            if(WeekViewPage.viemode == 0) {
+            if(WeekViewPage.viewmode == 0) {
                 Java.Util.Calendar cal = Java.Util.Calendar.Instance;
                 cal.TimeInMillis = newDate;
                 // In mode 0 a fresh Calendar replaces selectedDate, so earlier references keep the
@@ -34,7 +34,7 @@ namespace cysadex
                 DayViewClassHelper.selectedDate = cal;
             }
             // Only modes 0 and 2 send the "month year" caption to the "IUpdateLabel" subscribers.
-            if (WeekViewPage.viemode == 0 || WeekViewPage.viemode == 2)
+            if (WeekViewPage.viewmode == 0 || WeekViewPage.viewmode == 2)
             {
                 MessagingCenter.Send<Application, string>(Application.Current, "IUpdateLabel", text);
             }

@@ -41,7 +41,7 @@ namespace cysadex
         /// 0 = day, 1 = week, 2 = month, matching the segment order and the persisted "viewmode"
         /// property.
         /// </summary>
-        public static int viemode = 0;
+        public static int viewmode = 0;
         /// <summary>
         /// Created once per process with Forms.Context and shared statically, so every page
         /// instance reuses the same native week view.
@@ -94,7 +94,7 @@ namespace cysadex
         private void Handle_SelectionChanged(object sender, ValueChangedEventArgs<int> e)
         {
             // Stored before any view switching so rotation and label handlers see the new mode.
-            viemode = e.NewValue;
+            viewmode = e.NewValue;
             orientation = devorientation.GetOrientation().ToString();
             if (e.NewValue == 1)
             {
@@ -207,15 +207,15 @@ namespace cysadex
             {
                 // Restores the last chosen mode; a stored value that is not an integer makes
                 // int.Parse throw.
-                viemode = int.Parse(app.Properties["viewmode"].ToString());
+                viewmode = int.Parse(app.Properties["viewmode"].ToString());
             }
             // Replaces the fixed French items from XAML with translated ones, keeping the same
             // day, week, month order.
             segmentControl.ItemsSource = new List<string> { "day".Translate(),"weekshort".Translate(), "month".Translate() };
             // Setting the index may raise Handle_SelectionChanged, which depends on label and
             // calendarView already existing.
-            segmentControl.SelectedIndex = viemode;
-            if (viemode == 1)
+            segmentControl.SelectedIndex = viewmode;
+            if (viewmode == 1)
             {
                 calendarView.Visibility = Android.Views.ViewStates.Invisible;
                 weekview.Visibility = Android.Views.ViewStates.Visible;
@@ -226,10 +226,10 @@ namespace cysadex
                 calendarView.Visibility = Android.Views.ViewStates.Visible;
                 // For week mode, cvch is created by Handle_SelectionChanged when the index is set
                 // above; other handlers call cvch.update.
-                cvch = new DayViewClassHelper(calendarView, viemode);
+                cvch = new DayViewClassHelper(calendarView, viewmode);
             }
             i++;
-            if ( viemode == 0 || viemode == 2)
+            if ( viewmode == 0 || viewmode == 2)
             {
                 if (updated == 0)
                 {
@@ -247,7 +247,7 @@ namespace cysadex
                     layout2.SetValue(RelativeLayout.WidthConstraintProperty, Constraint.RelativeToParent(parent => parent.Width));
                     layout2.SetValue(RelativeLayout.HeightConstraintProperty, Constraint.RelativeToParent(parent => parent.Height * 0.8));
                     layout2.SetValue(RelativeLayout.YConstraintProperty, Constraint.RelativeToView(layout3, (Parent, sibling) => sibling.Height));
-                    if (viemode == 1)
+                    if (viewmode == 1)
                     {
                         Device.BeginInvokeOnMainThread(() => {
                             labelPortrait.Text = label.Text;
@@ -281,21 +281,21 @@ namespace cysadex
                     layout2.SetValue(RelativeLayout.WidthConstraintProperty, Constraint.RelativeToParent(parent => parent.Width));
                     layout2.SetValue(RelativeLayout.HeightConstraintProperty, Constraint.RelativeToParent(parent => parent.Height*0.8));
                     layout2.SetValue(RelativeLayout.YConstraintProperty, Constraint.RelativeToView(layout3, (Parent, sibling) => sibling.Height));
-                    if(viemode == 1)
+                    if(viewmode == 1)
                     {
                         labelPortrait.IsVisible = true;
                         labelPortrait.Text = label.Text;
                         label.IsVisible = false;
-                    }else if(viemode == 0 || viemode == 2)
+                    }else if(viewmode == 0 || viewmode == 2)
                     {
                         Calendar selec = DayViewClassHelper.selectedDate;
                         labelPortrait.Text= new SimpleDateFormat("MMM yyyy").Format(selec.Time);
                         labelPortrait.IsVisible = true;
-                        if(viemode == 2)
+                        if(viewmode == 2)
                         {
                             // Recreating the helper in month mode makes the calendar re-lay out
                             // for the new size.
-                            cvch = new DayViewClassHelper(calendarView, viemode);
+                            cvch = new DayViewClassHelper(calendarView, viewmode);
                         }
                     }
                     
@@ -309,19 +309,19 @@ namespace cysadex
                     layout2.SetValue(RelativeLayout.WidthConstraintProperty, Constraint.RelativeToParent(parent => parent.Width));
                     layout2.SetValue(RelativeLayout.HeightConstraintProperty, Constraint.RelativeToParent(parent => parent.Height * 0.9));
                     layout2.SetValue(RelativeLayout.YConstraintProperty, Constraint.RelativeToView(layout3, (Parent, sibling) => sibling.Height));
-                    if (viemode == 1)
+                    if (viewmode == 1)
                     {
                         label.IsVisible = true;
                         labelPortrait.IsVisible = false;
                     }
-                    else if(viemode == 0 || viemode == 2)
+                    else if(viewmode == 0 || viewmode == 2)
                     {
                         labelPortrait.IsVisible = true;
-                        if (viemode == 2)
+                        if (viewmode == 2)
                         {
-                            if (viemode == 2)
+                            if (viewmode == 2)
                             {
-                                cvch = new DayViewClassHelper(calendarView, viemode);
+                                cvch = new DayViewClassHelper(calendarView, viewmode);
                             }
                         }
                     }
@@ -334,7 +334,7 @@ namespace cysadex
         private void IUpdateLabel(Xamarin.Forms.Application source, string value)
         {
             labelPortrait.Text = value;
-            if (viemode == 1)
+            if (viewmode == 1)
             {
                 label.Text = value;
                 labelPortrait.Text = value;
@@ -378,7 +378,7 @@ namespace cysadex
                 // Uses the ICU calendar for today's time; only its epoch milliseconds are passed
                 // to the Telerik calendar.
                 Android.Icu.Util.Calendar now = Android.Icu.Util.Calendar.Instance;
-                cvch = new DayViewClassHelper(calendarView, viemode);
+                cvch = new DayViewClassHelper(calendarView, viewmode);
                 calendarView.DisplayDate = now.TimeInMillis;
                 weekview.GoToToday();
                 weekview.ShowFirstDayOfWeekFirst = true;
