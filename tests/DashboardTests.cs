@@ -31,7 +31,7 @@ namespace cysadex.Tests
             "Forum des entreprises le 20/01 en Amphi 1 - 09/12/2026 14:00") + "\n";
 
         // The first upcoming lesson as the dashboard writes it: its French date heading, then its line; "Aucun élément" when none is left.
-        static string NextLesson()
+        internal static string NextLesson()
         {
             var data = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data.json")));
             var groups = data["students"].AsArray().First(s => (string)s["login"] == "jdupont")["groupes"].AsArray().Select(g => (string)g).ToList();

@@ -52,7 +52,7 @@ namespace cysadex.Tests
             using (var gone = new School())
                 gone.Run(folder, SignIn);
             var screen = School.LastScreen(school.Run(folder, "wait 3", "show"));
-            Assert.StartsWith("== Accueil ==\nlundi 14 décembre 2026\n", screen);
+            Assert.StartsWith(DashboardTests.NextLesson(), screen);
         }
 
         [Fact]
